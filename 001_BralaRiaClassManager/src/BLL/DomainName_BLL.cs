@@ -1,0 +1,129 @@
+using System.Data;
+using BralaRia.ClassManager.Model;
+using BralaRia.ClassManager.DAL;
+namespace BralaRia.ClassManager.BLL
+{
+	/// <summary>
+	/// DomainName_BLL
+	/// </summary>
+	public class DomainName_BLL
+	{
+		private readonly DomainName_DAL dal;//数据访问类
+		private static string _InstanceName = "";
+		/// <summary>
+		/// 构造
+		/// </summary>
+		public DomainName_BLL(string InstanceName)
+		{
+			_InstanceName = InstanceName;
+			dal = new DomainName_DAL(InstanceName);
+		}
+
+
+		//【基本方法】
+
+
+		#region  BasicMethod
+		/// <summary>
+		/// 得到最大ID
+		/// </summary>
+		public long GetHangBiaoShi()
+		{
+
+			return dal.GetHangBiaoShi();
+		}
+
+		/// <summary>
+		/// 增加一条数据
+		/// </summary>
+		public void Add(DomainName_Model model)
+		{
+			dal.Add(model);
+		}
+		/// <summary>
+		/// 更新一条数据
+		/// </summary>
+		public void Update(DomainName_Model model)
+		{
+			dal.Update(model);
+		}
+		/// <summary>
+		/// 删除一条数据
+		/// </summary>
+		public void Delete(long HangBiaoShi)
+		{
+			
+			dal.Delete(HangBiaoShi);
+		}
+
+		/// <summary>
+		/// 得到一个对象实体
+		/// </summary>
+		public BralaRia.ClassManager.Model.DomainName_Model GetModel(long HangBiaoShi)
+		{
+			
+			return dal.GetModel(HangBiaoShi);
+		}
+
+		/// <summary>
+		/// 得到一个对象实体
+		/// </summary>
+		public BralaRia.ClassManager.Model.DomainName_Model GetModel(string strWhere)
+		{
+			
+			return dal.GetModel(strWhere);
+		}
+
+
+		/// <summary>
+		/// 获得记录总数
+		/// </summary>
+		public int GetListCount(string strWhere)
+		{
+			return dal.GetListCount(strWhere);
+		}
+		/// <summary>
+		/// 获得数据列表
+		/// </summary>
+		public DataSet GetList(string strWhere)
+		{
+			return dal.GetList(strWhere);
+		}
+		/// <summary>
+		/// 获得前几行数据
+		/// </summary>
+		public DataSet GetList(int Top, string strWhere, string filedOrder)
+		{
+			return dal.GetList(Top, strWhere, filedOrder);
+		}
+		/// <summary>
+		/// 获得数据列表
+		/// </summary>
+		public DataSet GetAllList()
+		{
+			return GetList("");
+		}
+
+        /// <summary>
+        /// 获得数据列表
+        /// </summary>
+        public DataSet GetList(int PageSize, int PageIndex, int OrderType, string strWhere)
+        {
+            return dal.GetList(PageSize, PageIndex, OrderType, strWhere);
+        }
+        /// <summary>
+        /// 分页获取数据列表
+        /// </summary>
+        public DataSet GetList(int PageSize, int PageIndex, string strWhere, string ShowFldName, string OrderfldName, int TotalCount, int OrderType)
+        {
+            return dal.GetList(PageSize, PageIndex, strWhere, ShowFldName, OrderfldName, TotalCount, OrderType);
+        }
+        #endregion  BasicMethod
+
+
+        //【BLL扩展方法】
+
+        #region  ExtensionMethod
+        #endregion  ExtensionMethod
+    }
+}

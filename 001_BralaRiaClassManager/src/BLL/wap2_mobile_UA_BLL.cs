@@ -1,0 +1,174 @@
+using System.Data;
+using System.Collections.Generic;
+using BralaRia.ClassManager.Model;
+namespace BralaRia.ClassManager.BLL
+{
+	/// <summary>
+	/// 业务逻辑类wap2_mobile_UA_BLL 的摘要说明。
+	/// </summary>
+	public class wap2_mobile_UA_BLL    
+	{
+		/// <summary>
+		/// Every public method forwards to this data-access object without adding checks. It is
+		/// readonly and set only in the constructor.
+		/// </summary>
+		readonly BralaRia.ClassManager.DAL.wap2_mobile_UA_DAL dal;
+
+		public wap2_mobile_UA_BLL(string  InstanceName)
+        {
+            _InstanceName = InstanceName;
+			dal = new BralaRia.ClassManager.DAL.wap2_mobile_UA_DAL(InstanceName);
+		}
+        private static string _InstanceName = "";
+
+		#region  BasicMethod
+
+		/// <summary>
+		/// 增加一条数据
+		/// </summary>
+		public long Add(BralaRia.ClassManager.Model.wap2_mobile_UA_Model model)
+		{
+			// Add returns long in this class, not int as in several sibling classes, so callers
+			// storing the result need a long.
+			return dal.Add(model);
+		}
+
+		/// <summary>
+		/// 更新一条数据
+		/// </summary>
+		public void Update(BralaRia.ClassManager.Model.wap2_mobile_UA_Model model)
+		{
+			dal.Update(model);
+		}
+		
+		/// <summary>
+		/// 删除一条数据
+		/// </summary>
+		public void Delete(long id)
+		{
+			
+			dal.Delete(id);
+		}
+		
+		/// <summary>
+		/// 设置一条数据为已处理
+		/// </summary>
+		public void Check(long id)
+		{
+			
+			// Check and cancelCheck both act on a single id and return nothing. Whether the id
+			// exists is not checked here.
+			dal.Check(id);
+		}
+		
+		/// <summary>
+		/// 设置一条数据为未处理
+		/// </summary>
+		public void cancelCheck(long id)
+		{
+			
+			dal.cancelCheck(id);
+		}
+		
+		/// <summary>
+		/// 得到一个对象实体
+		/// </summary>
+		public  BralaRia.ClassManager.Model.wap2_mobile_UA_Model GetModel(long id)
+		{
+			
+			return dal.GetModel(id);
+		}
+
+		/// <summary>
+		/// 获得数据列表
+		/// </summary>
+		public int GetListCount(string strWhere)
+		{
+			return dal.GetListCount(strWhere);
+		}
+
+		/// <summary>
+		/// 获得数据列表
+		/// </summary>
+		public DataSet GetList(string strWhere)
+		{
+			return dal.GetList(strWhere);
+		}
+		/// <summary>
+		/// 获得前几行数据
+		/// </summary>
+		public DataSet GetList(int Top,string strWhere,string filedOrder)
+		{
+			return dal.GetList(Top,strWhere,filedOrder);
+		}
+		/// <summary>
+		/// 获得数据列表
+		/// </summary>
+		public DataSet GetAllList()
+		{
+			// This goes through GetList(string) in this class rather than straight to the data
+			// layer.
+			return GetList("");
+		}
+		
+		/// <summary>
+		/// 分页获取数据列表
+		/// </summary>
+		public DataSet GetList(int PageSize,int PageIndex,int OrderType,string strWhere)
+		{
+			return dal.GetList(PageSize,PageIndex,OrderType,strWhere);
+		}
+		/// <summary>
+		/// 分页获取数据列表  必须传单位的值:TotalCount
+		/// </summary>
+		/// <param name="PageSize">每页多少条数据</param>
+		/// <param name="PageIndex">第几页</param>
+		/// <param name="strWhere">查询条件</param>
+		/// <param name="ShowFldName">要查询的字段</param>
+		/// <param name="OrderfldName">排序的字段名</param>
+		/// <param name="TotalCount">总数</param>
+		/// <param name="OrderType">排序类型, 0降序, 非0升序</param>
+		/// <returns></returns>
+		public DataSet GetList(int PageSize,int PageIndex,string strWhere,string ShowFldName,string OrderfldName,int TotalCount,int OrderType)
+		{
+			return dal.GetList(PageSize,PageIndex,strWhere,ShowFldName,OrderfldName,TotalCount,OrderType);
+		}
+
+
+
+        /// <summary>
+        /// 分页获取数据列表  必须传单位的值:TotalCount
+        /// </summary>
+        /// <param name="PageSize">每页多少条数据</param>
+        /// <param name="PageIndex">第几页</param>
+        /// <param name="strWhere">查询条件</param>
+        /// <param name="ShowFldName">要查询的字段</param>
+        /// <param name="OrderfldName">排序的字段名</param>
+        /// <param name="TotalCount">总数</param>
+        /// <param name="OrderType">排序类型, 0降序, 非0升序</param>
+        /// <returns></returns>
+        public List<BralaRia.ClassManager.Model.wap2_mobile_UA_Model> GetListVo(long PageSize, long PageIndex, string strWhere, string ShowFldName, string OrderfldName, long TotalCount, long OrderType)
+        {
+            // OrderType is long here but int in the DataSet overload above. Both are forwarded
+            // unchanged.
+            return dal.GetListVo(PageSize, PageIndex, strWhere, ShowFldName, OrderfldName, TotalCount, OrderType);
+        }
+
+        /// <summary>
+        /// 检查是否是机器人
+        /// </summary>
+        /// <returns></returns>
+        public List<BralaRia.ClassManager.Model.wap2_mobile_UA_Model> GetListVo(string totype)
+        {
+            // A single string argument selects this overload rather than the paged one. totype is
+            // passed as given.
+            return dal.GetListVo(totype);
+
+        }
+
+		#endregion  BasicMethod
+		#region  ExtensionMethods
+
+		#endregion  ExtensionMethods
+	}
+}

@@ -1,0 +1,111 @@
+using System.Collections.Generic;
+using System.Data;
+using BralaRia.ClassManager.DAL;
+using BralaRia.ClassManager.Model;
+namespace BralaRia.ClassManager.BLL
+{	
+    /// <summary>
+    /// 业务逻辑类wap_background_BLL 的摘要说明。
+    /// </summary>
+	public class wap_background_BLL
+	{
+		/// <summary>
+		/// Forwards each call unchanged to this data-layer object.
+		/// </summary>
+		wap_background_DAL dal=null;
+		public wap_background_BLL(string InstanceName) 
+		{
+		    // Static field: each construction overwrites it for every instance of this class.
+		    _InstanceName = InstanceName;
+			dal=new wap_background_DAL(InstanceName);
+		}
+
+        #region  BasicMethod
+        /// <summary>
+        /// 增加一条数据
+        /// </summary>
+        public int  Add(wap_background_Model model)
+		{
+			return dal.Add(model);
+		}
+		
+		/// <summary>
+		/// 更新一条数据
+		/// </summary>
+		public void Update(wap_background_Model model)
+		{
+			dal.Update(model);
+		}
+
+        /// <summary>
+        /// 删除一条数据
+        /// </summary>
+        public void Delete(long  id)
+        {
+            dal.Delete(id);
+        }
+        /// <summary>
+        /// 得到一个对象实体
+        /// </summary>
+        public wap_background_Model GetModel(long  id)
+		{
+			
+			return dal.GetModel(id);
+		}
+        /// <summary>
+        /// 返回记录数
+        /// </summary>
+        public int GetListCount(string strWhere)
+        {
+            return dal.GetListCount(strWhere);
+        }
+        /// <summary>
+		/// 获得数据列表
+		/// </summary>
+		public DataSet GetList(string strWhere)
+		{
+			return dal.GetList(strWhere);
+		}
+		/// <summary>
+		/// 获得前几行数据
+		/// </summary>
+		public DataSet GetList(int Top,string strWhere,string filedOrder)
+		{
+			return dal.GetList(Top,strWhere,filedOrder);
+		}
+		/// <summary>
+		/// 获得所有数据列表
+		/// </summary>
+		public DataSet GetAllList()
+		{
+			// Empty filter passed to GetList(string); the rows returned depend on the data layer.
+			return GetList("");
+		}
+		/// <summary>
+		/// 分页获取数据列表
+		/// </summary>
+		public DataSet GetList(int PageSize,int PageIndex,int OrderType, string strWhere)
+		{
+			return dal.GetList( PageSize,   PageIndex,  OrderType,  strWhere);
+		}
+        /// <summary>
+        /// 分页获取数据列表
+        /// </summary>
+        public DataSet GetList(int PageSize, int PageIndex, string strWhere, string ShowFldName, string OrderfldName, int TotalCount, int OrderType)
+        {
+            // TotalCount is passed through as given and not computed here.
+            return dal.GetList(PageSize, PageIndex, strWhere, ShowFldName, OrderfldName, TotalCount, OrderType);
+        }
+        /// <summary>
+        /// 分页获取数据列表实体
+        /// </summary>
+        public List<wap_background_Model> GetListVo(long PageSize, long PageIndex, string strWhere, string ShowFldName, string OrderfldName, long TotalCount, int OrderType)
+        {
+            // Long sizes and total with int OrderType, unlike the all-int DataSet overload.
+            return dal.GetListVo(PageSize, PageIndex, strWhere, ShowFldName, OrderfldName, TotalCount, OrderType);
+        }
+        #endregion  BasicMethod
+        
+		private static string _InstanceName="";
+	}
+}

@@ -1,0 +1,358 @@
+using System;
+using System.Data;
+using System.Text;
+using System.Data.SqlClient;
+using BralaRia.ClassManager.ExUtility;
+using BralaRia.ClassManager;
+
+namespace BralaRia.ClassManager.DAL
+{
+	/// <summary>
+	/// 数据访问类:sys_wap_ring
+	/// </summary>
+	public class sys_wap_ring_DAL
+	{
+        private string _InstanceName = "ralnedexWAP_Check";
+        private string _ConnStr = "";
+         public sys_wap_ring_DAL(string InstanceName)
+        {
+            _InstanceName = InstanceName;
+            _ConnStr = PubConstant.GetConnectionString(_InstanceName);
+        }
+
+		#region  BasicMethod
+
+		/// <summary>
+		/// 增加一条数据
+		/// </summary>
+		public int Add(BralaRia.ClassManager.Model.sys_wap_ring_Model model)
+		{
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("insert into sys_wap_ring(");
+			strSql.Append("userid,username,book_classid,book_title,book_author,book_ext,book_size,book_img,book_file,book_content,book_date,HangBiaoShi,book_director,book_city,book_year,book_lang,book_lable,book_score,makerid)");
+			strSql.Append(" values (");
+			strSql.Append("@userid,@username,@book_classid,@book_title,@book_author,@book_ext,@book_size,@book_img,@book_file,@book_content,@book_date,@HangBiaoShi,@book_director,@book_city,@book_year,@book_lang,@book_lable,@book_score,@makerid)");
+			strSql.Append(";select @@IDENTITY");
+			SqlParameter[] parameters = {
+					new SqlParameter("@userid", SqlDbType.BigInt),
+					new SqlParameter("@username", SqlDbType.NVarChar),
+					new SqlParameter("@book_classid", SqlDbType.BigInt),
+					new SqlParameter("@book_title", SqlDbType.NVarChar),
+					new SqlParameter("@book_author", SqlDbType.NVarChar),
+					new SqlParameter("@book_ext", SqlDbType.NVarChar),
+					new SqlParameter("@book_size", SqlDbType.NVarChar),
+					new SqlParameter("@book_img", SqlDbType.NVarChar),
+					new SqlParameter("@book_file", SqlDbType.NVarChar),
+					new SqlParameter("@book_content", SqlDbType.NText),
+					new SqlParameter("@book_date", SqlDbType.DateTime),
+					new SqlParameter("@HangBiaoShi", SqlDbType.Int),
+					new SqlParameter("@book_director", SqlDbType.NText),
+					new SqlParameter("@book_city", SqlDbType.NText),
+					new SqlParameter("@book_year", SqlDbType.NText),
+					new SqlParameter("@book_lang", SqlDbType.NText),
+					new SqlParameter("@book_lable", SqlDbType.NVarChar),
+					new SqlParameter("@book_score", SqlDbType.BigInt),
+					new SqlParameter("@makerid", SqlDbType.BigInt)};
+			parameters[0].Value = model.userid;
+			parameters[1].Value = model.username;
+			parameters[2].Value = model.book_classid;
+			parameters[3].Value = model.book_title;
+			parameters[4].Value = model.book_author;
+			parameters[5].Value = model.book_ext;
+			parameters[6].Value = model.book_size;
+			parameters[7].Value = model.book_img;
+			parameters[8].Value = model.book_file;
+			parameters[9].Value = model.book_content;
+			parameters[10].Value = model.book_date;
+			parameters[11].Value = model.HangBiaoShi;
+			parameters[12].Value = model.book_director;
+			parameters[13].Value = model.book_city;
+			parameters[14].Value = model.book_year;
+			parameters[15].Value = model.book_lang;
+			parameters[16].Value = model.book_lable;
+			parameters[17].Value = model.book_score;
+			parameters[18].Value = model.makerid;
+
+			object obj = DbHelperSQL.ExecuteScalar(_ConnStr,CommandType.Text,strSql.ToString(),parameters);
+			if (obj == null)
+			{
+				return 1;
+			}
+			else
+			{
+				return Convert.ToInt32(obj);
+			}
+		}
+		/// <summary>
+		/// 更新一条数据
+		/// </summary>
+		public void Update(BralaRia.ClassManager.Model.sys_wap_ring_Model model)
+		{
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("update sys_wap_ring set ");
+			strSql.Append("userid=@userid,");
+			strSql.Append("username=@username,");
+			strSql.Append("book_classid=@book_classid,");
+			strSql.Append("book_title=@book_title,");
+			strSql.Append("book_author=@book_author,");
+			strSql.Append("book_ext=@book_ext,");
+			strSql.Append("book_size=@book_size,");
+			strSql.Append("book_img=@book_img,");
+			strSql.Append("book_file=@book_file,");
+			strSql.Append("book_content=@book_content,");
+			strSql.Append("book_date=@book_date,");
+			strSql.Append("HangBiaoShi=@HangBiaoShi,");
+			strSql.Append("book_director=@book_director,");
+			strSql.Append("book_city=@book_city,");
+			strSql.Append("book_year=@book_year,");
+			strSql.Append("book_lang=@book_lang,");
+			strSql.Append("book_lable=@book_lable,");
+			strSql.Append("book_score=@book_score,");
+			strSql.Append("makerid=@makerid");
+			strSql.Append(" where id=@id  ");
+			SqlParameter[] parameters = {
+					new SqlParameter("@id", SqlDbType.BigInt),
+					new SqlParameter("@userid", SqlDbType.BigInt),
+					new SqlParameter("@username", SqlDbType.NVarChar),
+					new SqlParameter("@book_classid", SqlDbType.BigInt),
+					new SqlParameter("@book_title", SqlDbType.NVarChar),
+					new SqlParameter("@book_author", SqlDbType.NVarChar),
+					new SqlParameter("@book_ext", SqlDbType.NVarChar),
+					new SqlParameter("@book_size", SqlDbType.NVarChar),
+					new SqlParameter("@book_img", SqlDbType.NVarChar),
+					new SqlParameter("@book_file", SqlDbType.NVarChar),
+					new SqlParameter("@book_content", SqlDbType.NText),
+					new SqlParameter("@book_date", SqlDbType.DateTime),
+					new SqlParameter("@HangBiaoShi", SqlDbType.Int),
+					new SqlParameter("@book_director", SqlDbType.NText),
+					new SqlParameter("@book_city", SqlDbType.NText),
+					new SqlParameter("@book_year", SqlDbType.NText),
+					new SqlParameter("@book_lang", SqlDbType.NText),
+					new SqlParameter("@book_lable", SqlDbType.NVarChar),
+					new SqlParameter("@book_score", SqlDbType.BigInt),
+					new SqlParameter("@makerid", SqlDbType.BigInt)};
+			parameters[0].Value = model.id;
+			parameters[1].Value = model.userid;
+			parameters[2].Value = model.username;
+			parameters[3].Value = model.book_classid;
+			parameters[4].Value = model.book_title;
+			parameters[5].Value = model.book_author;
+			parameters[6].Value = model.book_ext;
+			parameters[7].Value = model.book_size;
+			parameters[8].Value = model.book_img;
+			parameters[9].Value = model.book_file;
+			parameters[10].Value = model.book_content;
+			parameters[11].Value = model.book_date;
+			parameters[12].Value = model.HangBiaoShi;
+			parameters[13].Value = model.book_director;
+			parameters[14].Value = model.book_city;
+			parameters[15].Value = model.book_year;
+			parameters[16].Value = model.book_lang;
+			parameters[17].Value = model.book_lable;
+			parameters[18].Value = model.book_score;
+			parameters[19].Value = model.makerid;
+
+            DbHelperSQL.ExecuteNonQuery(_ConnStr, CommandType.Text, strSql.ToString(), parameters);
+		}
+
+		/// <summary>
+		/// 删除一条数据
+		/// </summary>
+		public void Delete(long id)
+		{
+			
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("delete from sys_wap_ring ");
+			strSql.Append(" where id=@id ");
+			SqlParameter[] parameters = {
+					new SqlParameter("@id", SqlDbType.BigInt)			};
+			parameters[0].Value = id;
+            DbHelperSQL.ExecuteNonQuery(_ConnStr, CommandType.Text, strSql.ToString(), parameters);
+		}
+
+	
+		/// <summary>
+		/// 得到一个对象实体
+		/// </summary>
+		public BralaRia.ClassManager.Model.sys_wap_ring_Model GetModel(long id)
+		{
+			
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("select  top 1 id,userid,username,book_classid,book_title,book_author,book_ext,book_size,book_img,book_file,book_content,book_date,HangBiaoShi,book_director,book_city,book_year,book_lang,book_lable,book_score,makerid from sys_wap_ring ");
+			strSql.Append(" where id=@id ");
+			SqlParameter[] parameters = {
+					new SqlParameter("@id", SqlDbType.BigInt)			};
+			parameters[0].Value = id;
+
+			BralaRia.ClassManager.Model.sys_wap_ring_Model model=new BralaRia.ClassManager.Model.sys_wap_ring_Model();
+			DataSet ds= DbHelperSQL.ExecuteDataset(_ConnStr, CommandType.Text,strSql.ToString(),parameters);
+			if(ds.Tables[0].Rows.Count>0)
+			{
+				if(ds.Tables[0].Rows[0]["id"].ToString()!="")
+				{
+					model.id=long.Parse(ds.Tables[0].Rows[0]["id"].ToString());
+				}
+				if(ds.Tables[0].Rows[0]["userid"].ToString()!="")
+				{
+					model.userid=long.Parse(ds.Tables[0].Rows[0]["userid"].ToString());
+				}
+				model.username=ds.Tables[0].Rows[0]["username"].ToString();
+				if(ds.Tables[0].Rows[0]["book_classid"].ToString()!="")
+				{
+					model.book_classid=long.Parse(ds.Tables[0].Rows[0]["book_classid"].ToString());
+				}
+				model.book_title=ds.Tables[0].Rows[0]["book_title"].ToString();
+				model.book_author=ds.Tables[0].Rows[0]["book_author"].ToString();
+				model.book_ext=ds.Tables[0].Rows[0]["book_ext"].ToString();
+				model.book_size=ds.Tables[0].Rows[0]["book_size"].ToString();
+				model.book_img=ds.Tables[0].Rows[0]["book_img"].ToString();
+				model.book_file=ds.Tables[0].Rows[0]["book_file"].ToString();
+				model.book_content=ds.Tables[0].Rows[0]["book_content"].ToString();
+				if(ds.Tables[0].Rows[0]["book_date"].ToString()!="")
+				{
+					model.book_date=DateTime.Parse(ds.Tables[0].Rows[0]["book_date"].ToString());
+				}
+				if(ds.Tables[0].Rows[0]["HangBiaoShi"].ToString()!="")
+				{
+					model.HangBiaoShi=long.Parse(ds.Tables[0].Rows[0]["HangBiaoShi"].ToString());
+				}
+				model.book_director=ds.Tables[0].Rows[0]["book_director"].ToString();
+				model.book_city=ds.Tables[0].Rows[0]["book_city"].ToString();
+				model.book_year=ds.Tables[0].Rows[0]["book_year"].ToString();
+				model.book_lang=ds.Tables[0].Rows[0]["book_lang"].ToString();
+				model.book_lable=ds.Tables[0].Rows[0]["book_lable"].ToString();
+				if(ds.Tables[0].Rows[0]["book_score"].ToString()!="")
+				{
+					model.book_score=long.Parse(ds.Tables[0].Rows[0]["book_score"].ToString());
+				}
+				if(ds.Tables[0].Rows[0]["makerid"].ToString()!="")
+				{
+					model.makerid=long.Parse(ds.Tables[0].Rows[0]["makerid"].ToString());
+				}
+				return model;
+			}
+			else
+			{
+				return null;
+			}
+		}
+
+		/// <summary>
+		/// 获得记录总数
+		/// </summary>
+		public int GetListCount(string strWhere)
+		{
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("select count(*)");
+			strSql.Append(" FROM sys_wap_ring ");
+			if(strWhere.Trim()!="")
+			{
+				strSql.Append(" where "+strWhere);
+			}
+			object obj = DbHelperSQL.ExecuteScalar(_ConnStr, CommandType.Text, strSql.ToString());
+			return int.Parse(obj.ToString());
+		}
+
+		/// <summary>
+		/// 获得数据列表
+		/// </summary>
+		public DataSet GetList(string strWhere)
+		{
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("select id,userid,username,book_classid,book_title,book_author,book_ext,book_size,book_img,book_file,book_content,book_date,HangBiaoShi,book_director,book_city,book_year,book_lang,book_lable,book_score,makerid ");
+			strSql.Append(" FROM sys_wap_ring ");
+			if(strWhere.Trim()!="")
+			{
+				strSql.Append(" where "+strWhere);
+			}
+            return DbHelperSQL.ExecuteDataset(_ConnStr, CommandType.Text, strSql.ToString());
+		}
+
+		/// <summary>
+		/// 获得前几行数据
+		/// </summary>
+		public DataSet GetList(int Top,string strWhere,string filedOrder)
+		{
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("select ");
+			if(Top>0)
+			{
+				strSql.Append(" top "+Top.ToString());
+			}
+			strSql.Append(" id,userid,username,book_classid,book_title,book_author,book_ext,book_size,book_img,book_file,book_content,book_date,HangBiaoShi,book_director,book_city,book_year,book_lang,book_lable,book_score,makerid ");
+			strSql.Append(" FROM sys_wap_ring ");
+			if(strWhere.Trim()!="")
+			{
+				strSql.Append(" where "+strWhere);
+			}
+			if(filedOrder.Trim()!="")
+			{
+				strSql.Append(" order by " + filedOrder);
+			}
+            return DbHelperSQL.ExecuteDataset(_ConnStr, CommandType.Text, strSql.ToString());
+		}
+
+		/// <summary>
+		/// 分页获取数据列表
+		/// </summary>
+		public DataSet GetList(int PageSize,int PageIndex,int OrderType,string strWhere)
+		{
+		
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("exec UP_GetRecordByPage @tblName,@fldName,@PageSize,@PageIndex,@IsReCount,@OrderType,@strWhere");
+            SqlParameter[] parameters = {
+					new SqlParameter("@tblName", SqlDbType.VarChar),		
+					new SqlParameter("@fldName", SqlDbType.VarChar),		
+					new SqlParameter("@PageSize", SqlDbType.Int),
+					new SqlParameter("@PageIndex", SqlDbType.Int),
+					new SqlParameter("@IsReCount", SqlDbType.Int),
+					new SqlParameter("@OrderType", SqlDbType.Bit),
+					new SqlParameter("@strWhere", SqlDbType.VarChar),
+					};
+         
+			parameters[0].Value = "sys_wap_ring";
+			parameters[1].Value = "hangbiaoshi";
+			parameters[2].Value = PageSize;
+			parameters[3].Value = PageIndex;
+			parameters[4].Value = 0;
+			parameters[5].Value = OrderType;
+			parameters[6].Value = strWhere;	
+		    return DbHelperSQL.ExecuteDataset(_ConnStr, CommandType.Text, strSql.ToString(),parameters);
+		}
+        /// <summary>
+        /// 分页获取数据列表
+        /// </summary>
+        public DataSet GetList(int PageSize, int PageIndex,string strWhere,string ShowFldName,string OrderfldName,int TotalCount,int OrderType)
+        {
+
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("exec UP_GetRecordByPageOrder @tblName,@fldName,@OrderfldName,@StatfldName,@TotalCount,@PageSize,@PageIndex,@IsReCount,@OrderType,@strWhere");
+            SqlParameter[] parameters = {
+					new SqlParameter("@tblName", SqlDbType.VarChar),		
+					new SqlParameter("@fldName", SqlDbType.VarChar),		
+                    new SqlParameter("@OrderfldName", SqlDbType.VarChar),		
+                    new SqlParameter("@StatfldName", SqlDbType.VarChar),		
+                    new SqlParameter("@TotalCount", SqlDbType.Int),
+					new SqlParameter("@PageSize", SqlDbType.Int),
+					new SqlParameter("@PageIndex", SqlDbType.Int),
+					new SqlParameter("@IsReCount", SqlDbType.Int),
+					new SqlParameter("@OrderType", SqlDbType.Bit),
+					new SqlParameter("@strWhere", SqlDbType.VarChar),
+					};
+
+            parameters[0].Value = "sys_wap_ring";
+            parameters[1].Value = ShowFldName;
+            parameters[2].Value = OrderfldName;
+            parameters[3].Value = "";
+            parameters[4].Value = TotalCount;
+            parameters[5].Value = PageSize;
+            parameters[6].Value = PageIndex;
+            parameters[7].Value = 0;
+            parameters[8].Value = OrderType;
+            parameters[9].Value = strWhere;
+            return DbHelperSQL.ExecuteDataset(_ConnStr, CommandType.Text, strSql.ToString(), parameters);
+        }
+		#endregion  BasicMethod
+
+	}
+}

@@ -1,0 +1,7 @@
+namespace BralaRia.WebSite.PageModel
+{
+    public partial class reads
+    {
+        protected global::Wuqi.Webdiyer.AspNetPager AspNetPager1;
+    }
+}

@@ -1,0 +1,12 @@
+namespace BralaRia.WebSite.PageModel
+{
+    public partial class systemindex01
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        protected global::System.Web.UI.WebControls.DataGrid DataGrid1;
+        protected global::System.Web.UI.WebControls.TextBox tb_page;
+        protected global::System.Web.UI.WebControls.TextBox tb_pagecount;
+        protected global::System.Web.UI.WebControls.Button bt_go;
+        protected global::Wuqi.Webdiyer.AspNetPager AspNetPager1;
+    }
+}

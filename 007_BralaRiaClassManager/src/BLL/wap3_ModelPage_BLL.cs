@@ -1,0 +1,106 @@
+using System.Data;
+using BralaRia.ClassManager.DAL;
+namespace BralaRia.ClassManager.BLL
+{
+	/// <summary>
+	/// wap3_ModelPage
+	/// </summary>
+    public class wap3_ModelPage_BLL
+    {
+        private readonly BralaRia.ClassManager.DAL.wap3_ModelPage_DAL dal;
+        private static string _InstanceName = "";
+        public wap3_ModelPage_BLL(string InstanceName)
+        {
+            _InstanceName = InstanceName;
+            dal = new BralaRia.ClassManager.DAL.wap3_ModelPage_DAL(InstanceName);
+        }
+        #region  BasicMethod
+
+        /// <summary>
+        /// 增加一条数据
+        /// </summary>
+        public int Add(BralaRia.ClassManager.Model.wap3_ModelPage_Model model)
+        {
+            return dal.Add(model);
+        }
+        /// <summary>
+        /// 更新一条数据
+        /// </summary>
+        public void Update(BralaRia.ClassManager.Model.wap3_ModelPage_Model model)
+        {
+            dal.Update(model);
+        }
+
+        /// <summary>
+        /// 删除一条数据
+        /// </summary>
+        public void Delete(long id)
+        {
+            
+            dal.Delete(id);
+        }
+        /// <summary>
+		/// 删除一条数据
+		/// </summary>
+		public void Delete(long siteid,long id)
+		{
+			
+			dal.Delete(siteid,id);
+		}
+		
+		/// <summary>
+		/// 得到一个对象实体
+		/// </summary>
+		public BralaRia.ClassManager.Model.wap3_ModelPage_Model GetModel(long id)
+		{
+			
+			return dal.GetModel(id);
+		}
+		/// <summary>
+		/// 获得数据列表
+		/// </summary>
+		public int GetListCount(string strWhere)
+		{
+			return dal.GetListCount(strWhere);
+		}
+
+		/// <summary>
+		/// 获得数据列表
+		/// </summary>
+		public DataSet GetList(string strWhere)
+		{
+			return dal.GetList(strWhere);
+		}
+		/// <summary>
+		/// 获得前几行数据
+		/// </summary>
+		public DataSet GetList(int Top,string strWhere,string filedOrder)
+		{
+			return dal.GetList(Top,strWhere,filedOrder);
+		}
+		/// <summary>
+		/// 获得数据列表
+		/// </summary>
+		public DataSet GetAllList()
+		{
+			return GetList("");
+		}
+
+		/// <summary>
+		/// 分页获取数据列表
+		/// </summary>
+		public DataSet GetList(int PageSize,int PageIndex,int OrderType,string strWhere)
+		{
+			return dal.GetList(PageSize,PageIndex,OrderType,strWhere);
+		}
+		/// <summary>
+		/// 分页获取数据列表
+		/// </summary>
+		public DataSet GetList(int PageSize,int PageIndex,string strWhere,string ShowFldName,string OrderfldName,int TotalCount,int OrderType)
+		{
+			return dal.GetList(PageSize, PageIndex, strWhere,ShowFldName,OrderfldName,TotalCount,OrderType);
+		}
+
+		#endregion  BasicMethod
+    }
+}

@@ -1,0 +1,110 @@
+using System.Data;
+using BralaRia.ClassManager.Model;
+using BralaRia.ClassManager.DAL;
+namespace BralaRia.ClassManager.BLL
+{
+	/// <summary>
+	/// wap5_htmlContent
+	/// </summary>
+	public class wap5_htmlContent_BLL
+	{
+		private readonly wap5_htmlContent_DAL dal;
+		static string _InstanceName = "";
+		public wap5_htmlContent_BLL(string   InstanceName)
+		{
+			_InstanceName = InstanceName;
+			dal = new wap5_htmlContent_DAL(InstanceName);
+		}
+		#region  BasicMethod
+
+		/// <summary>
+		/// 增加一条数据
+		/// </summary>
+		public int  Add(BralaRia.ClassManager.Model.wap5_htmlContent_Model model)
+		{
+			
+			return dal.Add(model);
+		}
+		/// <summary>
+		/// 更新一条数据
+		/// </summary>
+		public void Update(BralaRia.ClassManager.Model.wap5_htmlContent_Model model)
+		{
+			dal.Update(model);
+		}
+
+		/// <summary>
+		/// 删除一条数据
+		/// </summary>
+		public void Delete(long siteid,long id)
+		{
+			
+			
+			dal.Delete(siteid,id);
+		}
+		/// <summary>
+		/// 删除一个栏目下的数据
+		/// </summary>
+		public void DeleteFromClassID(long siteid, long classid)
+		{
+
+
+			dal.DeleteFromClassID(siteid, classid);
+		}
+		
+		/// <summary>
+		/// 得到一个对象实体
+		/// </summary>
+		public BralaRia.ClassManager.Model.wap5_htmlContent_Model GetModel(long siteid,long id)
+		{
+			
+			return dal.GetModel(siteid,id);
+		}
+
+
+		/// <summary>
+		/// 获得数据列表
+		/// </summary>
+		public int  GetListCount(string strWhere)
+		{
+			return dal.GetListCount(strWhere);
+		}
+		/// <summary>
+		/// 获得数据列表
+		/// </summary>
+		public DataSet GetList(string strWhere)
+		{
+			return dal.GetList(strWhere);
+		}
+		/// <summary>
+		/// 获得前几行数据
+		/// </summary>
+		public DataSet GetList(int Top,string strWhere,string filedOrder)
+		{
+			return dal.GetList(Top,strWhere,filedOrder);
+		}
+		/// <summary>
+		/// 获得数据列表
+		/// </summary>
+		public DataSet GetAllList()
+		{
+			return GetList("");
+		}
+
+		/// <summary>
+		/// 分页获取数据列表
+		/// </summary>
+		public DataSet GetList(int PageSize,int PageIndex,int OrderType,string strWhere)
+		{
+			return dal.GetList(PageSize,PageIndex,OrderType,strWhere);
+		}
+		/// <summary>
+		/// 分页获取数据列表
+		/// </summary>
+		public DataSet GetList(int PageSize,int PageIndex,string strWhere,string ShowFldName,string OrderfldName,int TotalCount,int OrderType)
+		{
+			return dal.GetList(PageSize,PageIndex,strWhere,ShowFldName,OrderfldName,TotalCount,OrderType);
+		}
+		#endregion  BasicMethod
+	}
+}

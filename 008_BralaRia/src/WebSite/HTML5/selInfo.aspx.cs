@@ -1,0 +1,37 @@
+using System;
+using BralaRia.ClassManager.Tool;
+using BralaRia.ClassManager;
+using BralaRia.ClassManager.DataType;
+using BralaRia.ClassManager.BLL;
+using BralaRia.ClassManager.BLL.WAPIBLL;
+using BralaRia.ClassManager.DAL;
+using BralaRia.ClassManager.Exception;
+using BralaRia.ClassManager.Model;
+using BralaRia.ClassManager.Log;
+using BralaRia.ClassManager.Helper;
+using BralaRia.ClassManager.DbCache;
+using BralaRia.ClassManager.SysConfigCache;
+using BralaRia.ClassManager.Skin;
+
+using BralaRia.WebSite.ExUtility;
+using BralaRia.WebSite.ExUtility.CssUtility;
+
+namespace BralaRia.WebSite.HTML5
+{
+    /// <summary>
+    /// selInfo 的摘要说明
+    /// </summary>
+    public class selInfo : BasePage
+    {
+        protected System.Web.UI.HtmlControls.HtmlForm form1;
+        #region Event
+
+        /// <summary>
+        /// 页面Load
+        /// </summary>
+        protected void Page_Load(object sender, System.EventArgs e)
+        {
+        }
+        #endregion
+    }
+}
