@@ -65,6 +65,8 @@ namespace BralaRia.ClassManager
 
         private string InstanceName = GetAppString("InstanceName");
 
+        public static string _InstanceName = GetAppString("InstanceName");
+
         private static string KL_ConnectionString = "";
 
         private static string GetConnectionString(XmlElement Server, XmlElement Security, XmlElement DataBaseName, XmlElement Uid, XmlElement PassWord)

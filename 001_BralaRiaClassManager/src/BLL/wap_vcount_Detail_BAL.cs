@@ -1,6 +1,5 @@
 using System.Data;
 using System.Collections.Generic;
-using Maticsoft.DALFactory;
 using BralaRia.ClassManager.Model;
 using BralaRia.ClassManager.DAL;
 using BralaRia.ClassManager.ExUtility;

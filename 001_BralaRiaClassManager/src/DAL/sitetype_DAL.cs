@@ -5,7 +5,6 @@ using System.Data;
 using System.Text;
 using System.Data.SqlClient;
 using BralaRia.ClassManager.ExUtility;//Please add references
-using BralaRia.ClassManager.HelpX;
 namespace BralaRia.ClassManager.DAL
 {
 	/// <summary>

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using BralaRia.ClassManager.ExUtility;
 using BralaRia.ClassManager.Model;
 using System.Collections.Generic;
-using BralaRia.ClassManager.IDAL;
 namespace BralaRia.ClassManager.DAL
 {
 	/// <summary>

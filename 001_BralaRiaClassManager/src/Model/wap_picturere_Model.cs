@@ -4,6 +4,9 @@ namespace BralaRia.ClassManager.Model
 {
 	/// <summary>
 	/// wap_picturere:实体类
+	///图片评论
+	/// Comment on a picture. Both devid and userid are kept, and nothing here requires either
+	/// to be set; an unset userid reads as zero.
 	/// </summary>
 	[Serializable]
 	public class wap_picturere_Model
@@ -87,6 +90,9 @@ namespace BralaRia.ClassManager.Model
         /// <summary>
         /// 是否审核
         /// </summary>
+		/// <summary>
+		/// ischeck starts at zero, and redate reads DateTime.MinValue until assigned.
+		/// </summary>
         public long ischeck
         {
             set { _ischeck = value; }

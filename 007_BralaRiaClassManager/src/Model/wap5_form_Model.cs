@@ -2,16 +2,11 @@ using System;
 namespace BralaRia.ClassManager.Model
 {
  
-	[Serializable]
-	public class wap5_form_Model
+	public partial class wap5_form_Model
 	{
-		   
-		public wap5_form_Model()
-		{}
 		#region Model
 		private long _documentid;
 		private long? _formid;
-		private long? _siteid;
 		private string _fieldname;
 		private string _fieldtitle;
 		private string _fieldtip;
@@ -19,7 +14,6 @@ namespace BralaRia.ClassManager.Model
 		private string _fieldtype;
 		private string _fieldformat;
 		private string _isnotnull;
-		private long? _rank;
 		 
 		public long documentID
 		{
@@ -31,11 +25,6 @@ namespace BralaRia.ClassManager.Model
 		{
 			set{ _formid=value;}
 			get{return _formid;}
-		}
-		public long? siteid
-		{
-			set{ _siteid=value;}
-			get{return _siteid;}
 		}
 		public string fieldname
 		{
@@ -71,11 +60,6 @@ namespace BralaRia.ClassManager.Model
 		{
 			set{ _isnotnull=value;}
 			get{return _isnotnull;}
-		}
-		public long? rank
-		{
-			set{ _rank=value;}
-			get{return _rank;}
 		}
 		#endregion Model
 

@@ -5,7 +5,7 @@ namespace BralaRia.ClassManager.Model
 	/// wap5_htmlContent:实体类(属性说明自动提取数据库字段的描述信息)
 	/// </summary>
 	[Serializable]
-	public class wap5_htmlContent_Model
+	public partial class wap5_htmlContent_Model
 	{
 		public wap5_htmlContent_Model()
 		{}

@@ -2,15 +2,8 @@ using System;
 namespace BralaRia.ClassManager.Model
 {
  
-	[Serializable]
-	public class wap5_htmlContent_Model
+	public partial class wap5_htmlContent_Model
 	{
-		   
-		public wap5_htmlContent_Model()
-		{}
-		private long _id;
-		private long? _siteid;
-		private long? _classid;
 		private int? _contenttype;
 		private string _subject;
 		private string _intro;
@@ -23,7 +16,6 @@ namespace BralaRia.ClassManager.Model
 		private long? _roleid;
 		private string _filename;
 		private string _pic;
-		private	 long? _rank;
 		private int? _isrecommend;
 		private int? _Displaytype;
 		private string _linkurl;
@@ -36,21 +28,6 @@ namespace BralaRia.ClassManager.Model
 		{
 			set{ _guanjianzi=value;}
 			get{return _guanjianzi;}
-		}
-		public long id
-		{
-			set{ _id=value;}
-			get{return _id;}
-		}
-		public long? siteid
-		{
-			set{ _siteid=value;}
-			get{return _siteid;}
-		}
-		public long? classid
-		{
-			set{ _classid=value;}
-			get{return _classid;}
 		}
 		public int? contenttype
 		{
@@ -111,11 +88,6 @@ namespace BralaRia.ClassManager.Model
 		{
 			set{ _pic=value;}
 			get{return _pic;}
-		}
-		public  long? rank
-		{
-			set{ _rank=value;}
-			get{return _rank;}
 		}
 		public int? isrecommend
 		{
