@@ -189,15 +189,15 @@ sealed class Catalog
         string name = t[i].Name;
         int asAt = t.FindIndex(i, x => x.Is("as"));
         var body = t.GetRange(asAt + 1, t.Count - asAt - 1);
-        foreach (var (alias, type) in SelectListTypes(body)) if (type != null && !ViewExprCols.ContainsKey(alias)) ViewExprCols[alias] = type;
+        foreach (var (alias, type, named) in SelectListTypes(body)) if (named && type != null && !ViewExprCols.ContainsKey(alias)) ViewExprCols[alias] = type;
         AddTable(new TableInfo { Name = name, IsView = true });
         return "CREATE VIEW [" + name + "] AS " + rw.Rewrite(body);
     }
 
     /// (output name, type) of the top-level select list's items that are expressions with a known type.
-    public List<(string, ColType)> SelectListTypes(List<Tok> sel)
+    public List<(string Alias, ColType Type, bool Named)> SelectListTypes(List<Tok> sel)
     {
-        var res = new List<(string, ColType)>();
+        var res = new List<(string, ColType, bool)>();
         int s = sel.FindIndex(x => x.Is("select")); if (s < 0) return res;
         int i = s + 1; if (i < sel.Count && (sel[i].Is("distinct") || sel[i].Is("all"))) i++;
         if (i < sel.Count && sel[i].Is("top")) i += sel[i + 1].K == TK.LParen ? 4 : 2;
@@ -216,8 +216,9 @@ sealed class Catalog
                 if (item.Count >= 3 && item[^2].Is("as")) { alias = item[^1].Name; expr = item.GetRange(0, item.Count - 2); }
                 else if (item.Count >= 3 && item[1].K == TK.Op && item[1].T == "=" && (item[0].K is TK.Word or TK.Quoted)) { alias = item[0].Name; expr = item.GetRange(2, item.Count - 2); }
                 else if (item.Count >= 2 && (item[^1].K is TK.Word or TK.Quoted) && (item[^2].K is TK.RParen or TK.Num or TK.Str or TK.SysVar)) { alias = item[^1].Name; expr = item.GetRange(0, item.Count - 1); }
+                bool named = alias != null;
                 alias ??= Lexer.Join(expr);
-                res.Add((alias, ExprType(expr)));
+                res.Add((alias, ExprType(expr), named));
             }
             item = new List<Tok>();
             if (i < sel.Count && sel[i].K != TK.Comma) break;

@@ -171,7 +171,7 @@ sealed class Session
             if (f.Is("use") || f.Is("print") || f.Is("go") || f.Is("end") || f.Is("return")) return;
             if (f.Is("begin") || f.Is("commit") || f.Is("rollback"))
             {
-                if (f.Is("begin") && !InTran) { Exec("BEGIN"); InTran = true; TranId = Interlocked.Increment(ref tranSeq); }
+                if (f.Is("begin") && !InTran) { Exec("BEGIN IMMEDIATE"); InTran = true; TranId = Interlocked.Increment(ref tranSeq); }
                 else if (f.Is("commit") && InTran) { Exec("COMMIT"); InTran = false; }
                 else if (f.Is("rollback") && InTran) { Exec("ROLLBACK"); InTran = false; }
                 return;
@@ -224,7 +224,7 @@ sealed class Session
         var org = e.Origins(sql, r);
         var rows = new List<object[]>();
         while (r.Read()) { var row = new object[n]; r.GetValues(row); rows.Add(row); }
-        var sel = original.Count > 0 && (original[0].Is("select")) ? e.Cat.SelectListTypes(original) : new List<(string, ColType)>();
+        var sel = original.Count > 0 && (original[0].Is("select")) ? e.Cat.SelectListTypes(original) : new List<(string Alias, ColType Type, bool Named)>();
         bool positional = sel.Count == n && !original.Any(x => x.K == TK.Op && x.T == "*" );
         var cols = new List<(string, ColType)>();
         for (int i = 0; i < n; i++)
@@ -232,8 +232,9 @@ sealed class Session
             string name = r.GetName(i);
             ColType t = null;
             if (org[i].Item2 != null) t = e.Cat.Lookup(org[i].Item1, org[i].Item2);
-            if (t == null && positional) t = sel[i].Item2;
-            if (t == null && !positional) foreach (var (a, ty) in sel) if (ty != null && a.Equals(name, StringComparison.OrdinalIgnoreCase)) { t = ty; break; }
+            if (t == null && positional) t = sel[i].Type;
+            if (positional && org[i].Item2 == null && !sel[i].Named) name = ""; // SQL Server names no unaliased expression
+            if (t == null && !positional) foreach (var (a, ty, _) in sel) if (ty != null && a.Equals(name, StringComparison.OrdinalIgnoreCase)) { t = ty; break; }
             if (t == null && org[i].Item2 == null) e.Cat.ViewExprCols.TryGetValue(name, out t);
             t = Fit(t, rows, i);
             cols.Add((name, t));
@@ -500,7 +501,7 @@ sealed class Session
         switch (type)
         {
             case 5: // begin
-                if (!InTran) { Exec("BEGIN"); InTran = true; }
+                if (!InTran) { Exec("BEGIN IMMEDIATE"); InTran = true; }
                 TranId = Interlocked.Increment(ref tranSeq);
                 w.EnvChange(8, TokenWriter.BBytes(BitConverter.GetBytes(TranId)), new byte[] { 0 });
                 break;
@@ -513,7 +514,7 @@ sealed class Session
                 try
                 {
                     r.BVarChar();
-                    if (r.More && (r.U8() & 1) != 0) { Exec("BEGIN"); InTran = true; TranId = Interlocked.Increment(ref tranSeq); w.EnvChange(8, TokenWriter.BBytes(BitConverter.GetBytes(TranId)), new byte[] { 0 }); }
+                    if (r.More && (r.U8() & 1) != 0) { Exec("BEGIN IMMEDIATE"); InTran = true; TranId = Interlocked.Increment(ref tranSeq); w.EnvChange(8, TokenWriter.BBytes(BitConverter.GetBytes(TranId)), new byte[] { 0 }); }
                 }
                 catch (Exception) { }
                 break;
