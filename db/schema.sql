@@ -2376,7 +2376,6 @@ GO
 CREATE TABLE [wap_yuehuiJoin] (
 	[id] bigint IDENTITY(1,1) NOT NULL,
 	[siteid] bigint NULL DEFAULT (0),
-	[classid] bigint NULL DEFAULT (0),
 	[yuehuiid] bigint NULL DEFAULT (0),
 	[userid] bigint NULL DEFAULT (0),
 	[nickname] nvarchar(4000) NULL DEFAULT (''),
