@@ -5,8 +5,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Text.RegularExpressions;
 using BralaRia.ClassManager;
-using BralaRia.Common;
-using BralaRia.OleDbHelper;
 using BralaRia.ClassManager.Model;
 using BralaRia.ClassManager.DAL;
 namespace UBB_Expand

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Web.Script.Serialization;
 using System.Web;
 using BralaRia.ClassManager.Tool;
-using BralaRia.ClassManager.Db;
 using ToolBox.Tools._Common;
 using BralaRia.WebSite;
 

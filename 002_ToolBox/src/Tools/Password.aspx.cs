@@ -1,7 +1,5 @@
-using BralaRia.ClassManager.Db;
 using BralaRia.ClassManager.Tool;
 using BralaRia.WebSite;
-using KenLin.Info.Vo;
 using System;
 using System.Data.SqlClient;
 using System.Text;

@@ -13,11 +13,8 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using ToolBox.Mideria.Dal;
 using ToolBox.Mideria.Model;
-using BralaRiaServer;
 using BralaRia.ClassManager.Tool;
-using BralaRia.ClassManager.Bll;  
 using BralaRia.WebSite;
-using UBB_Expand.UBB;
 /// <summary>
 /// WML 超管开始
 /// </summary>
@@ -330,8 +327,8 @@ button {
             var queryResult = Mydal.Getlistpage2("[user]", "*", Sqlwhere ?? "", Numbering,AllPageSize, "[userid]");
             List<DataRow> drcSub = queryResult.DataList;
             int AllRecord = queryResult.TotalRecords;
-            string classPagePrev = Mydal.Pagination(0, Numbering, AllPageSize, AllRecord);
-            string classPageNext = Mydal.Pagination(1, Numbering, AllPageSize, AllRecord);
+            string classPagePrev = Mydal.Pagination(0, Numbering, AllPageSize, AllRecord, "?page");
+            string classPageNext = Mydal.Pagination(1, Numbering, AllPageSize, AllRecord, "?page");
 
 
             if (!string.IsNullOrEmpty(classPagePrev))

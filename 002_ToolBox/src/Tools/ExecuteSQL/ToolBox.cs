@@ -8,14 +8,12 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Text;
 using BralaRia.ClassManager.Tool;
-using BralaRia.ClassManager.Common;
 using System.Data.SqlClient;
 using System.Web.Configuration;
 using System.Text.RegularExpressions;
 using System.Web.Script.Serialization;
 using System.Web.SessionState;
 using ToolBox.Tools._Common;
-using ToolBox.Mideria.Bll;
 using ToolBox.Mideria.Dal;
 namespace ToolBox.Tools.ExecuteSQL
 {

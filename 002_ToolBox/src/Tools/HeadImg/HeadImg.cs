@@ -7,14 +7,11 @@ namespace ToolBox.Tools.HeadImg
     using BralaRia.WebSite;
     using System.Data.SqlClient;
     using System.Web.UI.WebControls;
-    using ToolBox.Tools.Archives;
     using System.Security.Cryptography;
     using System.Web.UI.HtmlControls;
     using System.Web;
     using System.IO;
     using System.Linq;
-    using BralaRia.WebSite.Database;
-    using BralaRia.FunctionLibrary;
 
     /// <summary>
     /// Avatar upload page. The member crops a picture in the browser, and the server stores it and

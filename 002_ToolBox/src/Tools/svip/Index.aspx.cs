@@ -329,14 +329,14 @@ namespace ToolBox.Tools.svip
 
                             str.Append("<div class=\"admin-name\">" + sql_prizeId + "：");
 
-                            a<string, string>[] arry = new a<string, string>[]{
-                            new a<string,string>("1","奖品:金币"),
-                            new a<string,string>("2","奖品:经验"),
-                            new a<string,string>("3","奖品:RMB"),
-                            new a<string,string>("4","奖品:银行存款"),
-                            new a<string,string>("5","奖品:VIP延期(天)"),
-                            new a<string,string>("6","奖品:空间人气"),
-                            new a<string,string>("7","奖品:在线积时")
+                            var arry = new[]{
+                            new { Value = "1", Text = "奖品:金币" },
+                            new { Value = "2", Text = "奖品:经验" },
+                            new { Value = "3", Text = "奖品:RMB" },
+                            new { Value = "4", Text = "奖品:银行存款" },
+                            new { Value = "5", Text = "奖品:VIP延期(天)" },
+                            new { Value = "6", Text = "奖品:空间人气" },
+                            new { Value = "7", Text = "奖品:在线积时" }
                         };
 
                             foreach (var item in arry)

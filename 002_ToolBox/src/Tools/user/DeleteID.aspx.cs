@@ -7,8 +7,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using ToolBox.Mideria.Dal.Loads.user;
-using ToolBox.Mideria.Model.Models;
 using System.Text;
 using BralaRia.WebSite;
 using System.Data.SqlClient;

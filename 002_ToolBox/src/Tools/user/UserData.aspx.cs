@@ -12,7 +12,6 @@ using BralaRia.ClassManager.Tool;
 using System.IO;
 using System.Linq;
 using ToolBox.Mideria.Dal;
-using static BralaRia.ClassManager.Tool.PaginationHtmlBLL;
 
 namespace ToolBox.Tools.user
 {

@@ -4,7 +4,6 @@ using System.Text;
 using System.Web;
 using System.Web.UI.WebControls;
 using BralaRia.ClassManager.BLL;
-using BralaRia.ClassManager.Com;
 using BralaRia.ClassManager.Model;
 using BralaRia.ClassManager.Tool;
 

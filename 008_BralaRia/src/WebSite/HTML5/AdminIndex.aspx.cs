@@ -1,20 +1,11 @@
 using System;
 using BralaRia.ClassManager.Tool;
 using BralaRia.ClassManager;
-using BralaRia.ClassManager.DataType;
 using BralaRia.ClassManager.BLL;
-using BralaRia.ClassManager.BLL.WAPIBLL;
 using BralaRia.ClassManager.DAL;
-using BralaRia.ClassManager.Exception;
 using BralaRia.ClassManager.Model;
-using BralaRia.ClassManager.Log;
-using BralaRia.ClassManager.Helper;
-using BralaRia.ClassManager.DbCache;
-using BralaRia.ClassManager.SysConfigCache;
-using BralaRia.ClassManager.Skin;
 
 using BralaRia.WebSite.ExUtility;
-using BralaRia.WebSite.ExUtility.CssUtility;
 
 namespace BralaRia.WebSite.HTML5
 {

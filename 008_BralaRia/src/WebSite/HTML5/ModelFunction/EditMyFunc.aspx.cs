@@ -11,7 +11,6 @@ using BralaRia.ClassManager.Tool;
 using BralaRia.ClassManager;
 using System.Data;
 using System.Data.SqlClient;
-using BralaRia.ClassManager.DBUtility;
 using BralaRia.ClassManager.ExUtility;
 
 namespace BralaRia.WebSite.HTML5.ModelFunction

@@ -5,7 +5,6 @@ using System.Text;
 using System.Data.SqlClient;
 using BralaRia.ClassManager;
 using BralaRia.WebSite.ExUtility;
-using BralaRia.WebSite.ExUtility.CssUtility;
 
 namespace BralaRia.WebSite.HTML5.Style
 {

@@ -10,7 +10,6 @@ using BralaRia.ClassManager.Model;
 using BralaRia.ClassManager.Tool;
 using BralaRia.ClassManager;
 using System.Data.SqlClient;
-using BralaRia.ClassManager.DBUtility;
 using BralaRia.ClassManager.ExUtility;
 namespace BralaRia.WebSite.HTML5.Style
 {

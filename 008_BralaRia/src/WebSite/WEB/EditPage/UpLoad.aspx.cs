@@ -6,7 +6,6 @@ using System.IO;
 using BralaRia.ClassManager.BLL;
 using BralaRia.ClassManager.Model;
 using BralaRia.ClassManager.Tool;
-using BralaRia.ClassManager.DBUtility;
 using BralaRia.ClassManager;
 using System.Data.SqlClient;
 using System.Data;

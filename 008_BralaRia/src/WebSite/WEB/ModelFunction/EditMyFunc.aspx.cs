@@ -14,7 +14,6 @@ using System.Xml.Xsl;
 
 
 using BralaRia.WebSite.ExUtility;
-using BralaRia.WebSite.Wap.Manange;
 using BralaRia.ClassManager;
 using BralaRia.ClassManager.BLL;
 using BralaRia.ClassManager.Model;

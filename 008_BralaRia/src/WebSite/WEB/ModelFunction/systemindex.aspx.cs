@@ -17,7 +17,6 @@ using BralaRia.ClassManager.DAL;
 using BralaRia.ClassManager.Model;
 using BralaRia.ClassManager.Tool;
 using BralaRia.WebSite.ExUtility;
-using BralaRia.WebSite.Wap.Manange;
 using Wuqi.Webdiyer;
 
 

@@ -3,7 +3,6 @@ using BralaRia.ClassManager.BLL;
 using BralaRia.ClassManager.Model;
 using BralaRia.ClassManager.Tool;
 using BralaRia.ClassManager;
-using BralaRia.WebSite.WriteData;
 using System.Web.Management;
 namespace BralaRia.WebSite.WEB.Style
 {

@@ -8,7 +8,6 @@ using BralaRia.ClassManager;
 using BralaRia.ClassManager.BLL;
 using BralaRia.ClassManager.Model;
 using BralaRia.ClassManager.Tool;
-using BralaRia.ClassManager.DBUtility;
 using System.Data.SqlClient;
 using BralaRia.ClassManager.ExUtility;
 namespace BralaRia.WebSite.WEB.Style
