@@ -225,7 +225,7 @@ sealed class Session
         var rows = new List<object[]>();
         while (r.Read()) { var row = new object[n]; r.GetValues(row); rows.Add(row); }
         var sel = original.Count > 0 && (original[0].Is("select")) ? e.Cat.SelectListTypes(original) : new List<(string Alias, ColType Type, bool Named)>();
-        bool positional = sel.Count == n && !original.Any(x => x.K == TK.Op && x.T == "*" );
+        bool positional = sel.Count == n && !sel.Any(x => !x.Named && (x.Alias == "*" || x.Alias.EndsWith(".*")));
         var cols = new List<(string, ColType)>();
         for (int i = 0; i < n; i++)
         {
