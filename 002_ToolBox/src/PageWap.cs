@@ -99,8 +99,12 @@ namespace BralaRia.WebSite
                 return "";
             }
             string[] arr = text.Split('|');
-            int i = int.Parse(lang);
-            return (i < arr.Length) ? arr[i] : arr[0];
+            int i;
+            if (!int.TryParse(lang, out i) || i >= arr.Length)
+            {
+                i = 0;
+            }
+            return arr[i];
         }
 
         /// <summary>
