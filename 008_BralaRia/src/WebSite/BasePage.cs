@@ -173,7 +173,7 @@ namespace BralaRia.WebSite
 
         private string SessionValue(string key, string defaultValue)
         {
-            string value = (Session == null) ? null : Convert.ToString(Session[key]);
+            string value = (Context.Session == null) ? null : Convert.ToString(Context.Session[key]);
             return string.IsNullOrEmpty(value) ? defaultValue : value;
         }
 
