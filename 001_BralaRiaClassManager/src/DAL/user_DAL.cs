@@ -295,7 +295,7 @@ namespace BralaRia.ClassManager.DAL
 					new SqlParameter("@myBankMoney", SqlDbType.BigInt),
 					new SqlParameter("@myBankTime", SqlDbType.DateTime),
 					new SqlParameter("@chuiNiu", SqlDbType.NVarChar),
-					new SqlParameter("@version", SqlDbType.BigInt)};
+					new SqlParameter("@version", SqlDbType.NVarChar)};
             parameters[0].Value = model.userid;
             parameters[1].Value = model.siteid;
             parameters[2].Value = model.username;

@@ -186,7 +186,7 @@ namespace BralaRia.ClassManager.DAL
 
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete from wap_yuehui ");
-            strSql.Append(" where userid=@siteid and id=@id ");
+            strSql.Append(" where siteid=@siteid and id=@id ");
             SqlParameter[] parameters = {
 					  new SqlParameter("@siteid", SqlDbType.BigInt),
 					new SqlParameter("@id", SqlDbType.BigInt)	};
