@@ -58,13 +58,15 @@ fi
 stop_all
 mkdir -p "$RUN/nginx"
 
-# Build when an output is missing or a source is newer than the site's assembly.
-if [ ! -f "$SITE/bin/BralaRia.WebSite.dll" ] || [ ! -f "$STANDIN" ] || [ -n "$(find 00[1-8]_* stubs db BralaRia.sln \
-        -newer "$SITE/bin/BralaRia.WebSite.dll" -type f ! -path '*/bin/*' ! -path '*/obj/*' 2>/dev/null | head -1)" ]; then
+# Build when an output is missing or a source changed since the last build of this script.
+if [ ! -f "$SITE/bin/BralaRia.WebSite.dll" ] || [ ! -f "$STANDIN" ] || [ ! -f "$RUN/build.stamp" ] \
+        || [ -n "$(find 00[1-8]_* stubs db BralaRia.sln -newer "$RUN/build.stamp" -type f \
+                    ! -path '*/bin/*' ! -path '*/obj/*' 2>/dev/null | head -1)" ]; then
     dotnet build BralaRia.sln -c Release
     if [ ! -f "$STANDIN" ]; then
         dotnet build stubs/SqlServer/SqlServer.csproj -c Release
     fi
+    touch "$RUN/build.stamp"
 fi
 
 # 1. The database stand-in.
