@@ -5,7 +5,7 @@
 # the sources. Pids and logs go to run/.
 #   ./start.sh         start (stops a previous start first)
 #   ./start.sh stop    stop all three (stop.sh does the same)
-# Settings: BACKEND_PORT (default 8080), FCGI_PORT (default 9000).
+# Settings: BACKEND_PORT (default 8080), FCGI_PORT (default 9000), BACKEND_DB (default run/wap.db).
 set -e
 cd "$(dirname "$0")"
 ROOT=$(pwd)
@@ -14,6 +14,7 @@ SITE=$ROOT/site
 PORT=${BACKEND_PORT:-8080}
 FCGI_PORT=${FCGI_PORT:-9000}
 DB_PORT=14330
+DB=${BACKEND_DB:-$RUN/wap.db}
 STANDIN=stubs/SqlServer/bin/Release/net10.0/SqlServer.dll
 
 # True when pid $1 is alive and its command line holds $2 (a stale pid file names no other process).
@@ -71,7 +72,7 @@ fi
 
 # 1. The database stand-in.
 : > "$RUN/sqlserver.log"
-setsid dotnet "$STANDIN" --port "$DB_PORT" --db "$RUN/wap.db" --schema db/schema.sql --data db/data.sql \
+setsid dotnet "$STANDIN" --port "$DB_PORT" --db "$DB" --schema db/schema.sql --data db/data.sql \
     >> "$RUN/sqlserver.log" 2>&1 < /dev/null &
 echo $! > "$RUN/sqlserver.pid"
 for i in $(seq 1 300); do
