@@ -222,3 +222,15 @@ INSERT INTO [DomainName] ([ID], [domain], [realpath], [length], [isJump], [filte
 GO
 SET IDENTITY_INSERT [DomainName] OFF
 GO
+
+-- ToolBox member and system tools (issue 6)
+
+-- ToolBox VIP, SVIP and forum tools (issue 6)
+
+-- Page models (issue 7)
+
+-- WEB pages (issue 8)
+
+-- HTML5 pages (issue 9)
+
+-- Image handler, UBB filter, page layout (issue 10)
