@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="ToolBox.search.Book_List" %>
