@@ -312,6 +312,12 @@ sealed class Session
         if (args.Count == 0) return;
         string tbl = args[0].K == TK.Str ? args[0].T.Trim('\'') : args[0].Name;
         tbl = tbl.Trim('[', ']'); if (tbl.StartsWith("dbo.", StringComparison.OrdinalIgnoreCase)) tbl = tbl.Substring(4).Trim('[', ']');
+        using (var chk = db.CreateCommand())
+        {
+            chk.CommandText = "SELECT count(*) FROM sqlite_master WHERE type = 'table' AND name = $t COLLATE NOCASE";
+            chk.Parameters.AddWithValue("$t", tbl);
+            if ((long)chk.ExecuteScalar()! == 0) throw new SqlError(2501, "Cannot find a table or object with the name \"" + tbl + "\". Check the system catalogs.");
+        }
         if (args.Count < 3 || !args[1].Is("reseed")) return;
         long n = long.Parse(args[2].T, CultureInfo.InvariantCulture);
         using var cmd = db.CreateCommand();

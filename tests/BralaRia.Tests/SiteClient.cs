@@ -20,6 +20,7 @@ namespace BralaRia.Tests
         public SiteClient()
         {
             http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = false, UseCookies = true });
+            http.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0 (BralaRia.Tests)");
         }
 
         public static SiteClient LoginAs(string username, string password)
@@ -38,6 +39,16 @@ namespace BralaRia.Tests
         public Reply Post(string path, IDictionary<string, string> form)
         {
             return Send(new HttpRequestMessage(HttpMethod.Post, BaseUrl + path) { Content = new FormUrlEncodedContent(form) });
+        }
+
+        /// <summary>
+        /// Posts one file as multipart/form-data under the given field name.
+        /// </summary>
+        public Reply PostFile(string path, string field, string fileName, byte[] content)
+        {
+            MultipartFormDataContent form = new MultipartFormDataContent();
+            form.Add(new ByteArrayContent(content), field, fileName);
+            return Send(new HttpRequestMessage(HttpMethod.Post, BaseUrl + path) { Content = form });
         }
 
         /// <summary>
