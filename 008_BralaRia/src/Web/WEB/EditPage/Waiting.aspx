@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="BralaRia.Web.WEB.EditPage.Waiting" %>
