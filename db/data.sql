@@ -230,6 +230,22 @@ GO
 -- Page models (issue 7)
 
 -- WEB pages (issue 8)
+SET IDENTITY_INSERT [class] ON
+GO
+INSERT INTO [class] ([classid], [childid], [userid], [classname], [typeid], [position], [smallimg], [siteimg], [sitelist], [siterowremark], [sitedowntip], [hits], [articlenum], [adminusername], [introduce], [rank], [creatdate], [ismodel], [ishidden], [password], [needMoney], [subMoney], [allowUser], [topicID], [bbsFace], [bbsType], [total]) VALUES (801, 0, 1000, '新闻', 4, '', '', '', 0, '', '', 0, 0, '', '', 3, '2025-01-01 00:00:00', 0, 0, '', '', '', '', '', '', '', 0)
+GO
+INSERT INTO [class] ([classid], [childid], [userid], [classname], [typeid], [position], [smallimg], [siteimg], [sitelist], [siterowremark], [sitedowntip], [hits], [articlenum], [adminusername], [introduce], [rank], [creatdate], [ismodel], [ishidden], [password], [needMoney], [subMoney], [allowUser], [topicID], [bbsFace], [bbsType], [total]) VALUES (802, 0, 1000, '公告', 4, '', '', '', 0, '', '', 0, 0, '', '', 4, '2025-01-01 00:00:00', 0, 0, '', '', '', '', '', '', '', 0)
+GO
+SET IDENTITY_INSERT [class] OFF
+GO
+SET IDENTITY_INSERT [sys_wap_all_type] ON
+GO
+INSERT INTO [sys_wap_all_type] ([typeid], [typename], [creater], [systype], [addtime], [rank]) VALUES (81, '常用模块', 'admin', 'ModelFunc', '2025-01-01 00:00:00', 2)
+GO
+INSERT INTO [sys_wap_all_type] ([typeid], [typename], [creater], [systype], [addtime], [rank]) VALUES (82, '常用模板', 'admin', 'ModelPage', '2025-01-01 00:00:00', 2)
+GO
+SET IDENTITY_INSERT [sys_wap_all_type] OFF
+GO
 
 -- HTML5 pages (issue 9)
 

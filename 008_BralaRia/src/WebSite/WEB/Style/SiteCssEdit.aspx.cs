@@ -48,7 +48,7 @@ namespace BralaRia.WebSite.WEB.Style
                 strSiteCss = GetRequestValue("SiteCss");
 
                 string sql = "insert into wap3_style (siteid,style,style_type,style_name,create_user) values(" + siteId + ",@style," + strStyle_Type + ",@style_name,@create_user)";
-                ExecuteSql(sql, TextParam("@style", strSiteCss), TextParam("@style_name", strStyle_Name), TextParam("@create_user", UserName));
+                ExecuteSql(sql, TextParam("@style", strSiteCss), TextParam("@style_name", strStyle_Name), TextParam("@create_user", UserID));
                 strCommandResult = "1";                
             }
             else if (action == "edit")
