@@ -28,9 +28,9 @@ namespace BralaRia.ClassManager.DAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("insert into wap5_form(");
-			strSql.Append("formid,siteid,fieldname,fieldtitle,fieldtip,fieldvalue,fieldtype,fieldformat,isnotnull,rank)");
+			strSql.Append("formid,siteid,fieldname,fieldtitle,fieldtip,fieldvalue,fieldtype,fieldformat,isnotnull,rank,ComponentAddID,name,type,form_length,form_default,isMust)");
 			strSql.Append(" values (");
-			strSql.Append("@formid,@siteid,@fieldname,@fieldtitle,@fieldtip,@fieldvalue,@fieldtype,@fieldformat,@isnotnull,@rank)");
+			strSql.Append("@formid,@siteid,@fieldname,@fieldtitle,@fieldtip,@fieldvalue,@fieldtype,@fieldformat,@isnotnull,@rank,@ComponentAddID,@name,@type,@form_length,@form_default,@isMust)");
 			strSql.Append(";select @@identity");
 			SqlParameter[] parameters = {
 					new SqlParameter("@formid", SqlDbType.BigInt,8),
@@ -42,7 +42,9 @@ namespace BralaRia.ClassManager.DAL
 					new SqlParameter("@fieldtype", SqlDbType.VarChar,64),
 					new SqlParameter("@fieldformat", SqlDbType.VarChar,128),
 					new SqlParameter("@isnotnull", SqlDbType.VarChar,64),
-					new SqlParameter("@rank", SqlDbType.BigInt)};
+					new SqlParameter("@rank", SqlDbType.BigInt),
+					new SqlParameter("@ComponentAddID", model.ComponentAddID), new SqlParameter("@name", model.name), new SqlParameter("@type", model.type),
+					new SqlParameter("@form_length", model.form_length), new SqlParameter("@form_default", model.form_default), new SqlParameter("@isMust", model.isMust)};
 			parameters[0].Value = model.formid;
 			parameters[1].Value = model.siteid;
 			parameters[2].Value = model.fieldname;

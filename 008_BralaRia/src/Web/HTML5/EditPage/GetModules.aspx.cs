@@ -98,7 +98,7 @@ namespace BralaRia.Web.HTML5.EditPage
                     sbText.Append("\"type\":\"" + dr["type"].ToString() + "\",");
                     sbText.Append("\"form_length\":\"" + dr["form_length"].ToString() + "\",");
                     sbText.Append("\"form_default\":\"" + dr["form_default"].ToString() + "\",");
-                    sbText.Append("\"isMust\":\"" + dr["isMust"].ToString() + "\",");
+                    sbText.Append("\"isMust\":\"" + dr["isMust"].ToString() + "\"");
                     sbText.Append("},");
                 }
                 if (sbText.ToString().EndsWith(","))

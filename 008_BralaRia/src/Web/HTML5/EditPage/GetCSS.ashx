@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" Class="BralaRia.Web.HTML5.EditPage.GetCSS" %>

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="BralaRia.Web.HTML5.EditPage.GetSource" %>

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="BralaRia.WebSite.HTML5.Style.showColor" %>
