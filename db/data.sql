@@ -232,5 +232,17 @@ GO
 -- WEB pages (issue 8)
 
 -- HTML5 pages (issue 9)
+SET IDENTITY_INSERT [class] ON
+GO
+INSERT INTO [class] ([classid], [childid], [userid], [classname], [typeid], [rank], [creatdate]) VALUES (901, 0, 1000, '新闻', 4, 3, '2025-01-01 00:00:00')
+GO
+SET IDENTITY_INSERT [class] OFF
+GO
+SET IDENTITY_INSERT [wap_book] ON
+GO
+INSERT INTO [wap_book] ([id], [userid], [book_classid], [book_title], [book_content], [book_file], [book_fileINFO]) VALUES (901, 1000, 901, '开业公告', '本店今日开业。', 'upload/901.jpg|', '开业|')
+GO
+SET IDENTITY_INSERT [wap_book] OFF
+GO
 
 -- Image handler, UBB filter, page layout (issue 10)

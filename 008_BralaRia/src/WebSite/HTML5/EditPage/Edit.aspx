@@ -2,7 +2,7 @@
 <!DOCTYPE html>
 <html>
 <head><meta http-equiv="Content-Type" content="text/html; charset=utf-8" /><title>编辑 <%= classname %></title>
-<style type="text/css"><%= css %></style>
+<%= css %>
 </head>
 <body>
 <div>栏目：<%= Server.HtmlEncode(classname) %> (ID:<%= classid %>)

@@ -2,7 +2,7 @@
 <!DOCTYPE html>
 <html>
 <head><meta http-equiv="Content-Type" content="text/html; charset=utf-8" /><title>系统模块</title>
-<style type="text/css"><%= css %></style>
+<%= css %>
 <script type="text/javascript"><%= INFO %></script>
 </head>
 <body>

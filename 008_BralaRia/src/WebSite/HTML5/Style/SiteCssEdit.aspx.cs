@@ -49,7 +49,7 @@ namespace BralaRia.WebSite.HTML5.Style
                 strStyle_Type = "1";
                 strStyle_Name = base.GetRequestValue("style_name");
                 strSiteCss = base.GetRequestValue("SiteCss");
-                string strSql = "insert into wap5_style (siteid,style,style_type,style_name,create_user) values(" + siteid + ",'" + Convert.ToString(strSiteCss).Replace("'", "''") + "'," + strStyle_Type + ",'" + Convert.ToString(strStyle_Name).Replace("'", "''") + "','" + Convert.ToString(base.UserName).Replace("'", "''") + "')";
+                string strSql = "insert into wap5_style (siteid,style,style_type,style_name,create_user) values(" + siteid + ",'" + Convert.ToString(strSiteCss).Replace("'", "''") + "'," + strStyle_Type + ",'" + Convert.ToString(strStyle_Name).Replace("'", "''") + "','" + Convert.ToString(base.UserID).Replace("'", "''") + "')";
                 //插入记录  
 
                 BralaRia.ClassManager.ExUtility.DbHelperSQL.ExecuteNonQuery(_ConnStr, System.Data.CommandType.Text, strSql);
