@@ -228,6 +228,15 @@ GO
 -- ToolBox VIP, SVIP and forum tools (issue 6)
 
 -- Page models (issue 7)
+-- A site manager (level 01) of site 1000: manager / manager123; one system template in group 1.
+SET IDENTITY_INSERT [user] ON
+GO
+INSERT INTO [user] ([userid], [siteid], [username], [nickname], [password], [managerlvl], [sex], [age], [money], [expR], [RMB], [myBankMoney], [moneyname], [sitemoneyname], [RegTime], [LastLoginTime], [LastLoginIP], [LoginTimes], [LockUser], [headimg], [remark], [sitename], [siteimg], [sitetype], [sitelistflag], [sitelist], [MaxPerPage_Default], [MaxPerPage_Content], [MaxFileSize], [SaveUpFilesPath], [UpFileType], [SessionTimeout], [sitespace], [myspace], [siteRight], [isCheck], [endTime], [myBankTime], [SidTimeOut], [version], [HangBiaoShi]) VALUES (1002, 1000, 'manager', 'manager', 'EFBA7A4B5DFA8917', '01', 1, 0, 100, 0, 0, 0, '金币', '金币', '2025-01-01 00:00:00', '2025-01-01 00:00:00', '127.0.0.1', 0, 0, '', '', '', '', 0, 0, 0, 10, 1000, 1024, '', '', 0, 0, 0, 0, 0, '2099-12-31 00:00:00', '2025-01-01 00:00:00', '', '', 0)
+GO
+SET IDENTITY_INSERT [user] OFF
+GO
+INSERT INTO [wap_PageModel] ([siteid], [typeid], [pageName], [HTMLCode], [part], [ver], [keyclassid], [keyfunction], [rank], [ishidden], [images], [makeid], [addtime], [issystem]) VALUES (1000, 1, '默认底部', '<div class="footer">[sitename]</div>', '3', 'v3', '', '', 1, 1, '', 1000, '2025-01-01 00:00:00', 1)
+GO
 
 -- WEB pages (issue 8)
 

@@ -237,7 +237,7 @@ namespace BralaRia.WebSite.PageModel
             string searchWhere = " systype='PageModel01' and creater='" + SiteId + "'  ";
             string orderColunmName = "rank";
             string orderType = "0";//0代表升序1代表降序
-            wap_PageModel_BLL pmpBLL = new wap_PageModel_BLL(InstanceName);
+            sys_wap_all_type_BLL pmpBLL = new sys_wap_all_type_BLL(InstanceName);
             int recordCount = pmpBLL.GetListCount(searchWhere);
             AspNetPager1.RecordCount = recordCount;
             DataGrid1.DataSource = pmpBLL.GetList(AspNetPager1.PageSize, AspNetPager1.CurrentPageIndex, searchWhere, "", orderColunmName, recordCount, Convert.ToInt32(orderType));

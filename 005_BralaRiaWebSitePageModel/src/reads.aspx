@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="BralaRia.WebSite.PageModel.reads" %><%@ Register Assembly="Wuqi.Webdiyer" Namespace="Wuqi.Webdiyer" TagPrefix="webdiyer" %><webdiyer:AspNetPager ID="AspNetPager1" runat="server" Visible="false" />
