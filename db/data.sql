@@ -228,9 +228,46 @@ GO
 -- ToolBox VIP, SVIP and forum tools (issue 6)
 
 -- Page models (issue 7)
+-- A site manager (level 01) of site 1000: manager / manager123; one system template in group 1.
+SET IDENTITY_INSERT [user] ON
+GO
+INSERT INTO [user] ([userid], [siteid], [username], [nickname], [password], [managerlvl], [sex], [age], [money], [expR], [RMB], [myBankMoney], [moneyname], [sitemoneyname], [RegTime], [LastLoginTime], [LastLoginIP], [LoginTimes], [LockUser], [headimg], [remark], [sitename], [siteimg], [sitetype], [sitelistflag], [sitelist], [MaxPerPage_Default], [MaxPerPage_Content], [MaxFileSize], [SaveUpFilesPath], [UpFileType], [SessionTimeout], [sitespace], [myspace], [siteRight], [isCheck], [endTime], [myBankTime], [SidTimeOut], [version], [HangBiaoShi]) VALUES (1002, 1000, 'manager', 'manager', 'EFBA7A4B5DFA8917', '01', 1, 0, 100, 0, 0, 0, '金币', '金币', '2025-01-01 00:00:00', '2025-01-01 00:00:00', '127.0.0.1', 0, 0, '', '', '', '', 0, 0, 0, 10, 1000, 1024, '', '', 0, 0, 0, 0, 0, '2099-12-31 00:00:00', '2025-01-01 00:00:00', '', '', 0)
+GO
+SET IDENTITY_INSERT [user] OFF
+GO
+INSERT INTO [wap_PageModel] ([siteid], [typeid], [pageName], [HTMLCode], [part], [ver], [keyclassid], [keyfunction], [rank], [ishidden], [images], [makeid], [addtime], [issystem]) VALUES (1000, 1, '默认底部', '<div class="footer">[sitename]</div>', '3', 'v3', '', '', 1, 1, '', 1000, '2025-01-01 00:00:00', 1)
+GO
 
 -- WEB pages (issue 8)
+SET IDENTITY_INSERT [class] ON
+GO
+INSERT INTO [class] ([classid], [childid], [userid], [classname], [typeid], [position], [smallimg], [siteimg], [sitelist], [siterowremark], [sitedowntip], [hits], [articlenum], [adminusername], [introduce], [rank], [creatdate], [ismodel], [ishidden], [password], [needMoney], [subMoney], [allowUser], [topicID], [bbsFace], [bbsType], [total]) VALUES (801, 0, 1000, '新闻', 4, '', '', '', 0, '', '', 0, 0, '', '', 3, '2025-01-01 00:00:00', 0, 0, '', '', '', '', '', '', '', 0)
+GO
+INSERT INTO [class] ([classid], [childid], [userid], [classname], [typeid], [position], [smallimg], [siteimg], [sitelist], [siterowremark], [sitedowntip], [hits], [articlenum], [adminusername], [introduce], [rank], [creatdate], [ismodel], [ishidden], [password], [needMoney], [subMoney], [allowUser], [topicID], [bbsFace], [bbsType], [total]) VALUES (802, 0, 1000, '公告', 4, '', '', '', 0, '', '', 0, 0, '', '', 4, '2025-01-01 00:00:00', 0, 0, '', '', '', '', '', '', '', 0)
+GO
+SET IDENTITY_INSERT [class] OFF
+GO
+SET IDENTITY_INSERT [sys_wap_all_type] ON
+GO
+INSERT INTO [sys_wap_all_type] ([typeid], [typename], [creater], [systype], [addtime], [rank]) VALUES (81, '常用模块', 'admin', 'ModelFunc', '2025-01-01 00:00:00', 2)
+GO
+INSERT INTO [sys_wap_all_type] ([typeid], [typename], [creater], [systype], [addtime], [rank]) VALUES (82, '常用模板', 'admin', 'ModelPage', '2025-01-01 00:00:00', 2)
+GO
+SET IDENTITY_INSERT [sys_wap_all_type] OFF
+GO
 
 -- HTML5 pages (issue 9)
+SET IDENTITY_INSERT [class] ON
+GO
+INSERT INTO [class] ([classid], [childid], [userid], [classname], [typeid], [rank], [creatdate]) VALUES (901, 0, 1000, '新闻', 4, 3, '2025-01-01 00:00:00')
+GO
+SET IDENTITY_INSERT [class] OFF
+GO
+SET IDENTITY_INSERT [wap_book] ON
+GO
+INSERT INTO [wap_book] ([id], [userid], [book_classid], [book_title], [book_content], [book_file], [book_fileINFO]) VALUES (901, 1000, 901, '开业公告', '本店今日开业。', 'upload/901.jpg|', '开业|')
+GO
+SET IDENTITY_INSERT [wap_book] OFF
+GO
 
 -- Image handler, UBB filter, page layout (issue 10)
