@@ -226,6 +226,20 @@ GO
 -- ToolBox member and system tools (issue 6)
 
 -- ToolBox VIP, SVIP and forum tools (issue 6)
+SET IDENTITY_INSERT [wap_bbs] ON
+GO
+INSERT INTO [wap_bbs] ([id], [userid], [book_classid], [book_title], [book_author], [book_pub], [book_content], [book_re], [book_click], [book_date], [reDate], [suport], [islock], [ischeck], [whylock]) VALUES (1, 1000, 1, '欢迎来到论坛', 'admin', '1000', '论坛第一帖', 0, 0, '2025-01-01 00:00:00', '2025-01-01 00:00:00', 0, 0, 0, '')
+GO
+INSERT INTO [wap_bbs] ([id], [userid], [book_classid], [book_title], [book_author], [book_pub], [book_content], [book_re], [book_click], [book_date], [reDate], [suport], [islock], [ischeck], [whylock]) VALUES (2, 1000, 1, '版规', 'admin', '1000', '发帖请遵守版规', 0, 0, '2025-01-01 00:00:00', '2025-01-01 00:00:00', 0, 0, 0, '')
+GO
+SET IDENTITY_INSERT [wap_bbs] OFF
+GO
+SET IDENTITY_INSERT [wap_book] ON
+GO
+INSERT INTO [wap_book] ([id], [userid], [book_classid], [book_title], [book_author], [book_pub], [book_content], [ischeck], [book_re], [book_click], [book_date]) VALUES (1, 1000, 2, '网站公告', 'admin', '1000', '欢迎访问本站', 0, 0, 0, '2025-01-01 00:00:00')
+GO
+SET IDENTITY_INSERT [wap_book] OFF
+GO
 
 -- Page models (issue 7)
 

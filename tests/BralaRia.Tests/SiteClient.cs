@@ -20,6 +20,7 @@ namespace BralaRia.Tests
         public SiteClient()
         {
             http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = false, UseCookies = true });
+            http.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0");
         }
 
         public static SiteClient LoginAs(string username, string password)

@@ -158,7 +158,7 @@ public partial class Reset : Has_Permission
                             }
 
                             string password = sb.ToString().Substring(8, 16);
-                            if (password == passwordValue)
+                            if (string.Equals(password, passwordValue, StringComparison.OrdinalIgnoreCase))
                             {
                                
                                 //重置成功

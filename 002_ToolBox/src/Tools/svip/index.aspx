@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="ToolBox.Tools.svip.Index" %>
