@@ -89,14 +89,14 @@ namespace RalneDex.Com
                         }
                         else//不是自己的网站文件,按照相应的流程
                         {
-                            sys_wap_files_BLL _FileDal = new sys_wap_files_BLL(WapTool._ConnStr);
+                            sys_wap_files_BLL _FileDal = new sys_wap_files_BLL(WapTool._InstanceName);
                             // long.Parse only runs once IsNumeric has accepted siteIdPath.
                             strState = _FileDal.GetState(long.Parse(siteIdPath), historyPath);
                         }
                     }
                     else//站长/管理员的需要审核
                     {
-                        sys_wap_files_BLL _FileDal = new sys_wap_files_BLL(WapTool._ConnStr);
+                        sys_wap_files_BLL _FileDal = new sys_wap_files_BLL(WapTool._InstanceName);
                         strState = _FileDal.GetState(long.Parse(siteIdPath), historyPath);
                     }
 
@@ -117,7 +117,7 @@ namespace RalneDex.Com
             if ("1".Equals(strState))//如果审核不通过则显示NoPass.gif文件
             {
                 context.Response.ContentType = "image/gif";
-                context.Response.WriteFile("/NetImages/NoPass.gif");
+                context.Response.WriteFile(context.Server.MapPath("/NetImages/NoPass.gif"));
             }
             else
             {
@@ -138,7 +138,7 @@ namespace RalneDex.Com
                         if (urlAddress == null || urlAddress.Host.ToLower() != address.ToLower())
                         {
                             context.Response.ContentType = "image/gif";
-                            context.Response.WriteFile("/NetImages/NoLeech.gif");
+                            context.Response.WriteFile(context.Server.MapPath("/NetImages/NoLeech.gif"));
                             return;
                         }
 
@@ -151,7 +151,7 @@ namespace RalneDex.Com
                 catch (Exception ex)
                 {
                     context.Response.ContentType = "image/gif";
-                    context.Response.WriteFile("/NetImages/NoFound.gif");
+                    context.Response.WriteFile(context.Server.MapPath("/NetImages/NoFound.gif"));
                 }
 
 
