@@ -234,3 +234,27 @@ GO
 -- HTML5 pages (issue 9)
 
 -- Image handler, UBB filter, page layout (issue 10)
+SET IDENTITY_INSERT [Form_List] ON
+GO
+INSERT INTO [Form_List] ([id], [siteid], [ischeck], [book_title], [book_content], [book_type], [book_submit], [submitName], [toMobile]) VALUES (1, 1000, 0, '报名表', '请填写', '0', 0, '提交报名', '[1]')
+GO
+INSERT INTO [Form_List] ([id], [siteid], [ischeck], [book_title], [book_content], [book_type], [book_submit], [submitName], [toMobile]) VALUES (2, 1000, 0, '投票', '', '1', 4, '投票', '')
+GO
+INSERT INTO [Form_List] ([id], [siteid], [ischeck], [book_title], [book_content], [book_type], [book_submit], [submitName], [toMobile]) VALUES (3, 1000, 1, '待审表单', '', '0', 0, '提交', '')
+GO
+SET IDENTITY_INSERT [Form_List] OFF
+GO
+SET IDENTITY_INSERT [Form_List_Detail] ON
+GO
+INSERT INTO [Form_List_Detail] ([id], [siteid], [formid], [formName], [formText], [formType], [formLenth], [formNeed], [VoteCount]) VALUES (1, 1000, 1, '姓名', '', 0, 20, 0, 0)
+GO
+INSERT INTO [Form_List_Detail] ([id], [siteid], [formid], [formName], [formText], [formType], [formLenth], [formNeed], [VoteCount]) VALUES (2, 1000, 1, '手机', '', 0, 11, 0, 0)
+GO
+INSERT INTO [Form_List_Detail] ([id], [siteid], [formid], [formName], [formText], [formType], [formLenth], [formNeed], [VoteCount]) VALUES (3, 1000, 1, '组别', '甲;乙', 2, 0, 1, 0)
+GO
+INSERT INTO [Form_List_Detail] ([id], [siteid], [formid], [formName], [formText], [formType], [formLenth], [formNeed], [VoteCount]) VALUES (4, 1000, 2, '赞成', '', 0, 0, 0, 3)
+GO
+INSERT INTO [Form_List_Detail] ([id], [siteid], [formid], [formName], [formText], [formType], [formLenth], [formNeed], [VoteCount]) VALUES (5, 1000, 2, '反对', '', 0, 0, 0, 1)
+GO
+SET IDENTITY_INSERT [Form_List_Detail] OFF
+GO

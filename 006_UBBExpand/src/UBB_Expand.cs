@@ -464,13 +464,13 @@ namespace UBB_Expand
 					{
 						WapHtmlStr = r1.Replace(WapHtmlStr, delegate(Match m)
 						{
-							return "<a href=\"javascript:alert('UBB方法:" + EncodeJsAttr(m.Groups[2].Value) + "');\">" + EncodeMarkup(m.Groups[3].Value) + "</a>";
+							return "<a href=\"javascript:alert('UBB方法:" + EncodeJsAttr(m.Groups[2].Value) + "');\">" + EncodeMarkup(m.Groups[4].Value) + "</a>";
 						});
 					}else
 					{
 						WapHtmlStr = r1.Replace(WapHtmlStr, delegate(Match m)
 						{
-							return "<a href=\"" + EncodeMarkup(m.Groups[2].Value) + "\">" + EncodeMarkup(m.Groups[3].Value) + "</a>";
+							return "<a href=\"" + EncodeMarkup(m.Groups[2].Value) + "\">" + EncodeMarkup(m.Groups[4].Value) + "</a>";
 						});
 					}
 					WapHtmlStr = WapHtmlStr.Replace("[/url]", "[/url只能链接 "+strSysFilter+" 开头的地址]");
