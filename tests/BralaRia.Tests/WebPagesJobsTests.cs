@@ -199,8 +199,14 @@ namespace BralaRia.Tests
         {
             SiteClient admin = SiteClient.LoginAs("admin", "admin123");
             const string page = "/WEB/ModelPagetion/systemindex.aspx";
-            Assert.Contains("系统默认模板", admin.Get(page).Body);
-            Assert.Contains("[view]", (string)Scalar("select top 1 HtmlContent from wap3_ModelPage where HtmlTitle='系统默认模板' and isSystem=1"));
+            // the list seeds the system template from html.txt while there is no system template (the HTML5 tests may add one first)
+            bool noSystemTemplate = Convert.ToInt32(Scalar("select count(*) from wap3_ModelPage where isSystem=1")) == 0;
+            string list = admin.Get(page).Body;
+            if (noSystemTemplate)
+            {
+                Assert.Contains("系统默认模板", list);
+                Assert.Contains("[view]", (string)Scalar("select top 1 HtmlContent from wap3_ModelPage where HtmlTitle='系统默认模板' and isSystem=1"));
+            }
 
             string title = "tpl" + Guid.NewGuid().ToString("N").Substring(0, 8);
             Assert.Contains("alert('添加成功！');", admin.Post("/WEB/EditPage/EditSyspage.aspx?action=save&id=", Form("title", title, "typeid", "45", "content", "<div>[view]</div>", "config", "c1")).Body);
