@@ -154,6 +154,10 @@ sealed class Catalog
                 if (notNull) sb.Append(" NOT NULL");
                 if (pk) sb.Append(" PRIMARY KEY");
                 if (def != null) sb.Append(" DEFAULT ").Append(def);
+                // SQL Server refuses text that does not convert to a number (SQLite would keep it as text); '' converts to 0 except for decimal
+                if (ct.Kind == 'N' && ct.Type != SqlType.VarBinary)
+                    sb.Append(" CONSTRAINT [conversion to " + tname.ToLowerInvariant() + "] CHECK (typeof([" + col + "]) IN ('integer','real','null')"
+                        + (ct.Type == SqlType.Decimal ? "" : " OR [" + col + "] = ''") + (ct.Type == SqlType.Bit ? " OR lower([" + col + "]) IN ('true','false')" : "") + ")");
             }
             ti.Cols.Add((col, ct));
             defs.Add(sb.ToString());

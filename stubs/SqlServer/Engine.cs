@@ -212,8 +212,9 @@ sealed class Session
         }
         catch (SqliteException ex)
         {
-            int num = ex.Message.Contains("no such table") ? 208 : ex.Message.Contains("no such column") ? 207 : ex.Message.Contains("UNIQUE") || ex.Message.Contains("PRIMARY KEY") ? 2627 : ex.Message.Contains("NOT NULL") ? 515 : ex.Message.Contains("syntax") ? 102 : 50000;
-            throw new StmtFailure(new SqlError(num, ex.Message), originalText, sql);
+            int num = ex.Message.Contains("no such table") ? 208 : ex.Message.Contains("no such column") ? 207 : ex.Message.Contains("UNIQUE") || ex.Message.Contains("PRIMARY KEY") ? 2627 : ex.Message.Contains("NOT NULL") ? 515 : ex.Message.Contains("CHECK constraint failed: conversion to") ? 8114 : ex.Message.Contains("syntax") ? 102 : 50000;
+            string msg = num == 8114 ? "Error converting data type nvarchar to " + ex.Message.Substring(ex.Message.IndexOf("conversion to") + 14).TrimEnd('.', '\'') + "." : ex.Message;
+            throw new StmtFailure(new SqlError(num, msg), originalText, sql);
         }
         catch (InvalidOperationException ex) { throw new StmtFailure(new SqlError(137, ex.Message), originalText, sql); }
     }
@@ -277,6 +278,7 @@ sealed class Session
     public static object Convert(ColType t, object v)
     {
         if (v == null || v is DBNull) return null;
+        if (v is "" && t.Kind == 'N') v = 0L; // '' stored in a number column reads as 0, as SQL Server converted it
         try
         {
             switch (t.Type)
@@ -478,7 +480,15 @@ sealed class Session
             {
                 var prms = new Dictionary<string, object>();
                 for (int i = 2; i < ps.Count; i++) prms[ps[i].Name.ToLowerInvariant()] = ps[i].Value;
-                ok = ExecBatch(ps.Count > 0 ? ps[0].Value as string ?? "" : "", prms, w, true);
+                // a parameter sent as "default" (SqlClient does so for a Value of null) has no value: SQL Server refuses the query
+                var missing = ps.Skip(2).FirstOrDefault(p => p.IsDefault);
+                if (missing != null)
+                {
+                    ok = false;
+                    string text = "(" + (ps[1].Value as string) + ")" + (ps[0].Value as string);
+                    Fail(w, true, new SqlError(8178, "The parameterized query '" + text + "' expects the parameter '" + missing.Name + "', which was not supplied."), text, null);
+                }
+                else ok = ExecBatch(ps.Count > 0 ? ps[0].Value as string ?? "" : "", prms, w, true);
             }
             else
             {

@@ -91,6 +91,8 @@ namespace BralaRia.Tests
             DataRow t = DbHelperSQL.ExecuteDataset(ConnStr, CommandType.Text, "select jinBi, jinYan, rank, RMB, xian from [wap2_smallType] where id=" + id).Tables[0].Rows[0];
             Assert.Equal(new long[] { 700, 70, 7, 7, 0 }, new[] { Convert.ToInt64(t["jinBi"]), Convert.ToInt64(t["jinYan"]), Convert.ToInt64(t["rank"]), Convert.ToInt64(t["RMB"]), Convert.ToInt64(t["xian"]) });
             Assert.StartsWith("失败", admin.Post(save, Form("mideriaId", "987654", "mideriaJinBi", "1", "jinYan", "1", "mideriaRmb", "1", "open_close", "1")).Body);
+            Assert.StartsWith("失败", admin.Post(save, Form("mideriaId", id.ToString(), "mideriaJinBi", "abc", "jinYan", "1", "mideriaRmb", "1", "open_close", "1")).Body);
+            Assert.Equal(700L, Convert.ToInt64(Scalar("select jinBi from [wap2_smallType] where id=" + id)));
         }
 
         [Fact]
@@ -237,6 +239,7 @@ namespace BralaRia.Tests
             string u = "/ToolBox/bbs/Book_bbsre.aspx?siteid=1000";
             Assert.Contains("新增成功", admin.Post(u, Form("action", "addReplyreplyValue", "replyValue", "tbvip回复语")).Body);
             long id = Convert.ToInt64(Scalar("select id from [mideria_reply_words] where replyValue='tbvip回复语'"));
+            Assert.Contains("发生错误", admin.Post(u, Form("action", "addReplyreplyValue")).Body);
             Assert.Contains("tbvip回复语", admin.Get("/ToolBox/bbs/Book_bbsre.aspx?siteid=1000").Body);
             Assert.Equal("", admin.Post(u, Form("action", "deleteReplyreplyValue", "id", "x")).Body);
             Assert.Contains("删除成功", admin.Post(u, Form("action", "deleteReplyreplyValue", "id", id.ToString())).Body);
