@@ -97,22 +97,16 @@ namespace BralaRia.Tests
         [Fact]
         public void UbbFilter_LinksAndImagesOnlyToAllowedAddresses_AndAlertsOnWmlVersion0()
         {
+            // the domain is left to the end of the test run: unloading it while other tests run crashes Mono's test host now and then
             AppDomain domain = AppDomain.CreateDomain("ubb", null, AppDomain.CurrentDomain.SetupInformation);
-            try
-            {
-                UbbRun filter = (UbbRun)domain.CreateInstanceAndUnwrap(typeof(UbbRun).Assembly.FullName, typeof(UbbRun).FullName);
-                string ubb = "[url]/bbs/1.aspx[/url] [url=/bbs/2.aspx]论坛[/url] [url]http://evil.example/x[/url] [img]http://img.example/p.gif[/img] [img]http://evil.example/p.gif[/img]";
+            UbbRun filter = (UbbRun)domain.CreateInstanceAndUnwrap(typeof(UbbRun).Assembly.FullName, typeof(UbbRun).FullName);
+            string ubb = "[url]/bbs/1.aspx[/url] [url=/bbs/2.aspx]论坛[/url] [url]http://evil.example/x[/url] [img]http://img.example/p.gif[/img] [img]http://evil.example/p.gif[/img]";
 
-                string html = filter.StartIntercept(ubb, "2");
-                Assert.Equal("<a href=\"/bbs/1.aspx\">/bbs/1.aspx</a> <a href=\"/bbs/2.aspx\">论坛</a> [url]http://evil.example/x[/url只能链接 http://wap.example 开头的地址] <img src=\"http://img.example/p.gif\" alt=\".\"/> [img]http://evil.example/p.gif[/img只能是 http://img.example 开头的图片地址]", html);
+            string html = filter.StartIntercept(ubb, "2");
+            Assert.Equal("<a href=\"/bbs/1.aspx\">/bbs/1.aspx</a> <a href=\"/bbs/2.aspx\">论坛</a> [url]http://evil.example/x[/url只能链接 http://wap.example 开头的地址] <img src=\"http://img.example/p.gif\" alt=\".\"/> [img]http://evil.example/p.gif[/img只能是 http://img.example 开头的图片地址]", html);
 
-                string wml0 = filter.StartIntercept("[url]http://wap.example/a[/url] [url=http://wap.example/b]B[/url]", "0");
-                Assert.Equal("<a href=\"javascript:alert('UBB方法:http://wap.example/a');\">http://wap.example/a</a> <a href=\"javascript:alert('UBB方法:http://wap.example/b');\">B</a>", wml0);
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            string wml0 = filter.StartIntercept("[url]http://wap.example/a[/url] [url=http://wap.example/b]B[/url]", "0");
+            Assert.Equal("<a href=\"javascript:alert('UBB方法:http://wap.example/a');\">http://wap.example/a</a> <a href=\"javascript:alert('UBB方法:http://wap.example/b');\">B</a>", wml0);
         }
 
         [Fact]
