@@ -256,7 +256,7 @@ CREATE TABLE [mideria_money_logs] (
 	[uid] bigint NULL DEFAULT (0),
 	[userid] bigint NULL DEFAULT (0),
 	[jinBi] bigint NULL DEFAULT (0),
-	[RMB] decimal(18,2) NULL DEFAULT (0),
+	[RMB] decimal(18,2) NULL,
 	[remark] nvarchar(4000) NULL DEFAULT (''),
 	[createTime] datetime NULL DEFAULT (getdate()),
 	PRIMARY KEY ([id])

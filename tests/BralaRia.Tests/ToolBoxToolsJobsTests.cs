@@ -212,7 +212,11 @@ namespace BralaRia.Tests
             Assert.Equal("250", Text("select money from [user] where userid=@id", 61021));
             Assert.Equal("50", Text("select money from [user] where userid=@id", 61022));
             Assert.Equal("礼物", Scalar("select remark from [mideria_money_logs] where userid=61022 and uid=61021"));
-            Assert.Contains("tb61021", me.Get(page + "&page=1").Body);
+            me.Post(page + "&action=update", Form("touserid", "61022", "sendmoney", "50", "mideria_remark", "礼物"));
+
+            string log = me.Get(page + "&page=1").Body;
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(log, "ID\\(61021\\)，购买金币200个"));
+            Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(log, "ID\\(61021\\)，赠送ID\\(61022\\)，网站币50个成功").Count);
         }
 
         [Fact]
@@ -224,8 +228,12 @@ namespace BralaRia.Tests
             Assert.Contains("注册ID61031成功，密码是" + Md5Pw("pw61031"), admin.Post(page, Form("action", "addDomainConten", "reg_id", "0", "userid", "61031", "siteid", "1000", "username", "reg61031", "nickname", "注册者", "password", "pw61031", "managerlvl", "02", "sex", "0")).Body);
             Assert.Equal("reg61031", Text("select username from [user] where userid=@id and nickname='注册者'", 61031));
 
-            Assert.Contains("成功", admin.Post(page, Form("action", "addDomainConten", "reg_id", "1", "num", "2", "userid", "61032", "siteid", "1000", "username", "", "nickname", "", "password", "batch61032", "managerlvl", "02", "sex", "0")).Body);
-            Assert.Equal(2, System.Convert.ToInt32(Scalar("select count(*) from [user] where password=@pw and siteid=1000", new SqlParameter("@pw", Md5Pw("batch61032")))));
+            string first = System.Text.RegularExpressions.Regex.Match(admin.Get(page).Body, "name=\"userid\" id=\"userid\" placeholder=\"\" value=\"(\\d+)\"").Groups[1].Value;
+            string reply = admin.Post(page, Form("action", "addDomainConten", "reg_id", "1", "num", "3", "userid", first, "siteid", "1000", "username", "", "nickname", "", "password", "batch61032", "managerlvl", "02", "sex", "0")).Body;
+            SqlParameter pw = new SqlParameter("@pw", Md5Pw("batch61032"));
+            Assert.Equal(3, System.Convert.ToInt32(Scalar("select count(*) from [user] where password=@pw and siteid=1000", pw)));
+            pw = new SqlParameter("@pw", Md5Pw("batch61032"));
+            Assert.Contains("注册ID" + first + "-" + Scalar("select max(userid) from [user] where password=@pw and siteid=1000", pw) + "成功", reply);
             Assert.Contains("发生错误：", admin.Post(page, Form("action", "addDomainConten", "reg_id", "1", "num", "x", "userid", "61033", "siteid", "1000", "managerlvl", "02", "sex", "0")).Body);
         }
 
@@ -331,6 +339,11 @@ namespace BralaRia.Tests
         {
             NewUser(61091);
             SiteClient admin = SiteClient.LoginAs("admin", "admin123");
+            string list = admin.Get("/search/book_list.aspx" + S).Body;
+            int jQuery = list.IndexOf("src=\"/ToolBox/Template/js/jQuery-3.7.1.js\"");
+            Assert.InRange(jQuery, 0, list.IndexOf("$(function()"));
+            Assert.Equal(HttpStatusCode.OK, admin.Get("/ToolBox/Template/js/jQuery-3.7.1.js").Status);
+            Assert.Contains("layer", admin.Get("/Template/default/js/layer-v3.5.1/layer.js").Body);
             Assert.Contains("touserid=61091", admin.Get("/search/book_list.aspx" + S + "&touserid=61091").Body);
             Assert.Contains("touserid=61091", admin.Get("/search/book_list.aspx" + S + "&touserid=tb61091").Body);
             Assert.Contains("{\"status\":\"success\",\"message\":\"删除ID61091成功\"}", admin.Get("/search/book_list.aspx" + S + "&action=deleteItem&id=61091").Body);

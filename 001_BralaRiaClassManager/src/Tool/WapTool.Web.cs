@@ -184,6 +184,7 @@ namespace BralaRia.ClassManager.Tool
             sb.Append("<meta http-equiv=\"Content-Type\" content=\"text/html; charset=utf-8\"/>\r\n");
             sb.Append("<meta name=\"viewport\" content=\"width=device-width, initial-scale=1.0\"/>\r\n");
             sb.Append("<title>" + HttpUtility.HtmlEncode(title ?? "") + "</title>\r\n");
+            sb.Append("<script type=\"text/javascript\" src=\"/" + PubConstant.GetAppString("KL_ToolBox_Path") + "/Template/js/jQuery-3.7.1.js\"></script>\r\n");
             sb.Append("</head>\r\n<body>\r\n");
             return sb.ToString();
         }

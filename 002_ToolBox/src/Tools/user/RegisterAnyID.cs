@@ -322,7 +322,7 @@ sb.Append("</div>\r\n");
 int.TryParse(num, out regNum);
 int unanseredId;
 int.TryParse(userid, out unanseredId);
-int regId2 = unanseredId + regNum;
+int regId2 = unanseredId + regNum - 1;
 
                 if (!failed)
                 {
