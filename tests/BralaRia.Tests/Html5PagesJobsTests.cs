@@ -131,6 +131,24 @@ namespace BralaRia.Tests
             Assert.Contains("<option value =\"0_0\" >默认</option>", r.Body);
             Assert.Equal(0, Count("select count(*) from wap5_htmlcontent where siteid=1000 and classid=9777"));
 
+            // The page's own script: load the column's modules, save the edited list, load it again.
+            Assert.Contains("<div id=\"modules\" data-siteid=\"1000\" data-classid=\"901\">", r.Body);
+            Assert.Contains("src=\"/ToolBox/Template/js/jQuery-3.7.1.js\"", r.Body);
+            foreach (string call in new[] { "$.post('GetModules.aspx', data", "$.post('GetSource.aspx', data", "$.post('GetCSS.ashx', data", "'GetCSS.ashx?id=' + this.value", "$.post('SaveModules.aspx', $.extend({ module_options: $('#module_options').val() }, data)" })
+            {
+                Assert.Contains(call, r.Body);
+            }
+            Dictionary<string, string> column = Form("siteid", "1000", "classid", "901");
+            Assert.Equal("success", admin.Post("/HTML5/EditPage/SaveModules.aspx", Form("siteid", "1000", "classid", "901", "module_options", "[" + Module.Replace("{0}", "1").Replace("{1}", "编辑前").Replace("{2}", "") + "]")).Body);
+            string list = admin.Post("/HTML5/EditPage/GetModules.aspx", column).Body;
+            Assert.Contains("\"attr_title\":\"编辑前\"", list);
+            column["module_options"] = list.Replace("编辑前", "编辑后");
+            Assert.Equal("success", admin.Post("/HTML5/EditPage/SaveModules.aspx", column).Body);
+            Assert.Equal("编辑后", Scalar("select attr_title from wap5_htmlcontent where siteid=1000 and classid=901"));
+            Assert.Contains("\"attr_title\":\"编辑后\"", admin.Post("/HTML5/EditPage/GetModules.aspx", Form("siteid", "1000", "classid", "901")).Body);
+            column["module_options"] = list.Replace("\"moduleType\":\"1\"", "\"moduleType\":\"\"");
+            Assert.StartsWith("fail", admin.Post("/HTML5/EditPage/SaveModules.aspx", column).Body);
+
             Assert.Equal("/admin/login.aspx", SiteClient.LoginAs("member", "member123").Get("/HTML5/EditPage/Edit.aspx?classid=901").Location);
         }
 
