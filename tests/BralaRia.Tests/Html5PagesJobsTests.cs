@@ -6,6 +6,7 @@ using System.Net;
 using BralaRia.ClassManager;
 using BralaRia.ClassManager.ExUtility;
 using Xunit;
+using static BralaRia.Tests.SiteClient;
 
 namespace BralaRia.Tests
 {
@@ -28,15 +29,6 @@ namespace BralaRia.Tests
             return Convert.ToInt64(Scalar(sql));
         }
 
-        private static Dictionary<string, string> Form(params string[] pairs)
-        {
-            Dictionary<string, string> form = new Dictionary<string, string>();
-            for (int i = 0; i < pairs.Length; i += 2)
-            {
-                form[pairs[i]] = pairs[i + 1];
-            }
-            return form;
-        }
 
         /// <summary>The assembled site the program serves (site/ at the repository root).</summary>
         private static string SiteDir()

@@ -23,6 +23,17 @@ namespace BralaRia.Tests
             http.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0");
         }
 
+        /// <summary>A form's fields from name, value pairs.</summary>
+        public static Dictionary<string, string> Form(params string[] pairs)
+        {
+            Dictionary<string, string> form = new Dictionary<string, string>();
+            for (int i = 0; i < pairs.Length; i += 2)
+            {
+                form[pairs[i]] = pairs[i + 1];
+            }
+            return form;
+        }
+
         public static SiteClient LoginAs(string username, string password)
         {
             SiteClient client = new SiteClient();

@@ -7,6 +7,7 @@ using System.Text;
 using BralaRia.ClassManager;
 using BralaRia.ClassManager.ExUtility;
 using Xunit;
+using static BralaRia.Tests.SiteClient;
 
 namespace BralaRia.Tests
 {
@@ -49,15 +50,6 @@ namespace BralaRia.Tests
             return sb.ToString().Substring(8, 16);
         }
 
-        private static Dictionary<string, string> Form(params string[] kv)
-        {
-            Dictionary<string, string> f = new Dictionary<string, string>();
-            for (int i = 0; i < kv.Length; i += 2)
-            {
-                f[kv[i]] = kv[i + 1];
-            }
-            return f;
-        }
 
         [Fact]
         public void Admin_GrantsAndRevokesToolBoxRights()

@@ -6,6 +6,7 @@ using System.Net;
 using BralaRia.ClassManager;
 using BralaRia.ClassManager.ExUtility;
 using Xunit;
+using static BralaRia.Tests.SiteClient;
 
 namespace BralaRia.Tests
 {
@@ -27,12 +28,6 @@ namespace BralaRia.Tests
             DbHelperSQL.ExecuteNonQuery(ConnStr, CommandType.Text, sql, p);
         }
 
-        private static Dictionary<string, string> Form(params string[] kv)
-        {
-            var d = new Dictionary<string, string>();
-            for (int i = 0; i < kv.Length; i += 2) d[kv[i]] = kv[i + 1];
-            return d;
-        }
 
         /// <summary>A member of site 1000 with the password member123; returns its userid.</summary>
         private static long NewMember(string name, long money, long vip, DateTime endTime)

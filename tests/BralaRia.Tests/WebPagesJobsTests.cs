@@ -8,6 +8,7 @@ using System.Text.RegularExpressions;
 using BralaRia.ClassManager;
 using BralaRia.ClassManager.ExUtility;
 using Xunit;
+using static BralaRia.Tests.SiteClient;
 
 namespace BralaRia.Tests
 {
@@ -29,12 +30,6 @@ namespace BralaRia.Tests
             return Convert.ToInt64(Scalar("select max(id) from " + table + " where HtmlTitle=@t", new SqlParameter("@t", title)));
         }
 
-        private static Dictionary<string, string> Form(params string[] kv)
-        {
-            Dictionary<string, string> d = new Dictionary<string, string>();
-            for (int i = 0; i < kv.Length; i += 2) d[kv[i]] = kv[i + 1];
-            return d;
-        }
 
         [Fact]
         public void FramesAndEmptyPages_Open()
