@@ -62,7 +62,7 @@ namespace BralaRia.ClassManager.BLL
         /// </summary>
         public System.Text.StringBuilder GetPreNextTitle(string ver, string lang, string http_start, string siteid, string classid, string id, string myorder)
         {
-            return GetPreNextTitle(ver, lang, http_start, siteid, classid, id, myorder);
+            return dal.GetPreNextTitle(ver, lang, http_start, siteid, classid, id, myorder);
         }
 
 		/// <summary>
