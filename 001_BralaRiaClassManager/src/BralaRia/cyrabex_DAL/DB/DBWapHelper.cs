@@ -61,7 +61,7 @@ namespace BralaRia.cyrabex_DAL.DB
             {
                 Console.WriteLine("发生异常: " + e.Message);
                 Console.WriteLine("堆栈跟踪: " + e.StackTrace);
-                return new DataTable();
+                throw;
             }
              
         }
@@ -80,7 +80,8 @@ namespace BralaRia.cyrabex_DAL.DB
             }
             catch
             {
-                return null;
+                conn.Close();
+                throw;
             }
         }
 
