@@ -144,7 +144,7 @@ namespace BralaRia.ClassManager.DAL
 			strSql.Append("typepath=@typepath,");
 			strSql.Append("type=@type,");
 			strSql.Append("remark=@remark");
-			strSql.Append(" where HangBiaoShi=@HangBiaoShi ");
+			strSql.Append(" where classid=@classid ");
             SqlParameter[] parameters = {
 					new SqlParameter("@classid", SqlDbType.BigInt),
 					new SqlParameter("@childid", SqlDbType.BigInt),
@@ -232,7 +232,7 @@ namespace BralaRia.ClassManager.DAL
         public BralaRia.ClassManager.Model.ClassSystypeView_Model GetModel(long HangBiaoShi)
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select  top 1 classid,childid,userid,classname,typeid,position,smallimg,siteimg,sitelist,siterowremark,sitedowntip,hits,articlenum,adminusername,introduce,rank,creatdate,ismodel,ishidden,password,needMoney,subMoney,allowUser,topicID,bbsFace,bbsType,typename,typepath,typepath+'x' as nettypepath,type,remark from ClassSystypeView ");
+			strSql.Append("select  top 1 classid,childid,userid,classname,typeid,position,smallimg,siteimg,sitelist,siterowremark,sitedowntip,hits,articlenum,adminusername,introduce,rank,creatdate,ismodel,ishidden,password,needMoney,subMoney,allowUser,topicID,bbsFace,bbsType,typename,typepath,typepath as nettypepath,type,remark from ClassSystypeView ");
 			strSql.Append(" where HangBiaoShi=@HangBiaoShi");
             SqlParameter[] parameters = {
 					new SqlParameter("@HangBiaoShi", SqlDbType.BigInt)			};
