@@ -548,9 +548,12 @@ namespace BralaRia.ClassManager.DAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select classid,childid,userid,classname,typeid,position,smallimg,siteimg,sitelist,siterowremark,sitedowntip,hits,articlenum,adminusername,introduce,rank,creatdate,ismodel,ishidden,password,needMoney,subMoney,allowUser,topicID,bbsFace,bbsType ");
-            strSql.Append(" FROM class where ");
-            strSql.Append(strSQLs);
+            strSql.Append(" FROM class ");
             if (strSQLs.Trim() != "")
+            {
+                strSql.Append(" where " + strSQLs);
+            }
+            if (fileOrder.Trim() != "")
             {
                 strSql.Append(" Order by " + fileOrder);
             }
