@@ -304,6 +304,7 @@ namespace BralaRia.ClassManager.DAL
 						 subjectname=rowtemp["subjectname"].ToString(),
 						 subjectlognum=long.Parse(rowtemp["subjectlognum"].ToString()),
 						 ordernum=long.Parse(rowtemp["ordernum"].ToString()),
+						 HangBiaoShi=(rowtemp.Table.Columns.Contains("HangBiaoShi") && rowtemp["HangBiaoShi"].ToString()!="") ? long.Parse(rowtemp["HangBiaoShi"].ToString()) : 0,
                         
 					});
 				}
