@@ -165,7 +165,7 @@ namespace BralaRia.ClassManager.DAL
 			
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from fcount ");
-			strSql.Append(" where fid=@HangBiaoShi ");
+			strSql.Append(" where HangBiaoShi=@HangBiaoShi ");
 			SqlParameter[] parameters = {
 					new SqlParameter("@HangBiaoShi", SqlDbType.BigInt)			};
 			parameters[0].Value = HangBiaoShi;
