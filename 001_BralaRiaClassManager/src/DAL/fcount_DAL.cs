@@ -224,6 +224,10 @@ namespace BralaRia.ClassManager.DAL
 					model.classid=long.Parse(ds.Tables[0].Rows[0]["classid"].ToString());
 				}
 				model.classname=ds.Tables[0].Rows[0]["classname"].ToString();
+				if(ds.Tables[0].Rows[0]["HangBiaoShi"].ToString()!="")
+				{
+					model.HangBiaoShi=long.Parse(ds.Tables[0].Rows[0]["HangBiaoShi"].ToString());
+				}
 				
 				return model;
 			}

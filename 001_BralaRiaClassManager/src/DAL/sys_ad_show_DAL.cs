@@ -213,6 +213,10 @@ namespace BralaRia.ClassManager.DAL
                 model.secondShowDown=ds.Tables[0].Rows[0]["secondShowDown"].ToString();
                 model.threeShowTop=ds.Tables[0].Rows[0]["threeShowTop"].ToString();
                 model.threeShowDown=ds.Tables[0].Rows[0]["threeShowDown"].ToString();
+                if(ds.Tables[0].Rows[0]["HangBiaoShi"].ToString()!="")
+                {
+                    model.HangBiaoShi=long.Parse(ds.Tables[0].Rows[0]["HangBiaoShi"].ToString());
+                }
                 return model; 
                 
             }
