@@ -58,7 +58,7 @@ namespace BralaRia.ClassManager.DAL
 			strSql.Append("classid=@classid,");
 			strSql.Append("siteid=@siteid,");
 			strSql.Append("HangBiaoShi=@HangBiaoShi");
-			strSql.Append(" where  ");
+			strSql.Append(" where HangBiaoShi=@HangBiaoShi ");
 			SqlParameter[] parameters = {
 					new SqlParameter("@role_id", SqlDbType.BigInt),
 					new SqlParameter("@classid", SqlDbType.BigInt),

@@ -58,7 +58,7 @@ namespace BralaRia.ClassManager.DAL
 			strSql.Append("role_id=@role_id,");
 			strSql.Append("siteid=@siteid,");
 			strSql.Append("HangBiaoShi=@HangBiaoShi");
-			strSql.Append(" where  ");
+			strSql.Append(" where HangBiaoShi=@HangBiaoShi ");
 			SqlParameter[] parameters = {
 					new SqlParameter("@user_id", SqlDbType.BigInt),
 					new SqlParameter("@role_id", SqlDbType.BigInt),
