@@ -237,7 +237,7 @@ namespace BralaRia.ClassManager.DAL
 					new SqlParameter("@OrderType", SqlDbType.Bit),
 					new SqlParameter("@strWhere", SqlDbType.VarChar)};
 			parameters[0].Value = "sys_wap_gongqiu";
-            parameters[1].Value = "hangbiaoshi";
+            parameters[1].Value = "id";
 			parameters[2].Value = PageSize;
 			parameters[3].Value = PageIndex;
 			parameters[4].Value = 0;
