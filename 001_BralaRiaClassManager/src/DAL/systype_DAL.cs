@@ -249,7 +249,7 @@ namespace BralaRia.ClassManager.DAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append(txtSQL);
-            if (txtSQL.Trim() != "")
+            if (txtSQL.Trim() != "" && fieldOrder.Trim() != "")
             {
                 strSql.Append(" Order by " + fieldOrder);
             }
