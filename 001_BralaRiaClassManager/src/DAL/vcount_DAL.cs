@@ -66,8 +66,8 @@ namespace BralaRia.ClassManager.DAL
            parameters[1].Value = model.vtoday;
            parameters[2].Value = model.vyestaday;
            parameters[3].Value = model.vtotal;
-           if (model.vstarttime == DateTime.MinValue) parameters[4].Value = null; else parameters[4].Value = model.vstarttime;
-           if (model.vdate == DateTime.MinValue) parameters[5].Value = null; else parameters[5].Value = model.vdate;
+           if (model.vstarttime == DateTime.MinValue) parameters[4].Value = DBNull.Value; else parameters[4].Value = model.vstarttime;
+           if (model.vdate == DateTime.MinValue) parameters[5].Value = DBNull.Value; else parameters[5].Value = model.vdate;
            parameters[6].Value = model.vtotal1;
            parameters[7].Value = model.vip;
            parameters[8].Value = model.vmonth;
@@ -84,7 +84,7 @@ namespace BralaRia.ClassManager.DAL
            parameters[19].Value = model.vurl;
            parameters[20].Value = model.vcontent;
            parameters[21].Value = model.vbanzhu;
-           if (model.vregtime == DateTime.MinValue) parameters[22].Value = null; else parameters[22].Value = model.vregtime;
+           if (model.vregtime == DateTime.MinValue) parameters[22].Value = DBNull.Value; else parameters[22].Value = model.vregtime;
            parameters[23].Value = model.HangBiaoShi;
 
            DbHelperSQL.ExecuteNonQuery(_ConnStr, CommandType.Text, strSql.ToString(), parameters);
@@ -147,8 +147,8 @@ namespace BralaRia.ClassManager.DAL
            parameters[1].Value = model.vtoday;
            parameters[2].Value = model.vyestaday;
            parameters[3].Value = model.vtotal;
-           parameters[4].Value = model.vstarttime;
-           parameters[5].Value = model.vdate;
+           if (model.vstarttime == DateTime.MinValue) parameters[4].Value = DBNull.Value; else parameters[4].Value = model.vstarttime;
+           if (model.vdate == DateTime.MinValue) parameters[5].Value = DBNull.Value; else parameters[5].Value = model.vdate;
            parameters[6].Value = model.vtotal1;
            parameters[7].Value = model.vip;
            parameters[8].Value = model.vmonth;
@@ -165,7 +165,7 @@ namespace BralaRia.ClassManager.DAL
            parameters[19].Value = model.vurl;
            parameters[20].Value = model.vcontent;
            parameters[21].Value = model.vbanzhu;
-           parameters[22].Value = model.vregtime;
+           if (model.vregtime == DateTime.MinValue) parameters[22].Value = DBNull.Value; else parameters[22].Value = model.vregtime;
 
            DbHelperSQL.ExecuteNonQuery(_ConnStr, CommandType.Text, strSql.ToString(), parameters);
        }
@@ -535,21 +535,21 @@ namespace BralaRia.ClassManager.DAL
               foreach (DataRow dr in dataAritle.Tables[0].Rows)
               {
                  BralaRia.ClassManager.Model.vcount_Model model = new vcount_Model();
-                 model.startcount=long.Parse(dr["startcount"].ToString());
-                 model.vid=long.Parse(dr["vid"].ToString());
-                 model.vtoday=long.Parse(dr["vtoday"].ToString());
-                 model.vyestaday=long.Parse(dr["vyestaday"].ToString());
-                 model.vtotal=long.Parse(dr["vtotal"].ToString());
-                 model.vstarttime=DateTime.Parse(dr["vstarttime"].ToString());
-                 model.vdate=DateTime.Parse(dr["vdate"].ToString());
-                 model.vtotal1=long.Parse(dr["vtotal1"].ToString());
+                 if (dr["startcount"].ToString() != "") model.startcount=long.Parse(dr["startcount"].ToString());
+                 if (dr["vid"].ToString() != "") model.vid=long.Parse(dr["vid"].ToString());
+                 if (dr["vtoday"].ToString() != "") model.vtoday=long.Parse(dr["vtoday"].ToString());
+                 if (dr["vyestaday"].ToString() != "") model.vyestaday=long.Parse(dr["vyestaday"].ToString());
+                 if (dr["vtotal"].ToString() != "") model.vtotal=long.Parse(dr["vtotal"].ToString());
+                 if (dr["vstarttime"].ToString() != "") model.vstarttime=DateTime.Parse(dr["vstarttime"].ToString());
+                 if (dr["vdate"].ToString() != "") model.vdate=DateTime.Parse(dr["vdate"].ToString());
+                 if (dr["vtotal1"].ToString() != "") model.vtotal1=long.Parse(dr["vtotal1"].ToString());
                  model.vip=dr["vip"].ToString();
                  model.vmonth=dr["vmonth"].ToString();
-                 model.vnowmonth=long.Parse(dr["vnowmonth"].ToString());
-                 model.vpremonth=long.Parse(dr["vpremonth"].ToString());
+                 if (dr["vnowmonth"].ToString() != "") model.vnowmonth=long.Parse(dr["vnowmonth"].ToString());
+                 if (dr["vpremonth"].ToString() != "") model.vpremonth=long.Parse(dr["vpremonth"].ToString());
                  model.vyear=dr["vyear"].ToString();
-                 model.vnowyear=long.Parse(dr["vnowyear"].ToString());
-                 model.vweek=long.Parse(dr["vweek"].ToString());
+                 if (dr["vnowyear"].ToString() != "") model.vnowyear=long.Parse(dr["vnowyear"].ToString());
+                 if (dr["vweek"].ToString() != "") model.vweek=long.Parse(dr["vweek"].ToString());
                  model.vweeknum=dr["vweeknum"].ToString();
                  model.vuser=dr["vuser"].ToString();
                  model.vpass=dr["vpass"].ToString();
@@ -558,7 +558,7 @@ namespace BralaRia.ClassManager.DAL
                  model.vurl=dr["vurl"].ToString();
                  model.vcontent=dr["vcontent"].ToString();
                  model.vbanzhu=dr["vbanzhu"].ToString();
-                 model.vregtime=DateTime.Parse(dr["vregtime"].ToString());
+                 if (dr["vregtime"].ToString() != "") model.vregtime=DateTime.Parse(dr["vregtime"].ToString());
 
                   listvcount_Model.Add(model);
               }
