@@ -403,14 +403,14 @@ namespace BralaRia.ClassManager.DAL
 					model.Mode = dr["Mode"].ToString();
 					model.Series = dr["Series"].ToString();
 					model.OSystem = dr["OSystem"].ToString();
-					model.widthpx = long.Parse( dr["widthpx"].ToString());
-					model.heightpx = long.Parse( dr["heightpx"].ToString());
+					if (dr["widthpx"].ToString() != "") model.widthpx = long.Parse( dr["widthpx"].ToString());
+					if (dr["heightpx"].ToString() != "") model.heightpx = long.Parse( dr["heightpx"].ToString());
 					model.version = dr["version"].ToString();
-					model.ischeck = long.Parse( dr["ischeck"].ToString());
+					if (dr["ischeck"].ToString() != "") model.ischeck = long.Parse( dr["ischeck"].ToString());
 					model.ismodify = dr["ismodify"].ToString();
-					model.userid = long.Parse( dr["userid"].ToString());
-					model.siteid = long.Parse( dr["siteid"].ToString());
-					model.rand = long.Parse( dr["rand"].ToString());
+					if (dr["userid"].ToString() != "") model.userid = long.Parse( dr["userid"].ToString());
+					if (dr["siteid"].ToString() != "") model.siteid = long.Parse( dr["siteid"].ToString());
+					if (dr["rand"].ToString() != "") model.rand = long.Parse( dr["rand"].ToString());
 					model.addtime = DateTime.Parse(dr["addtime"].ToString());
 					if (dr["showIndex"].ToString() != "")
 					{
