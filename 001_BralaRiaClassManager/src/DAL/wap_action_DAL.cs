@@ -59,7 +59,7 @@ namespace BralaRia.ClassManager.DAL
 			parameters[10].Value = model.addtime;
 			parameters[11].Value = model.HangBiaoShi;
 			object obj= DbHelperSQL.ExecuteScalar(_ConnStr,CommandType.Text,strSql.ToString(),parameters);
-            return obj == null ? 1 : Convert.ToInt32(obj);
+            return (obj == null || obj == DBNull.Value) ? 0 : Convert.ToInt32(obj);
 		}
 		/// <summary>
 		/// 更新一条数据
