@@ -256,7 +256,7 @@ namespace BralaRia.ClassManager.DAL
         {
 
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select  top 1 id,userid,book_classid,book_title,book_author,book_pub,book_content,book_re,book_click,book_date,sysid,ischeck,xi,nu,han,book_file,book_fileINFO,makerid,book_img,keywords,descriptions from wap_book ");
+            strSql.Append("select  top 1 id,userid,book_classid,book_title,book_author,book_pub,book_content,book_re,book_click,book_date,sysid,ischeck,xi,nu,han,smalltype,book_file,book_fileINFO,makerid,book_img,keywords,descriptions from wap_book ");
             strSql.Append(" where id=@id ");
             SqlParameter[] parameters = {
 					new SqlParameter("@id", SqlDbType.BigInt)			};
@@ -305,6 +305,10 @@ namespace BralaRia.ClassManager.DAL
                 if (ds.Tables[0].Rows[0]["han"].ToString() != "")
                 {
                     model.han = long.Parse(ds.Tables[0].Rows[0]["han"].ToString());
+                }
+                if (ds.Tables[0].Rows[0]["smalltype"].ToString() != "")
+                {
+                    model.smalltype = long.Parse(ds.Tables[0].Rows[0]["smalltype"].ToString());
                 }
                 model.book_file = ds.Tables[0].Rows[0]["book_file"].ToString();
                 model.book_fileINFO = ds.Tables[0].Rows[0]["book_fileINFO"].ToString();
@@ -590,7 +594,7 @@ namespace BralaRia.ClassManager.DAL
             StringBuilder strSql = new StringBuilder();
             List<BralaRia.ClassManager.Model.wap_book_Model> listVo = new List<BralaRia.ClassManager.Model.wap_book_Model>();
          
-            strSql.Append("select top " + PageSize.ToString() + " *  from ( select top 100 * from wap_book_view order by id desc ) a order by NEWID()");
+            strSql.Append("select top " + PageSize.ToString() + " *  from ( select top 100 * from wap_book_view " + ((strWhere != null && strWhere.Trim() != "") ? " where " + strWhere : "") + " order by id desc ) a order by NEWID()");
             DataSet ds = DbHelperSQL.ExecuteDataset(_ConnStr, CommandType.Text, strSql.ToString());
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
