@@ -374,6 +374,7 @@ namespace BralaRia.ClassManager.DAL
                     ischeck = long.Parse(dr["ischeck"].ToString()),
                     content = dr["content"].ToString(),
                     redate = DateTime.Parse(dr["redate"].ToString()),
+                    HangBiaoShi = (dr.Table.Columns.Contains("HangBiaoShi") && dr["HangBiaoShi"].ToString() != "") ? long.Parse(dr["HangBiaoShi"].ToString()) : 0,
                 });                
             }
             return result;
