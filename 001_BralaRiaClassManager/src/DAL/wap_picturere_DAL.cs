@@ -338,7 +338,8 @@ classid = long.Parse(dr["classid"].ToString()),
 bookid = long.Parse(dr["bookid"].ToString()),
 ischeck = long.Parse(dr["ischeck"].ToString()),
 content =dr["content"].ToString(),
-redate =DateTime.Parse(dr["redate"].ToString())
+redate =DateTime.Parse(dr["redate"].ToString()),
+HangBiaoShi = dr.Table.Columns.Contains("HangBiaoShi") && dr["HangBiaoShi"].ToString() != "" ? long.Parse(dr["HangBiaoShi"].ToString()) : 0
 
                     });
                 }
