@@ -31,7 +31,7 @@ namespace BralaRia.ClassManager.DAL
             strSql.Append("siteid,userid,nickname,productid,productname,productxinghao,productjiage,productcount,productmoney,remark,state,orderdate,ischeck,HangBiaoShi,book_charge,book_reply,orderID,paystate,book_classid,mobile,fromUserID,fromLinkID,kuaidiName,kuaidiNum)");
             strSql.Append(" values (");
             strSql.Append("@siteid,@userid,@nickname,@productid,@productname,@productxinghao,@productjiage,@productcount,@productmoney,@remark,@state,@orderdate,@ischeck,@HangBiaoShi,@book_charge,@book_reply,@orderID,@paystate,@book_classid,@mobile,@fromUserID,@fromLinkID,@kuaidiName,@kuaidiNum)");
-			strSql.Append(";Select IDENT_CURRENT('wap_shopOrder') as newIDValue ");
+			strSql.Append(";Select SCOPE_IDENTITY() as newIDValue ");
             SqlParameter[] parameters = {
 					new SqlParameter("@siteid", SqlDbType.BigInt),
 					new SqlParameter("@userid", SqlDbType.BigInt),
