@@ -433,6 +433,10 @@ namespace BralaRia.ClassManager.DAL
                 model.city2 = row["city2"].ToString();
                 model.net = row["net"].ToString();
                 model.everyDate = DateTime.Parse(row["everyDate"].ToString());
+                if (row["HangBiaoShi"].ToString() != "")
+                {
+                    model.HangBiaoShi = long.Parse(row["HangBiaoShi"].ToString());
+                }
                 model.mobile = row["mobile"].ToString();
                 model.cookies = row["cookies"].ToString();
                 if (row["userid"].ToString() != "")
