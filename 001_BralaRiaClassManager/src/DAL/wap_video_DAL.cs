@@ -292,7 +292,7 @@ namespace BralaRia.ClassManager.DAL
 				model.book_lable=ds.Tables[0].Rows[0]["book_lable"].ToString();
 				if(ds.Tables[0].Rows[0]["book_score"].ToString()!="")
 				{
-					model.book_score=long.Parse(ds.Tables[0].Rows[0]["book_score"].ToString());
+					model.book_score=(long)decimal.Parse(ds.Tables[0].Rows[0]["book_score"].ToString());
 				}
             
 				return model;
