@@ -170,7 +170,7 @@ namespace BralaRia.ClassManager.DAL
 		{
 			
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select  top 1 id,userid,book_classid,book_title,book_author,book_pub,book_content,book_content2,book_re,book_click,book_date,sysid,ischeck,HangBiaoShi from wap_wml ");
+			strSql.Append("select  top 1 id,userid,book_classid,book_title,book_author,book_pub,book_content,book_content2,book_re,book_click,book_date,sysid,ischeck,smalltype,makerid,HangBiaoShi from wap_wml ");
 			strSql.Append(" where id=@id ");
 			SqlParameter[] parameters = {
 					new SqlParameter("@id", SqlDbType.BigInt)			};
@@ -221,6 +221,14 @@ namespace BralaRia.ClassManager.DAL
                 {
                     model.HangBiaoShi = long.Parse(ds.Tables[0].Rows[0]["HangBiaoShi"].ToString());
                 }
+				if(ds.Tables[0].Rows[0]["smalltype"].ToString()!="")
+				{
+					model.smalltype=long.Parse(ds.Tables[0].Rows[0]["smalltype"].ToString());
+				}
+				if(ds.Tables[0].Rows[0]["makerid"].ToString()!="")
+				{
+					model.makerid=long.Parse(ds.Tables[0].Rows[0]["makerid"].ToString());
+				}
 				
 				return model;
 			}
