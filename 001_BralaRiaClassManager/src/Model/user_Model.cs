@@ -379,15 +379,14 @@ namespace BralaRia.ClassManager.Model
 			}
 			get
 			{
-                // Each read rewrites the stored field. &, /, [ and ] become ＆, ｜, ［ and ］, and
+                // Each read returns a replaced copy and leaves the stored field as set. &, /, [ and ] become ＆, ｜, ［ and ］, and
                 // each full-width space becomes the two characters 空格. Example: "a/b[1]" reads
                 // back as "a｜b［1］".
                 if(_nickname != null)
-                    _nickname = _nickname.Replace("&", "＆").Replace("/", "｜").Replace("[", "［").Replace("]", "］").Replace("　","空格");
-                // The result stays in _nickname, so after the first read a serialized copy holds
-                // the replaced text. Later reads change nothing, because no replacement produces a
-                // character that is searched for. A null name stays null. A full-width space adds
-                // one character, so the length can grow after a read.
+                    return _nickname.Replace("&", "＆").Replace("/", "｜").Replace("[", "［").Replace("]", "］").Replace("　","空格");
+                // The raw text stays in _nickname, so a serialized copy holds the name as set.
+                // Every read gives the same result. A null name stays null. A full-width space adds
+                // one character, so the returned length can exceed the stored one.
                 return _nickname;
 			}
 		}
