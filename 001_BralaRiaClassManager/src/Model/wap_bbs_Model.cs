@@ -111,8 +111,8 @@ namespace BralaRia.ClassManager.Model
         }
        
         /// <summary>
-        /// The getter throws NullReferenceException while _book_author is null, including on a
-        /// fresh instance, so set it before any read.
+        /// The getter returns null while _book_author is null, including on a
+        /// fresh instance.
         /// </summary>
         public string book_author
         { 
@@ -123,7 +123,7 @@ namespace BralaRia.ClassManager.Model
             // replacements are full-width, so no later Replace in the chain matches an earlier
             // result. Setting the property from its own getter stores the rewritten text, and a
             // second round trip changes nothing more. A new string is built on every read.
-            get {  return _book_author.Replace("&", "＆").Replace("/", "｜").Replace("[", "［").Replace("]", "］").Replace("\u3000", "空格"); }
+            get {  return _book_author == null ? null : _book_author.Replace("&", "＆").Replace("/", "｜").Replace("[", "［").Replace("]", "］").Replace("\u3000", "空格"); }
         }
        
         public string book_pub
