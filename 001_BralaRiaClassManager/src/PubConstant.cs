@@ -213,7 +213,7 @@ namespace BralaRia.ClassManager
             get
             {
                 HttpRequest Request = System.Web.HttpContext.Current.Request;
-                string result = (Request.ServerVariables["HTTP_X_FORWARDED_FOR"] == "") ? Request.ServerVariables["HTTP_X_FORWARDED_FOR"] : Request.ServerVariables["REMOTE_ADDR"];
+                string result = !string.IsNullOrEmpty(Request.ServerVariables["HTTP_X_FORWARDED_FOR"]) ? Request.ServerVariables["HTTP_X_FORWARDED_FOR"] : Request.ServerVariables["REMOTE_ADDR"];
                 if (result == null || result == "")
                     result = Request.UserHostAddress;
                 return result;
