@@ -1045,12 +1045,13 @@ namespace BralaRia.ClassManager.Tool
                 {
                     layListVo[i].imageURL = WapTool.left(layListVo[i].imageURL, layListVo[i].imageURL.Length - 1);
                 }
+                DateTime itemTime = content2.IndexOf("{time") > -1 ? DateTime.Parse(layListVo[i].time) : DateTime.MinValue;
                 string content3 = content2.Replace("{imageurl}", layListVo[i].imageURL)
-                      .Replace("{time}", DateTime.Parse(layListVo[i].time).ToString("yyyy-MM-dd HH:mm:ss"))
-                      .Replace("{time1}", DateTime.Parse(layListVo[i].time).ToString("MM-dd"))
-                      .Replace("{time2}", DateTime.Parse(layListVo[i].time).ToString("yyyy-MM-dd"))
-                      .Replace("{time3}", DateTime.Parse(layListVo[i].time).ToString("MM-dd HH:mm"))
-                      .Replace("{time4}", WapTool.ShowTime(DateTime.Parse(layListVo[i].time)))
+                      .Replace("{time}", itemTime.ToString("yyyy-MM-dd HH:mm:ss"))
+                      .Replace("{time1}", itemTime.ToString("MM-dd"))
+                      .Replace("{time2}", itemTime.ToString("yyyy-MM-dd"))
+                      .Replace("{time3}", itemTime.ToString("MM-dd HH:mm"))
+                      .Replace("{time4}", content2.IndexOf("{time4}") > -1 ? WapTool.ShowTime(itemTime) : "")
                       .Replace("{function}", layListVo[i].function)
                       .Replace("{bookgood}", layListVo[i].book_good)
                       .Replace("{booktop}", layListVo[i].book_top)
@@ -1254,8 +1255,8 @@ namespace BralaRia.ClassManager.Tool
             PhtmlStr.Append("function updateLocation(position) {");
             if (longitude != "" && latitude != "")
             {
-                PhtmlStr.Append(" var latitude = " + longitude + ";");
-                PhtmlStr.Append(" var longitude = " + latitude + ";");
+                PhtmlStr.Append(" var latitude = " + latitude + ";");
+                PhtmlStr.Append(" var longitude = " + longitude + ";");
             }
             else
             {
