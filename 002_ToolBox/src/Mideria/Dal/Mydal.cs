@@ -303,7 +303,7 @@ namespace ToolBox.Mideria.Dal
             sortField = sortField != "" ? sortField : "1";
             sqlwhere = sqlwhere == "" ? "1=1" : sqlwhere;
             // 构建基础查询
-            string baseQuery = $"SELECT {Fields} FROM {table}";
+            string baseQuery = $"SELECT {Fields} FROM {table} WHERE {sqlwhere}";
 
             // 添加排序信息
             string sortOrderClause = sortField != "" ? $" order by {sortField} {sortOrderString}" : "";
