@@ -116,7 +116,7 @@ namespace ToolBox.Tools
                                 "<table>" +
                                 "<tbody>" +
                                 "<tr><td valign=\"top\" align=\"center\" style=\"width:50px;\"><a href=\"/bbs/userinfo.aspx?siteid=" + userVo.siteid + "&touserid=" + reader["userid"] + "&amp;backurl=bbs%2fview.aspx%3fsiteid%3d" + userVo.siteid + "%26amp%3bclassid%3d31%26amp%3bid%3d438\"><div style=\"width:50px;height:50px;border-width: 0px;-moz-border-radius: 25px;-khtml-border-radius: 25px;-webkit-border-radius: 25px;border-radius: 25px;padding:0px; margin-top:5px; background:url(" + http_start + headimg + "); background-size:100% 100%\"></div></a></td>" +
-                                "<td style=\"width:100%;padding-left:5px\">" + reader["id"] + "、<a href=\"/bbs/userinfo.aspx?siteid=" + userVo.siteid + "&touserid=" + reader["userid"] + "&amp;backurl=bbs%2fview.aspx%3fsiteid%3d" + userVo.siteid + "%26amp%3bclassid%3d31%26amp%3bid%3d438\">" + nickname + "(" + reader["userid"] + ")</a><span class=\"right\">" + reader["createTime"] + "</span><br>" + reader["remark"] + hclass + "</td></tr>" +
+                                "<td style=\"width:100%;padding-left:5px\">" + reader["id"] + "、<a href=\"/bbs/userinfo.aspx?siteid=" + userVo.siteid + "&touserid=" + reader["userid"] + "&amp;backurl=bbs%2fview.aspx%3fsiteid%3d" + userVo.siteid + "%26amp%3bclassid%3d31%26amp%3bid%3d438\">" + HttpUtility.HtmlEncode(nickname) + "(" + reader["userid"] + ")</a><span class=\"right\">" + reader["createTime"] + "</span><br>" + HttpUtility.HtmlEncode(reader["remark"].ToString()) + hclass + "</td></tr>" +
                                 "</tbody>" +
                                 "</table></div>");
                         }
@@ -192,7 +192,7 @@ namespace ToolBox.Tools
                             }
                             else
                             {
-                                sb.Append("ID: " + userid + "不存在\r\n");
+                                sb.Append("ID: " + HttpUtility.HtmlEncode(userid) + "不存在\r\n");
                             }
                         }
                     }
