@@ -123,6 +123,11 @@ namespace ToolBox.Tools.ExecuteSQL
                 {
                     MainBll.UpdateSQL(Esql);
                 }
+                // 检查是否是INSERT语句
+                else if (Regex.IsMatch(Esql, @"^\s*INSERT\s", RegexOptions.IgnoreCase))
+                {
+                    MainBll.UpdateSQL(Esql);
+                }
                 else
                 {
                     Esql = "DBCC CHECKIDENT ([user], RESEED, " + mianTitle + ")";
@@ -216,10 +221,10 @@ namespace ToolBox.Tools.DomainForwarding
                                 sb.Append("<strong>" + bookClassId.ToString() + "</strong> <span>网站ID(" + reader["siteid"].ToString() + ")</span>"+ deleteButton);
                                 sb.Append("</div>\r\n");
                                 sb.Append("<div class=\"item\">\r\n");
-                                sb.Append("<strong>主域名:</strong> <span>" + reader["domain"].ToString() + "</span>\r\n");
+                                sb.Append("<strong>主域名:</strong> <span>" + HttpUtility.HtmlEncode(reader["domain"].ToString()) + "</span>\r\n");
                                 sb.Append("</div>\r\n");
                                 sb.Append("<div class=\"item\">\r\n");
-                                sb.Append("<strong>指向地址:</strong> <span>" + reader["realpath"].ToString() + "</span>\r\n");
+                                sb.Append("<strong>指向地址:</strong> <span>" + HttpUtility.HtmlEncode(reader["realpath"].ToString()) + "</span>\r\n");
                                 sb.Append("</div>\r\n");
                                 sb.Append("<div class=\"item\">\r\n");
                                 sb.Append("<strong>加入时间:</strong> <span>" + reader["siteimg"].ToString() + "</span>\r\n");
