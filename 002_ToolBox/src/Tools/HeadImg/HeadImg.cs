@@ -302,12 +302,13 @@ namespace ToolBox.Tools.HeadImg
                 sb.Append("                };\r\n");
                 sb.Append("                return xhr;\r\n");
                 sb.Append("              },\r\n");
-                // The balance and the fee are fixed into the script when the page renders. This
-                // message is judged from those two values and never from the server reply.
-                sb.Append("              success: function () { \r\n");
+                // The balance and the fee are fixed into the script when the page renders and only
+                // fill the refusal message. Success is judged from the saved path in the reply.
+                sb.Append("              success: function (data) { \r\n");
                 sb.Append("                var money = " + userVo.money.ToString() + ";\r\n");
                 sb.Append("                var moneys = " + AvatarUploadCostRegcode + ";\r\n");
-                sb.Append("                if (money < moneys) {\r\n");
+                sb.Append("                if (String(data).indexOf('path:/" + PageWap.KL_ToolBox_Path + "/headImg/upload/') < 0) {\r\n");
+                sb.Append("                avatar.src = initialAvatarURL;\r\n");
                 sb.Append("   $alert.show().addClass('alert-warning').text('你的币只有' + money + '，需要大于' + moneys + '以上才可以修改！');\r\n");
                 sb.Append("              } else {\r\n");
                 sb.Append("            $alert.show().addClass('alert-success').text('Upload success 成功保存并设置为头像');\r\n");
@@ -382,8 +383,8 @@ namespace ToolBox.Tools.HeadImg
                 base.SaveBankLog(userid, "工具箱中修改头像", (-minfee).ToString(), userid, nickname, "工具箱中修改头像扣币操作");
                 MainBll.UpdateSQL("UPDATE [user] SET headimg = '" + result1 + "' WHERE [userid] = " + userVo.userid.ToString());
 
-                // The client's success handler ignores this text, which is written before the page
-                // header.
+                // The client's success handler looks for this path to tell a save from a refusal.
+                // The text is written before the page header.
                 Response.Write("path:" + path + "<br/>" + path);
             }
 
