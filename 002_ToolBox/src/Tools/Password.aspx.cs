@@ -210,17 +210,27 @@ namespace ToolBox.Tools
         public string Radio()
         {
             StringBuilder sb = new StringBuilder();
-            int.TryParse(Request.Form["LockUser"], out int LockUser);
+            bool chosen = int.TryParse(Request.Form["LockUser"], out int LockUser);
             int.TryParse(Request.Form["uid"], out int euid);
+            if (!chosen)
+            {
+                var noChoiceSerializer = new JavaScriptSerializer();
+                var noChoiceJson = new Dictionary<string, string> { { "msg", "请选择锁定或解锁" } };
+                Response.ContentType = "application/json";
+                Response.Write(noChoiceSerializer.Serialize(noChoiceJson));
+                Response.End();
+                return sb.ToString();
+            }
             using (SqlConnection conn = new SqlConnection(WapTool._ConnStr))
             {
                 conn.Open();
                 string updateSql = @"UPDATE [user]
-                    SET LockUser = 1 - LockUser
+                    SET LockUser = @LockUser
                     WHERE userid = @UserId";
                 using (SqlCommand cmd = new SqlCommand(updateSql, conn))
                 {
                     cmd.Parameters.AddWithValue("@UserId", euid);
+                    cmd.Parameters.AddWithValue("@LockUser", 1 - LockUser);
                     try
                     {
                         cmd.ExecuteNonQuery();
