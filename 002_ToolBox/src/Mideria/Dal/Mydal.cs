@@ -51,7 +51,7 @@ namespace ToolBox.Mideria.Dal
                     {
                         if (reader.Read())
                         {
-                            nickname = reader["nickname"].ToString();
+                            nickname = System.Web.HttpUtility.HtmlEncode(reader["nickname"].ToString());
                             DateTime? endTime = reader["endTime"] as DateTime?;
                             sessionTimeout = (!endTime.HasValue || endTime > DateTime.Now);
 
