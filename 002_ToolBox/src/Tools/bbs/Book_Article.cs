@@ -94,7 +94,7 @@ namespace ToolBox.Tools.bbs
                     bbstop ="A.[userid] = '" + userVo.siteid.ToString() + "'";
                 }
 
-                string ClassId = "book_title=" + book_title;
+                string ClassId = "book_title=" + System.Web.HttpUtility.UrlEncode(book_title) + "&book_classid=" + System.Web.HttpUtility.UrlEncode(book_classid);
                 string PageIndex = base.Request.QueryString["page"];
                 int PageSize = int.TryParse(siteVo.MaxPerPage_Default.ToString(), out PageSize) ? PageSize : 10;
                 int PageIndex1 = int.TryParse(PageIndex, out PageIndex1) ? PageIndex1 : 1;
@@ -115,7 +115,7 @@ namespace ToolBox.Tools.bbs
                     stringBuilder.Append("<div class=\"post\">\r\n");
                     stringBuilder.Append((Sia++) + "、\r\n");
                     stringBuilder.Append("<input type = \"checkbox\" class=\"uid\" id=\"uid\" value=\"" + data["id"].ToString() + "\"> (ID：" + data["id"].ToString() + ")\r\n");
-                    stringBuilder.Append("<div class=\"post-title\"><span class=\"sticky-hot\">热门</span><a href=\"/article/view.aspx?id=" + data["id"].ToString() + "\">" + System.Web.HttpUtility.HtmlDecode(data["book_title"].ToString()) + "</a></div>\r\n");
+                    stringBuilder.Append("<div class=\"post-title\"><span class=\"sticky-hot\">热门</span><a href=\"/article/view.aspx?id=" + data["id"].ToString() + "\">" + System.Web.HttpUtility.HtmlEncode(System.Web.HttpUtility.HtmlDecode(data["book_title"].ToString())) + "</a></div>\r\n");
                     stringBuilder.Append("<div class=\"post-info\">" + data["classname"].ToString() + "(" + data["book_classid"].ToString() + ")-" + data["book_date"].ToString() + "</div>\r\n");
                     stringBuilder.Append("<div class=\"post-content\">欢迎光临示例网，订制本网站ID和工具箱，欢迎惠顾！这就是广告位招租！</div>\r\n");
                     stringBuilder.Append("<div class=\"post-stats\">\r\n");
@@ -263,6 +263,7 @@ namespace ToolBox.Tools.bbs
                 Response.Redirect("/WapLogin.aspx?siteid=" + siteid);
                 return;
             }
+            int start = stringBuilder.Length;
             string value = Request.Form["mideria_words"];
             string uid = Request.Form["uid"];
             string[] uidArray = uid.Split(',');
@@ -273,10 +274,8 @@ namespace ToolBox.Tools.bbs
                 if (!string.IsNullOrEmpty(myInputId) && !int.TryParse(myInputId, out int number))
                 {
                     stringBuilder.Append("数量必须是数字\r\n");
-                    Response.Write(stringBuilder.ToString());
-                    return;
                 }
-                if (int.TryParse(value, out int numericValue))
+                else if (int.TryParse(value, out int numericValue))
                 {
                     string sql = "";
                     List<SqlParameter> parameters = new List<SqlParameter>();
@@ -325,7 +324,11 @@ namespace ToolBox.Tools.bbs
             {
                 stringBuilder.Append("<div class=\"error\"><strong>操作失败: 内部错误" + ex.Message + "</strong></div>\r\n");
             }
-            Response.Write(stringBuilder.ToString());
+            string result = stringBuilder.ToString(start, stringBuilder.Length - start);
+            Response.Clear();
+            Response.ContentType = "application/json";
+            Response.Write("{\"Message\":\"" + System.Web.HttpUtility.JavaScriptStringEncode(result) + "\"}");
+            Response.End();
         }
         #endregion
         #region Header
