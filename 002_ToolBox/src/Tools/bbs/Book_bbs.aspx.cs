@@ -36,7 +36,9 @@ namespace ToolBox.Tools.bbs
             }
             else
             {
+                Response.Clear();
                 Updatebbs();
+                Response.End();
             }
             stringBuilder.Append(AuthName.Footer());
             Response.Write(stringBuilder.ToString());
@@ -102,7 +104,7 @@ namespace ToolBox.Tools.bbs
                 }
 
                 //分页--------------开始
-                string querystring = $"keyword={keyword}&book_classid={book_classid}";
+                string querystring = $"keyword={HttpUtility.UrlEncode(keyword)}&book_classid={HttpUtility.UrlEncode(book_classid)}";
                 string str = string.Empty;
                 int currpage;
                 str = Request.QueryString["page"];
@@ -133,7 +135,7 @@ namespace ToolBox.Tools.bbs
                     output1.Append($"{num++}、" + Environment.NewLine);
                     output1.Append($"<input type = \"checkbox\" class=\"uid\" id=\"uid\" value=\"{row["id"].ToString()}\"> (ID：{row["id"].ToString()})" + Environment.NewLine);
 
-                    output1.Append($"<div class=\"post-title\">{isCheck}<span class=\"sticky-hot\">热门</span><a href=\"/bbs/book_view.aspx?id={row["id"].ToString()}\">{HttpUtility.HtmlDecode(row["book_title"].ToString())}</a></div>" + Environment.NewLine);
+                    output1.Append($"<div class=\"post-title\">{isCheck}<span class=\"sticky-hot\">热门</span><a href=\"/bbs/book_view.aspx?id={row["id"].ToString()}\">{HttpUtility.HtmlEncode(HttpUtility.HtmlDecode(row["book_title"].ToString()))}</a></div>" + Environment.NewLine);
                     output1.Append($"<div class=\"post-info\">{row["classname"].ToString()}({row["book_classid"].ToString()})-{row["book_date"].ToString()}</div>" + Environment.NewLine);
                     output1.Append($"<div class=\"post-content\">这是关于宝塔云WAF的相关介绍和推广内容。</div>" + Environment.NewLine);
                     output1.Append($"<div class=\"post-stats\">" + Environment.NewLine);
@@ -268,10 +270,10 @@ namespace ToolBox.Tools.bbs
                 output1.Append("class_select:class_select" + Environment.NewLine);
                 output1.Append("}," + Environment.NewLine);
                 output1.Append("async:true," + Environment.NewLine);
-                output1.Append("dataType: \"json\"," + Environment.NewLine);
+                output1.Append("dataType: \"text\"," + Environment.NewLine);
 
                 output1.Append("success: (data) => {" + Environment.NewLine);
-                output1.Append("layer.msg(data.Message || '操作成功', {time:1500,anim:6});" + Environment.NewLine);
+                output1.Append("layer.msg(data || '操作成功', {time:1500,anim:6});" + Environment.NewLine);
                 output1.Append("},"+ Environment.NewLine);
                 output1.Append("error: (xhr, status, error) => {" + Environment.NewLine);
                 output1.Append("layer.msg('操作成功执行成功！ ', {time:3000,anim:6});" + Environment.NewLine);
