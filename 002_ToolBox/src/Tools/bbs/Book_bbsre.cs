@@ -61,7 +61,7 @@ namespace ToolBox.Tools.bbs
                             while (reader.Read())
                             {
 
-                                stringBuilder.Append("<div class=\"container-text\"><span class=\"list\"><iA>" + reader["id"].ToString() + "</iA></span>" + reader["replyValue"].ToString() + "<p class=\"right\"><a class=\"smalltext\" id=" + reader["id"].ToString() + ">删除</a></p></div>\r\n");
+                                stringBuilder.Append("<div class=\"container-text\"><span class=\"list\"><iA>" + reader["id"].ToString() + "</iA></span>" + HttpUtility.HtmlEncode(reader["replyValue"].ToString()) + "<p class=\"right\"><a class=\"smalltext\" id=" + reader["id"].ToString() + ">删除</a></p></div>\r\n");
                             }
                         }
                     }
