@@ -43,6 +43,7 @@ namespace ToolBox.Tools.svip
                 // receives only the short message that Actiondo wrote. The layer popup shows that
                 // text as is.
                 Actiondo(type);
+                Response.End();
                 return;
             }
             sb.Append(AuthName.Footer());
@@ -96,6 +97,7 @@ namespace ToolBox.Tools.svip
                 foreach (DataRow maxticketRN in maxticketrow)
                 {
                     string user_nickName = HttpUtility.HtmlEncode(maxticketRN["nickName"].ToString());
+                    sb.Append("<div class=\"container-text\" >\r\n");
                     // The member's SessionTimeout is matched against a card id to find the badge.
                     // This runs one query per log row, so a page of 10 rows opens 10 extra
                     // connections.
@@ -108,9 +110,9 @@ namespace ToolBox.Tools.svip
                             cmd.Parameters.AddWithValue("@sessionTimeout", maxticketRN["SessionTimeout"] ?? DBNull.Value);
                             using (SqlDataReader reader = cmd.ExecuteReader())
                             {
-                                // If no visible card matches, no container or name line is
-                                // written. The prize and time divs below still follow, along with
-                                // a closing div.
+                                // If no visible card matches, no name line is written. The
+                                // prize and time divs below still follow, along with a closing
+                                // div.
                                 while (reader.Read())
                                 {
 
@@ -131,7 +133,6 @@ namespace ToolBox.Tools.svip
                                         string modifiedPart = (partToModify.Length >= 7) ? partToModify.Substring(partToModify.Length - 7) : partToModify;
                                         subclassName_1 = modifiedPart;
                                     }
-                                    sb.Append("<div class=\"container-text\" >\r\n");
                                     sb.Append("<div class=\"admin-name\">" + maxticketRN["id"]?.ToString() + "、" + WapTool.showImg(reader["subclassName"].ToString()) + "<font style=\"font-size:14px;color:" + subclassName_1 + "\">" + user_nickName + "</font></div>\r\n");
                                 }
                             }

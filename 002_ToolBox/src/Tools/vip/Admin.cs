@@ -52,6 +52,7 @@ namespace ToolBox.Tools.vip
             else if (action == "prize" || action == "vip")
             {
                 Actiondo(types);
+                Response.End();
                 return;
             }
 
