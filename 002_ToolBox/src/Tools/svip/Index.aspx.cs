@@ -15,6 +15,8 @@ namespace ToolBox.Tools.svip
 {
     public partial class Index : PageWap
     {
+        private static readonly object cjLock = new object();
+
         protected void Page_Load(object sender, EventArgs e)
         {
 
@@ -105,8 +107,8 @@ namespace ToolBox.Tools.svip
                 foreach (DataRow dr in arttitle)
                 {
 
-                    string noticeContent = dr["nickName"].ToString();
-                    string typesSql = "SELECT * FROM dbo.[wap2_smalltype] where id = " + dr["SessionTimeout"] + " and systype='card' and xian=1";
+                    string noticeContent = HttpUtility.HtmlEncode(dr["nickName"].ToString());
+                    string typesSql = "SELECT * FROM dbo.[wap2_smalltype] where id = @SessionTimeout and systype='card' and xian=1";
 
                     using (SqlConnection myConnection = new SqlConnection(WapTool._ConnStr))
                     {
@@ -114,10 +116,13 @@ namespace ToolBox.Tools.svip
 
                         using (SqlCommand myCommand = new SqlCommand(typesSql, myConnection))
                         {
+                            myCommand.Parameters.AddWithValue("@SessionTimeout", dr["SessionTimeout"]);
                             using (SqlDataReader myReader = myCommand.ExecuteReader())
                             {
+                                bool hasType = false;
                                 while (myReader.Read())
                                 {
+                                    hasType = true;
                                     string inputString = myReader["subclassName"].ToString();
                                     string uname_color = "";
 
@@ -136,6 +141,11 @@ namespace ToolBox.Tools.svip
                                     str.Append("<div class=\"container-text\" >\r\n");
                                     //收集单元格(【用户名]nickName)
                                     str.Append("<div class=\"admin-name\">" + dr["id"] + "、" + WapTool.showImg(myReader["subclassName"].ToString()) + "<font style=\"font-size:14px;color:" + uname_color + "\">" + noticeContent + "</font></div>\r\n");
+                                }
+                                if (!hasType)
+                                {
+                                    str.Append("<div class=\"container-text\" >\r\n");
+                                    str.Append("<div class=\"admin-name\">" + dr["id"] + "、" + noticeContent + "</div>\r\n");
                                 }
                             }
                         }
@@ -502,6 +512,8 @@ namespace ToolBox.Tools.svip
                 #endregion
 
 
+                lock (cjLock)
+                {
                 string countSql = "SELECT COUNT(*) AS RecordCount FROM MIDERIA_SVIP_LOG WHERE userid = @UserId AND CAST(createTime AS DATE) = CAST(GETDATE() AS DATE)";
                 string recordCountString = Mydal.GetOneData(countSql, new SqlParameter("@UserId", userVo.userid));
 
@@ -611,6 +623,7 @@ namespace ToolBox.Tools.svip
                     str.Append("<div class=\"tip\">您的vip可抽奖次数为: " + zong + "<strong>" + msg_str2 + "</strong></div>\r\n");
                     str.Append("您的vip可抽奖次数为");
                     str.Append("<script type='text/javascript'> var go=3; setInterval(function(){ if(go==3){ window.location.href='index.aspx'; go=0;} },2000); </script>");
+                }
                 }
 
 
