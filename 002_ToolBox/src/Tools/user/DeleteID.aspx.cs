@@ -128,7 +128,7 @@ namespace ToolBox.Tools.user
 						foreach (string id in values)
 						{
 							int parsedId;
-							if (!int.TryParse(id, out parsedId) || parsedId <= 0)
+							if (!int.TryParse(id, out parsedId) || parsedId <= userVo.siteid)
 							{
 								allValid = false;
 								break;
@@ -174,7 +174,7 @@ namespace ToolBox.Tools.user
 						// 验证起始和结束ID范围 
 						if(start > userVo.siteid && end > userVo.siteid && start < end && !(start == end))
 						{
-						List<int> validIds = new List<int>{1,2,3,4,5};//添加默认值
+						List<int> validIds = new List<int>();
 						for (int i = start; i <= end; i++)
 						{
 								if (i == userVo.siteid)
