@@ -117,7 +117,7 @@ namespace ToolBox.Tools.user
                     }
                     else
                     {
-                        str.Append("<div class=\"prize-info\">理由：" + row["remark"] + "</div>\r\n");
+                        str.Append("<div class=\"prize-info\">理由：" + HttpUtility.HtmlEncode(remark) + "</div>\r\n");
                     }
                     str.Append("<div class=\"operation-time\">操作时间(" + row["createtime"] + ")</div>\r\n");
                     str.Append("</div>\r\n");
