@@ -217,7 +217,7 @@ namespace BralaRia.Tests
             SiteClient admin = SiteClient.LoginAs("admin", "admin123");
             const string page = "/ToolBox/user/RegisterAnyID.aspx" + S;
             Assert.Contains("name=\"reg_id\"", admin.Get(page).Body);
-            Assert.Contains("注册ID61031成功，密码是" + Md5Pw("pw61031"), admin.Post(page, Form("action", "addDomainConten", "reg_id", "0", "userid", "61031", "siteid", "1000", "username", "reg61031", "nickname", "注册者", "password", "pw61031", "managerlvl", "02", "sex", "0")).Body);
+            Assert.Contains("注册ID61031成功，密码是pw61031", admin.Post(page, Form("action", "addDomainConten", "reg_id", "0", "userid", "61031", "siteid", "1000", "username", "reg61031", "nickname", "注册者", "password", "pw61031", "managerlvl", "02", "sex", "0")).Body);
             Assert.Equal("reg61031", Text("select username from [user] where userid=@id and nickname='注册者'", 61031));
 
             string first = System.Text.RegularExpressions.Regex.Match(admin.Get(page).Body, "name=\"userid\" id=\"userid\" placeholder=\"\" value=\"(\\d+)\"").Groups[1].Value;

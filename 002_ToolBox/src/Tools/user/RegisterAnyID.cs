@@ -228,7 +228,7 @@ sb.Append("</div>\r\n");
 
             if (userVo.userid > 0)
             {
-                string passwordValue = string.IsNullOrEmpty(password) ? "1" : password;
+                string passwordValue = string.IsNullOrEmpty(password) ? CodeE.GenerateRandomString(6) : password;
                 using (MD5 md5 = MD5.Create())
                 {
                     byte[] inputBytes = Encoding.UTF8.GetBytes(passwordValue);
@@ -262,7 +262,8 @@ sb.Append("</div>\r\n");
             {
 
 
-            Int32? zeroableInt = null; // default is null
+            int enteredStartId;
+            Int32? zeroableInt = int.TryParse(userid, out enteredStartId) ? enteredStartId - 1 : (Int32?)null; // default is null
             int startID = zeroableInt ?? maxUserId++;
             int counter = startID;
             int regnum2 = int.TryParse(num, out regnum2) ? regnum2 : 0;
@@ -276,7 +277,7 @@ sb.Append("</div>\r\n");
             for (int i = 0; i < regnum2; i++)
             {
                 int currentUserId = ++counter;             
-                string newUsername = string.IsNullOrEmpty(username) ? CodeE.GenerateRandomString(6) : "";
+                string newUsername = string.IsNullOrEmpty(username) ? CodeE.GenerateRandomString(6) : username;
                 string[] nouns1 = part1.Split('|');
                 string[] nouns2 = part2.Split('|');
                 string randomNoun1 = nouns1[random.Next(nouns1.Length)];
@@ -326,7 +327,7 @@ int regId2 = unanseredId + regNum - 1;
 
                 if (!failed)
                 {
-                sb.Append("{\"status\":\"success\",\"message\":\"注册ID" + userid + "-" + regId2 + "成功\"}");
+                sb.Append("{\"status\":\"success\",\"message\":\"注册ID" + userid + "-" + regId2 + "成功，密码是" + passwordValue + "\"}");
                 }
                         }
                         else
@@ -366,7 +367,7 @@ int regId2 = unanseredId + regNum - 1;
                                 insertCommand.Parameters.AddWithValue("@headimg", img);
                                 insertCommand.ExecuteNonQuery();
                             }
-                            sb.Append("{\"status\":\"success\",\"message\":\"注册ID" + userid + "成功，密码是" + password + "！\"}");
+                            sb.Append("{\"status\":\"success\",\"message\":\"注册ID" + userid + "成功，密码是" + passwordValue + "！\"}");
                         }
                      
 
