@@ -68,7 +68,7 @@ namespace ToolBox.Tools.user
                         {
                             if (reader.Read())
                             {
-            sb.Append("<div class=\"tip\"><strong>按角色权限访问！" + reader["siteRight"].ToString() + "</strong></div>\r\n");  
+            sb.Append("<div class=\"tip\"><strong>按角色权限访问！" + HttpUtility.HtmlEncode(reader["siteRight"].ToString()) + "</strong></div>\r\n");  
      sb.Append("<div class=\"checkbox\">\r\n");
                         var checkboxes = new[]
 {
