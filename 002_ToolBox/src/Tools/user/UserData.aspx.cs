@@ -57,11 +57,11 @@ namespace ToolBox.Tools.user
                                 Response.Append("</div>\r\n");
                                 Response.Append("<div class=\"ui\">\r\n");
                                 Response.Append("<li>用户登录名(英/数)</li>\r\n");
-                                Response.Append("<li><input type=\"text\" name=\"username\" placeholder=\"\" value=\"" + reader2["username"] + "\" readonly/></li>\r\n");
+                                Response.Append("<li><input type=\"text\" name=\"username\" placeholder=\"\" value=\"" + HttpUtility.HtmlEncode(reader2["username"].ToString()) + "\" readonly/></li>\r\n");
                                 Response.Append("</div>\r\n");
                                 Response.Append("<div class=\"ui\">\r\n");
                                 Response.Append("<li>昵称(汉/英/数)</li>\r\n");
-                                Response.Append("<li><input type=\"text\" name=\"nickname\" placeholder=\"\" value=\"" + reader2["nickname"] + "\"></li>\r\n");
+                                Response.Append("<li><input type=\"text\" name=\"nickname\" placeholder=\"\" value=\"" + HttpUtility.HtmlEncode(reader2["nickname"].ToString()) + "\"></li>\r\n");
                                 Response.Append("</div>\r\n");
                                 Response.Append("<div class=\"ui\">\r\n");
                                 Response.Append("<li>密码-(英/数)</li>\r\n");
@@ -93,7 +93,7 @@ namespace ToolBox.Tools.user
                                 Response.Append("</div>\r\n");
                                 Response.Append("<div class=\"ui\">\r\n");
                                 Response.Append("<li>个性签名</li>\r\n");
-                                Response.Append("<li><input type=\"text\" name=\"remark\" placeholder=\"\" value=\"" + reader2["remark"] + "\"></li>\r\n");
+                                Response.Append("<li><input type=\"text\" name=\"remark\" placeholder=\"\" value=\"" + HttpUtility.HtmlEncode(reader2["remark"].ToString()) + "\"></li>\r\n");
                                 Response.Append("</div>\r\n");
                                 Response.Append("<div class=\"line1\">\r\n");
                                 Response.Append($"<label for=\"managerlvl\" class=\"col-sm-2 control-label\">权限</label>\r\n");
