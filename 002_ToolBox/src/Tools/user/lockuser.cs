@@ -109,13 +109,13 @@ namespace ToolBox.Tools.user
                              "</form>\r\n"
                              );
                 string touserid = Request.QueryString["touserid"];
-                string condition = string.Empty;
+                string condition = "A.[siteid] = '" + userVo.siteid.ToString() + "'";
                 if (!string.IsNullOrEmpty(touserid))
                 {
                     int result;
                     if (int.TryParse(touserid, out result))
                     {
-                        condition = "A.[lockuserid] LIKE '%" + result + "%'";
+                        condition += " AND A.[lockuserid] LIKE '%" + result + "%'";
                     }
                 }
                 else
