@@ -124,6 +124,9 @@ namespace ToolBox.Tools.vip
 
                     string SessionTimeout = item["SessionTimeout"].ToString(); //转换成vip称号
                     string strsql2 = "SELECT * FROM dbo.[wap2_smalltype] where id = @Id and systype='card' and xian=1";
+                    bool hasVip = false;
+                    str.Append(@"<div class=""container-text"" >
+");
                     using (SqlConnection conn2 = new SqlConnection(WapTool._ConnStr))
                     {
                         conn2.Open();
@@ -149,9 +152,12 @@ namespace ToolBox.Tools.vip
                                         abc = last;
 
                                     }
-                                    str.Append(@"<div class=""container-text"" >
-");
-                                    str.Append(@"<div class=""admin-name"">" + item["id"]?.ToString() + "、" + WapTool.showImg(read2["subclassName"].ToString()) + "<font style=\"font-size:14px;color:" + abc + "\">" + userid_nickName + "</font></div>" + "\r\n");
+                                    hasVip = true;
+                                    str.Append(@"<div class=""admin-name"">" + item["id"]?.ToString() + "、" + WapTool.showImg(read2["subclassName"].ToString()) + "<font style=\"font-size:14px;color:" + abc + "\">" + HttpUtility.HtmlEncode(userid_nickName) + "</font></div>" + "\r\n");
+                                }
+                                if (!hasVip)
+                                {
+                                    str.Append(@"<div class=""admin-name"">" + item["id"]?.ToString() + "、" + HttpUtility.HtmlEncode(userid_nickName) + "</div>" + "\r\n");
                                 }
 
                             }
