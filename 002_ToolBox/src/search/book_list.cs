@@ -47,7 +47,7 @@ namespace ToolBox.search
         public string Main()
         {
             StringBuilder sTemp = new StringBuilder();
-            if (userVo.userid > 0)
+            if (userVo.userid > 0 && IsManager())
             {
                 sTemp.Append("<script type=\"text/javascript\" src=\"/Template/default/js/layer-v3.5.1/layer.js\"></script>");
                 sTemp.Append(@"<style> 
@@ -360,7 +360,7 @@ button {
                 sTemp.Append("[<a href=\"" + http_start + "search/toManager.aspx?siteid=" + siteid + "&amp;touserid=" + drcSubRow["userid"] + "\">管理</a>]\r\n\r\n");
 
 
-                sTemp.Append("<a href=\"/bbs/userinfo.aspx?siteid=" + userVo.siteid.ToString() + "&touserid=" + drcSubRow["userid"] + "&amp;backurl=bbs%2fview.aspx%3fsiteid%3d" + userVo.siteid.ToString() + "%26amp%3bclassid%3d31%26amp%3bid%3d438\">" + drcSubRow["nickname"].ToString() + "(" + drcSubRow["userid"].ToString() + ")</a><span class=\"right\">" + dateString + "</span><br>\r\n");
+                sTemp.Append("<a href=\"/bbs/userinfo.aspx?siteid=" + userVo.siteid.ToString() + "&touserid=" + drcSubRow["userid"] + "&amp;backurl=bbs%2fview.aspx%3fsiteid%3d" + userVo.siteid.ToString() + "%26amp%3bclassid%3d31%26amp%3bid%3d438\">" + HttpUtility.HtmlEncode(drcSubRow["nickname"].ToString()) + "(" + drcSubRow["userid"].ToString() + ")</a><span class=\"right\">" + dateString + "</span><br>\r\n");
                 string sex = drcSubRow["sex"].ToString();
                 if (sex == "0")
                 {
@@ -480,7 +480,7 @@ var id = $(this).attr('id'); sendAjaxRequest('deleteItem', {id: id}); });" +
             StringBuilder sTemp = new StringBuilder();
             string idString = System.Web.HttpContext.Current.Request.QueryString["id"];
 
-            if (userVo.userid > 0)
+            if (userVo.userid > 0 && IsManager())
             {
                 try
                 {
@@ -511,6 +511,17 @@ var id = $(this).attr('id'); sendAjaxRequest('deleteItem', {id: id}); });" +
 
             System.Web.HttpContext.Current.Response.ContentType = "application/json";
             System.Web.HttpContext.Current.Response.Write(sTemp.ToString());
+        }
+
+        private bool IsManager()
+        {
+            var result = Mydal.Getlistpage2("[user]", "*", "[userid] = '" + userVo.userid.ToString() + "'", 1, 1, "[userid]");
+            foreach (DataRow row in result.DataList)
+            {
+                string lvl = row["managerlvl"].ToString();
+                return lvl == "00" || lvl == "01";
+            }
+            return false;
         }
         // 类结束
     }
