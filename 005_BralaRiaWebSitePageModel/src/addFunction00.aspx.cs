@@ -161,6 +161,7 @@ namespace BralaRia.WebSite.PageModel
                         images = model.images;
                         toclassid = model.keyclassid;
                         tb_typename.Text = pagename;
+                        ddl_type.ClearSelection();
                         ddl_type.Items.FindByValue(typeid).Selected = true;
                         tb_remark.Text = htmlcode;
                         tb_rank.Text = rank;

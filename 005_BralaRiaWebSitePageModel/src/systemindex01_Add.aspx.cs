@@ -178,6 +178,7 @@ namespace BralaRia.WebSite.PageModel
 
                         //调用填写数据
                         tb_typename.Text = pagename;
+                        ddl_type.ClearSelection();
                         ddl_type.Items.FindByValue(typeid).Selected = true;
                         tb_remark.Text = htmlcode;
                         tb_rank.Text = rank;
