@@ -195,6 +195,7 @@ namespace BralaRia.WebSite.PageModel
                         toclassid = wappath_Model.keyclassid;
                         //文件名
                         tb_typename.Text = pagename;
+                        ddl_type.ClearSelection();
                         ddl_type.Items.FindByValue(typeid).Selected = true;
                         tb_remark.Text = htmlcode;
                         tb_rank.Text = rank;
