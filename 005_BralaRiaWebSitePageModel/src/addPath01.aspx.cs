@@ -228,6 +228,10 @@ namespace BralaRia.WebSite.PageModel
                 if (modelid != "")
                 {
                     sys_path_Model = WapModelPath_BLL.GetModel(Convert.ToInt64(modelid));
+                    if (sys_path_Model == null || sys_path_Model.siteid != Convert.ToInt64(SiteId))
+                    {
+                        return "获取不到行标识ID为" + modelid + "的数据!";
+                    }
                 }
                 sys_path_Model.siteid = Convert.ToInt64(SiteId);
                 sys_path_Model.typeid = Convert.ToInt64(ddl_type.SelectedValue);
