@@ -36,10 +36,9 @@ namespace BralaRia.WebSite.PageModel
         public string strCommandType = "";
         public string strCommandResult = "";
         /// <summary>
-        /// This field is static, so its value is shared by every request and user of the
-        /// application, not kept per page instance.
+        /// This field is kept per page instance; postbacks restore it from view state.
         /// </summary>
-        public static string typeid="";
+        public string typeid="";
         public string strHangBiaoShi = "";
         public string mywap_PageModels = "";
         public string pagename = "所有";
@@ -63,10 +62,15 @@ namespace BralaRia.WebSite.PageModel
             if (!this.IsPostBack)
             {
                 // typeid is taken from the query string only on the first load; postbacks reuse
-                // the static value.
+                // the value kept in view state.
                 typeid = GetRequestValue("typeid");
+                ViewState["typeid"] = typeid;
                 txt_typeid.Text = typeid;
                 bindData();
+            }
+            else
+            {
+                typeid = Convert.ToString(ViewState["typeid"]);
             }
             if (WapTool.IsNumeric(typeid))
             {
