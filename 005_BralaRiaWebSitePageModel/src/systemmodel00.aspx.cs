@@ -26,9 +26,9 @@ namespace BralaRia.WebSite.PageModel
 
             DateTime MyEnd;
             DateTime MyBegin = DateTime.Now;
+            CheckManagerLvl("00");
             if (!Page.IsPostBack)
             {
-                CheckManagerLvl("00");
 
                 BinData();
                 domain = Domain;
@@ -46,6 +46,14 @@ namespace BralaRia.WebSite.PageModel
             sys_wap_all_type_BLL Bll = new sys_wap_all_type_BLL(InstanceName);
             DataList1.DataSource = Bll.GetList(strWhere);
             DataList1.DataBind();
+            foreach (DataListItem item in DataList1.Items)
+            {
+                if (item.ItemType == ListItemType.Item || item.ItemType == ListItemType.AlternatingItem)
+                {
+                    System.Web.UI.WebControls.Button del = (System.Web.UI.WebControls.Button)item.FindControl("bt_Del");
+                    del.Attributes.Add("onclick", "javascript:return confirm('删除该分类则会删除属于该分类的所有内容,您确认要删除吗?');");
+                }
+            }
         }
 
         protected void bt_save_Click(object sender, EventArgs e)

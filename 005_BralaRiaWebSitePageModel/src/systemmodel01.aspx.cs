@@ -46,6 +46,13 @@ namespace BralaRia.WebSite.PageModel
             sys_wap_all_type_BLL bll = new sys_wap_all_type_BLL(InstanceName);
             DataList1.DataSource = bll.GetList(strwhere);
             DataList1.DataBind();
+            foreach (DataListItem item in DataList1.Items)
+            {
+                if ((item.ItemType == ListItemType.Item) || (item.ItemType == ListItemType.AlternatingItem))
+                {
+                    ((Button)item.FindControl("bt_Del")).Attributes.Add("onclick", "javascript:return confirm('删除该分类则会删除属于该分类的所有内容,您确认要删除吗?');");
+                }
+            }
         }
 
         protected void bt_save_Click(object sender, EventArgs e)
