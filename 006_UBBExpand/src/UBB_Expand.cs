@@ -445,7 +445,7 @@ namespace UBB_Expand
 				if(strSysFilter.Length>0 && WapHtmlStr.IndexOf("[/url]")>0)
 				{	
 					// 系统级  系统链接
-					Regex r1 = new Regex(@"(\[url\])((/|"+strSysFilter+@").[^\[]*)(\[\/url\])");
+					Regex r1 = new Regex(@"(\[url\])((/(?![/\\])|"+strSysFilter+@").[^\[]*)(\[\/url\])");
 					if(wmlVo.WmlVersion=="0")
 					{
 						WapHtmlStr = r1.Replace(WapHtmlStr, delegate(Match m)
@@ -459,7 +459,7 @@ namespace UBB_Expand
 							return "<a href=\"" + EncodeMarkup(m.Groups[2].Value) + "\">" + EncodeMarkup(m.Groups[2].Value) + "</a>";
 						});
 					}
-					r1 = new Regex(@"(\[url=((/|"+strSysFilter+@").[^\]]*)\])(.[^\[]*)(\[\/url\])");
+					r1 = new Regex(@"(\[url=((/(?![/\\])|"+strSysFilter+@").[^\]]*)\])(.[^\[]*)(\[\/url\])");
 					if(wmlVo.WmlVersion=="0")
 					{
 						WapHtmlStr = r1.Replace(WapHtmlStr, delegate(Match m)
@@ -484,7 +484,7 @@ namespace UBB_Expand
 				if(strSysFilter.Length>0 && WapHtmlStr.IndexOf("[/img]")>0)
 				{	
 					// 系统级  系统链接
-					Regex r1 = new Regex(@"(\[img\])((/|"+strSysFilter+@").[^\[]*)(\[\/img\])");
+					Regex r1 = new Regex(@"(\[img\])((/(?![/\\])|"+strSysFilter+@").[^\[]*)(\[\/img\])");
 					WapHtmlStr = r1.Replace(WapHtmlStr, delegate(Match m)
 					{
 						return "<img src=\"" + EncodeMarkup(m.Groups[2].Value) + "\" alt=\".\"/>";
