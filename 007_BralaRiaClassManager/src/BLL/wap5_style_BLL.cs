@@ -113,7 +113,7 @@ namespace BralaRia.ClassManager.BLL
 
         public System.Text.StringBuilder getSiteCSS(string siteid, string cs)
         {
-            return getSiteCSS(siteid, cs);
+            return dal.getSiteCSS(siteid, cs);
         }
 
     #endregion 
