@@ -111,7 +111,7 @@ namespace BralaRia.Web.HTML5.EditPage
                     {
                         sb.Append("{");
                         sb.Append("\"id\":\"" + dr["id"].ToString() + "\",");
-                        sb.Append("\"title\":\"" + dr["book_title"].ToString() + "\",");
+                        sb.Append("\"title\":\"" + Tool.FilterChar(dr["book_title"].ToString()) + "\",");
                         if (dr["book_file"].ToString().Split('|')[0] != "")
                         {
                             sb.Append("\"img\":\"/article/" + dr["book_file"].ToString().Split('|')[0] + "\",");
