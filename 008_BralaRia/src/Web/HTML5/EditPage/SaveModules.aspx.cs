@@ -117,6 +117,20 @@ namespace BralaRia.Web.HTML5.EditPage
                         wap5_htmlContent_BLL htmlcontentm = new wap5_htmlContent_BLL(InstanceName);
                         wap5_form_BLL wfbll = new wap5_form_BLL(InstanceName);
 
+                        foreach (Nature n in m)
+                        {
+                            CheckLongs(n.moduleType, n.attr_layout, n.attr_sourceId, n.attr_sortby, n.attr_record_ren,
+                                       n.attr_record_num, n.attr_paging, n.attr_numperpage, n.attr_pic_showing,
+                                       n.attr_title_isShows, n.attr_align, n.attr_padding, n.attr_show_method,
+                                       n.attr_pic_size, n.attr_send_mode);
+                            if (n.attr_form_options != null)
+                            {
+                                foreach (FormList formList in n.attr_form_options)
+                                {
+                                    CheckLongs(formList.form_length);
+                                }
+                            }
+                        }
 
                         wfbll.Delete("componentaddid in (select id from wap5_htmlcontent where siteid=" + long.Parse(siteid) +
                                       " and classid=" + long.Parse(classid) + " and moduletype=4)");
@@ -187,6 +201,14 @@ namespace BralaRia.Web.HTML5.EditPage
             catch (Exception)
             {
                 Response.Write("fail ");
+            }
+        }
+
+        private static void CheckLongs(params string[] values)
+        {
+            foreach (string v in values)
+            {
+                long.Parse(v);
             }
         }
     }
