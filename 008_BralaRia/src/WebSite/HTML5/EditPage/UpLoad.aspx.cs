@@ -57,7 +57,7 @@ namespace BralaRia.WebSite.HTML5.EditPage
                     int j = uploadFiles.Count;
                     HttpPostedFile upfile = uploadFiles[0];
 
-                        string time = UserID + "_" + Convert.ToString(DateTime.Now.Hour) + Convert.ToString(DateTime.Now.Minute) + Convert.ToString(DateTime.Now.Second);
+                        string time = UserID + "_" + DateTime.Now.ToString("HHmmss") + "_" + Guid.NewGuid().ToString("N");
 
                         ext = Path.GetExtension(upfile.FileName).ToLower();
 
