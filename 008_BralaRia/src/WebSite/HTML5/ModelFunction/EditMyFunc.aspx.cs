@@ -141,6 +141,10 @@ namespace BralaRia.WebSite.HTML5.ModelFunction
                 if (id != "")
                 {
                     Model = dal.GetModel(Convert.ToInt64(id));
+                    if (Model == null || Model.siteid != Convert.ToInt64(SiteId))
+                    {
+                        return "获取不到行标识为" + id + "的数据!";
+                    }
                 }
                 if (ToHtm(title.Trim()) == "") title = "新建我的单独模块";
                 title = WapTool.left(title, 50);
