@@ -26,9 +26,9 @@ namespace BralaRia.WebSite.PageModel
         protected void Page_Load(object sender, EventArgs e)
         {
             DateTime timeStart = DateTime.Now;
+            CheckManagerLvl("01");
             if (!Page.IsPostBack)
             {
-                CheckManagerLvl("01");
                 BinData();
                 domain = Domain;
             }

@@ -23,10 +23,10 @@ namespace BralaRia.WebSite.HTML5.ModelPage
         protected void Page_Load(object sender, EventArgs e)
         {
             DateTime tmpStart = DateTime.Now;
+            CheckManagerLvl("00");
 
             if (!Page.IsPostBack)
             {
-                CheckManagerLvl("00");
                 BinData();
                 domain = Domain;
             }
@@ -65,6 +65,17 @@ namespace BralaRia.WebSite.HTML5.ModelPage
             AspNetPager1.RecordCount = RecordCount;
             DataList1.DataSource = bll.GetList(AspNetPager1.PageSize, AspNetPager1.CurrentPageIndex, filter, "", orderby, RecordCount, Convert.ToInt32(ordertype));
             DataList1.DataBind();
+            foreach (DataListItem item in DataList1.Items)
+            {
+                if ((item.ItemType == ListItemType.Item) || (item.ItemType == ListItemType.AlternatingItem))
+                {
+                    Button bt_Del = (Button)item.FindControl("bt_Del");
+                    if (bt_Del != null)
+                    {
+                        bt_Del.Attributes.Add("onclick", "javascript:return confirm('删除该分类不会删除属于该分类的所有内容,您确认要删除吗?');");
+                    }
+                }
+            }
         }
 
         protected void bt_save_Click(object sender, EventArgs e)
@@ -157,6 +168,12 @@ namespace BralaRia.WebSite.HTML5.ModelPage
 
             TextBox txttypename = (TextBox)e.Item.FindControl("txttypename");
             TextBox txtrank = (TextBox)e.Item.FindControl("txtrank");
+            long rank = 0;
+            if (!long.TryParse(txtrank.Text.Trim(), out rank))
+            {
+                MessageBox.Show(this, "请确保自定义序号为数值！");
+                return;
+            }
 
             BralaRia.ClassManager.BLL.sys_wap_all_type_BLL bll = new BralaRia.ClassManager.BLL.sys_wap_all_type_BLL(InstanceName);
             BralaRia.ClassManager.Model.sys_wap_all_type_Model model = bll.GetModel(typeid);
@@ -165,7 +182,7 @@ namespace BralaRia.WebSite.HTML5.ModelPage
             {
                 model.typename = ToHtm(txttypename.Text.Trim());
 
-                model.rank = Convert.ToInt64(txtrank.Text.Trim());
+                model.rank = rank;
 
                 model.typeid = typeid;
                 bll.Update(model);

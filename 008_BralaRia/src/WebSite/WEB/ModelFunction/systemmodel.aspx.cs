@@ -27,9 +27,9 @@ namespace BralaRia.WebSite.WEB.ModelFunction
         {
             
             DateTime startime = System.DateTime.Now;
+            CheckManagerLvl("00");
             if (!this.Page.IsPostBack)
             {
-                CheckManagerLvl("00");
                 BinData();
                 domain = Domain;
             }

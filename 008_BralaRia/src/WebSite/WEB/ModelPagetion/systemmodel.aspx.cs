@@ -22,10 +22,10 @@ namespace BralaRia.WebSite.WEB.ModelPagetion
         protected void Page_Load(object sender, EventArgs e)
         {
             DateTime tmpStart = DateTime.Now;
+            CheckManagerLvl("00");
 
             if (!Page.IsPostBack)
             {
-                CheckManagerLvl("00");
                 BinData();
                 domain = Domain;
             }
@@ -156,6 +156,12 @@ namespace BralaRia.WebSite.WEB.ModelPagetion
 
             TextBox txttypename = (TextBox)e.Item.FindControl("txttypename");
             TextBox txtrank = (TextBox)e.Item.FindControl("txtrank");
+            long rank = 0;
+            if (!long.TryParse(txtrank.Text.Trim(), out rank))
+            {
+                MessageBox.Show(this, "请确保自定义序号为数值！");
+                return;
+            }
 
             BralaRia.ClassManager.BLL.sys_wap_all_type_BLL bll = new BralaRia.ClassManager.BLL.sys_wap_all_type_BLL(InstanceName);
             BralaRia.ClassManager.Model.sys_wap_all_type_Model model = bll.GetModel(typeid);
@@ -164,7 +170,7 @@ namespace BralaRia.WebSite.WEB.ModelPagetion
             {
                 model.typename = ToHtm(txttypename.Text.Trim());
 
-                model.rank = Convert.ToInt64(txtrank.Text.Trim());
+                model.rank = rank;
 
                 model.typeid = typeid;
                 bll.Update(model);
