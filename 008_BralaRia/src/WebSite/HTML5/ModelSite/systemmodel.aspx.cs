@@ -20,9 +20,9 @@ namespace BralaRia.WebSite.HTML5.ModelSite
         protected void Page_Load(object sender, EventArgs e)
         {
             DateTime dtStartTime = System.DateTime.Now;//开始执行时间
+            base.CheckManagerLvl("00");
             if (!Page.IsPostBack)
             {
-                base.CheckManagerLvl("00");
                 BinData();
                 domain = base.Domain;
             }
@@ -59,6 +59,14 @@ namespace BralaRia.WebSite.HTML5.ModelSite
             this.DataList1.DataSource = bll.GetList(AspNetPager1.PageSize, AspNetPager1.CurrentPageIndex, strWhere
                 , "", orderby, TotalCount, Convert.ToInt32(descasc));
             this.DataList1.DataBind();
+            foreach (DataListItem item in this.DataList1.Items)
+            {
+                if (item.ItemType == ListItemType.Item || item.ItemType == ListItemType.AlternatingItem)
+                {
+                    Button btDel = (Button)item.FindControl("bt_Del");
+                    btDel.Attributes["onclick"] = "javascript:return confirm('删除该分类不会删除属于该分类的所有内容,您确认要删除吗?');";
+                }
+            }
         }
         #endregion
 
@@ -148,13 +156,19 @@ namespace BralaRia.WebSite.HTML5.ModelSite
             long id = Convert.ToInt64(DataList1.DataKeys[e.Item.ItemIndex]);
             TextBox TxtBox1 = (TextBox)e.Item.FindControl("txttypename");
             TextBox TxtBox2 = (TextBox)e.Item.FindControl("txtrank");
+            long rank = 0;
+            if (!long.TryParse(TxtBox2.Text.Trim(), out rank))
+            {
+                ExUtility.MessageBox.Show(this, "请确保自定义序号为数值！");
+                return;
+            }
 
             BralaRia.ClassManager.BLL.sys_wap_all_type_BLL bll = new BralaRia.ClassManager.BLL.sys_wap_all_type_BLL(InstanceName);
             BralaRia.ClassManager.Model.sys_wap_all_type_Model model = bll.GetModel(id);
             if (model != null)
             {
                 model.typename = base.ToHtm(TxtBox1.Text.Trim());
-                model.rank = Convert.ToInt64(TxtBox2.Text.Trim());
+                model.rank = rank;
                 model.typeid = id;
                 bll.Update(model);
             }
