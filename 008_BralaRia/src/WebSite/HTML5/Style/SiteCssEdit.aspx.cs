@@ -29,6 +29,7 @@ namespace BralaRia.WebSite.HTML5.Style
         #region Event
         protected void Page_Load(object sender, EventArgs e)
         {
+            base.CheckManagerLvl("01");
             strUserID = base.UserID;
 
             string id = base.GetRequestValue("id");
@@ -61,7 +62,7 @@ namespace BralaRia.WebSite.HTML5.Style
 
                 strStyle_Name = base.GetRequestValue("style_name");
                 strSiteCss = base.GetRequestValue("SiteCss");
-                string strSql = "update wap5_style set siteid = " + siteid + ",style = '" + Convert.ToString(strSiteCss).Replace("'", "''") + "',style_name ='" + Convert.ToString(strStyle_Name).Replace("'", "''") + "' where id = '" + Convert.ToString(id).Replace("'", "''") + "'";
+                string strSql = "update wap5_style set siteid = " + siteid + ",style = '" + Convert.ToString(strSiteCss).Replace("'", "''") + "',style_name ='" + Convert.ToString(strStyle_Name).Replace("'", "''") + "' where id = '" + Convert.ToString(id).Replace("'", "''") + "' and siteid = " + siteid;
 
                 BralaRia.ClassManager.ExUtility.DbHelperSQL.ExecuteNonQuery(_ConnStr, System.Data.CommandType.Text, strSql);
 

@@ -29,6 +29,7 @@ namespace BralaRia.WebSite.WEB.Style
 
         protected void Page_Load(object sender, EventArgs e)
         {
+            CheckManagerLvl("01");
             strUserID = UserID;
             string id = GetRequestValue("id");
             if (id != "")
@@ -56,7 +57,7 @@ namespace BralaRia.WebSite.WEB.Style
                 strStyle_Name = GetRequestValue("style_name");                
                 strSiteCss = GetRequestValue("SiteCss");                               
 
-                string sql = "update wap3_style set siteid = " + siteId + ",style = @style,style_name = @style_name where id = @id";
+                string sql = "update wap3_style set siteid = " + siteId + ",style = @style,style_name = @style_name where id = @id and siteid = " + siteId;
 
                 ExecuteSql(sql, TextParam("@style", strSiteCss), TextParam("@style_name", strStyle_Name), TextParam("@id", id));
                 strCommandResult = "1";
