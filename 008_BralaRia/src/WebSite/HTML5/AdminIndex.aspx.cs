@@ -18,12 +18,9 @@ namespace BralaRia.WebSite.HTML5
         #region Event Set
         protected void Page_Load(object sender, System.EventArgs e)
         {
-            if (!IsPostBack)
+            if (ManagerLvl != "00" && ManagerLvl != "01")
             {
-                if (ManagerLvl != "00" && ManagerLvl != "01")
-                {
-                    Response.Redirect("/admin/login.aspx");
-                }
+                Response.Redirect("/admin/login.aspx");
             }
             strIndexTitle = strTitle;
         }

@@ -15,12 +15,9 @@ namespace BralaRia.WebSite.WEB
         {
             
 
-            if (!IsPostBack)
+            if (ManagerLvl != "00" && ManagerLvl != "01")
             {
-                if (ManagerLvl != "00" && ManagerLvl != "01")
-                {
-                    Response.Redirect("/admin/login.aspx");
-                }
+                Response.Redirect("/admin/login.aspx");
             }
             strIndexTitle = strTitle;
         }
