@@ -49,7 +49,7 @@ namespace BralaRia.WebSite.WEB.EditPage
                     int files = uploadFiles.Count;
                     System.Web.HttpPostedFile file = uploadFiles[0];
 
-                    string fileName = UserID + "_" + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString(); ;
+                    string fileName = UserID + "_" + DateTime.Now.ToString("HHmmss") + "_" + Guid.NewGuid().ToString("N"); ;
                     ext = System.IO.Path.GetExtension(file.FileName).ToLower();
                     ext = WapTool.filePathFilter(ext);
                     long fl = uploadFiles[0].InputStream.Length;
@@ -107,7 +107,7 @@ namespace BralaRia.WebSite.WEB.EditPage
                         }
                         else
                         {
-                            returnstr += "window.parent.opener.addImgOrFile('" + book_file + "','" + PhotoUrlID + "');";
+                            returnstr += "window.parent.opener.addImgOrFile('" + book_file + "','" + HttpUtility.JavaScriptStringEncode(PhotoUrlID) + "');";
                         }
                         returnstr += " history.back();";
                     }
