@@ -171,6 +171,10 @@ namespace BralaRia.WebSite.WEB.ModelFunction
                 if (id != "")
                 {
                     model = bll.GetModel(Convert.ToInt64(id));
+                    if (model == null || model.siteid != Convert.ToInt64(SiteId))
+                    {
+                        return "获取不到行标识为" + id + "的数据!";
+                    }
                 }
 
                 if (ToHtm(title.Trim()) == "")
