@@ -254,7 +254,7 @@ namespace BralaRia.WebSite.WEB.ModelFunction
             StringBuilder sbTreeUrl = new StringBuilder();
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
-                sbTreeUrl.Append("d.add('" + dr["typeid"].ToString() + "','0','" + dr["typename"].ToString() + "','systemindex.aspx?typeid=" + dr["typeid"].ToString() + "&classid=" + classid + "');\n");
+                sbTreeUrl.Append("d.add('" + dr["typeid"].ToString() + "','0','" + dr["typename"].ToString() + "','systemindex.aspx?typeid=" + dr["typeid"].ToString() + "&classid=" + HttpUtility.JavaScriptStringEncode(HttpUtility.UrlEncode(classid)) + "');\n");
             }
             strJavascript = sbTreeUrl.ToString();
 
