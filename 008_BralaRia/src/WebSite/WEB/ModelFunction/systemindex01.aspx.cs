@@ -267,7 +267,7 @@ namespace BralaRia.WebSite.WEB.ModelFunction
                 strTmp.Append(
                     "d.add('" + dr["typeid"].ToString() + "','0','" + dr["typename"].ToString() + "'"
                     + ",'systemindex01.aspx?typeid=" + dr["typeid"].ToString()
-                    + "&classid=" + classid + "&seq=" + seq + "');\n"
+                    + "&classid=" + System.Web.HttpUtility.JavaScriptStringEncode(classid) + "&seq=" + System.Web.HttpUtility.JavaScriptStringEncode(seq) + "');\n"
                     );
             }
             strJavascript = strTmp.ToString();
