@@ -60,6 +60,14 @@ namespace BralaRia.WebSite.WEB.ModelFunction
             AspNetPager1.RecordCount = RecordCount;
             this.DataList1.DataSource = bll.GetList(AspNetPager1.PageSize, AspNetPager1.CurrentPageIndex, strWhere, "", order, RecordCount, Convert.ToInt32(OrderType));
             this.DataList1.DataBind();
+            foreach (DataListItem item in this.DataList1.Items)
+            {
+                Button bt = item.FindControl("bt_Del") as Button;
+                if (bt != null && (item.ItemType == ListItemType.Item || item.ItemType == ListItemType.AlternatingItem))
+                {
+                    bt.Attributes["onclick"] = "javascript:return confirm('删除该分类不会删除属于该分类的所有内容,您确认要删除吗?');";
+                }
+            }
         }
 
         //新增记录方法：
@@ -144,6 +152,12 @@ namespace BralaRia.WebSite.WEB.ModelFunction
             long typeid = Convert.ToInt64(this.DataList1.DataKeys[e.Item.ItemIndex]);
             TextBox tb1 = (TextBox)e.Item.FindControl("txttypename");
             TextBox tb2 = (TextBox)e.Item.FindControl("txtrank");
+            long rank = 0;
+            if (!Int64.TryParse(tb2.Text.Trim(), out rank))
+            {
+                MessageBox.Show(this, "请确保自定义序号为数值！");
+                return;
+            }
             BralaRia.ClassManager.BLL.sys_wap_all_type_BLL bll = new BralaRia.ClassManager.BLL.sys_wap_all_type_BLL(InstanceName);
 
             BralaRia.ClassManager.Model.sys_wap_all_type_Model m = bll.GetModel(typeid); 
