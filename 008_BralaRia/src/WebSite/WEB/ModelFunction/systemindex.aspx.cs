@@ -99,7 +99,7 @@ namespace BralaRia.WebSite.WEB.ModelFunction
 
                 if (txtKeyword.Text.Trim() != "")
                 {
-                    strWhere += " and htmltitle like '%" + ToHtm(txtKeyword.Text.Trim()).Replace("'", "''") + "%'";
+                    strWhere += " and (htmltitle like '%" + ToHtm(txtKeyword.Text.Trim()).Replace("'", "''") + "%' or htmlcontent like '%" + ToHtm(txtKeyword.Text.Trim()).Replace("'", "''") + "%') ";
                 }
             }
             string orderby = "id";

@@ -130,7 +130,8 @@ namespace BralaRia.WebSite.WEB.ModelPagetion
 
                 if (txtKeyword.Text.Trim() != "")
                 {
-                    strWhere = strWhere + " and htmltitle like '%" + ToHtm(txtKeyword.Text.Trim()).Replace("'", "''") + "%'";
+                    strWhere = strWhere + " and (htmltitle like '%" + ToHtm(txtKeyword.Text.Trim()).Replace("'", "''") + "%'"
+                        + " or htmlcontent like '%" + ToHtm(txtKeyword.Text.Trim()).Replace("'", "''") + "%') ";
                 }
             }
 
