@@ -187,6 +187,7 @@ namespace BralaRia.WebSite.HTML5.ModelPagetion
             catch (Exception Err)
             {
                 returnStr = Err.Message.ToString();
+                INFO = "alert('" + returnStr.Replace("\\", "\\\\").Replace("'", "\\'").Replace("\r", " ").Replace("\n", " ") + "');";
             }
             return returnStr;
         }

@@ -185,6 +185,7 @@ namespace BralaRia.WebSite.WEB.ModelPagetion
             catch (Exception ex)
             {
                 info = ex.Message.ToString();
+                INFO = "alert('" + info.Replace("\\", "\\\\").Replace("'", "\\'").Replace("\r", " ").Replace("\n", " ") + "');";
             }
             return info;
         }
