@@ -64,6 +64,15 @@ namespace BralaRia.WebSite.WEB.ModelPagetion
             AspNetPager1.RecordCount = RecordCount;
             DataList1.DataSource = bll.GetList(AspNetPager1.PageSize, AspNetPager1.CurrentPageIndex, filter, "", orderby, RecordCount, Convert.ToInt32(ordertype));
             DataList1.DataBind();
+
+            foreach (DataListItem item in DataList1.Items)
+            {
+                if ((item.ItemType == ListItemType.Item) || (item.ItemType == ListItemType.AlternatingItem))
+                {
+                    Button bt_Del = (Button)item.FindControl("bt_Del");
+                    bt_Del.Attributes.Add("onclick", "javascript:return confirm('删除该分类不会删除属于该分类的所有内容,您确认要删除吗?');");
+                }
+            }
         }
 
         protected void bt_save_Click(object sender, EventArgs e)
