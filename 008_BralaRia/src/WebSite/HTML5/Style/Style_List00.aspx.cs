@@ -110,6 +110,10 @@ namespace BralaRia.WebSite.HTML5.Style
                 {
                     BralaRia.ClassManager.Model.wap5_style_Model vo = new BralaRia.ClassManager.Model.wap5_style_Model();
                     vo = bll.GetModel(long.Parse(hangbiaoshi[i]));                                        
+                    if (vo.isSystem != 1)
+                    {
+                        continue; //只能导入系统样式
+                    }
                     vo.isSystem = vo.ID;
                     vo.siteid = long.Parse(SiteId);
                     vo.create_user = long.Parse(UserID);

@@ -99,6 +99,10 @@ namespace BralaRia.WebSite.WEB.Style
                 {
                     wap3_style_Model style_Model = new wap3_style_Model();
                     style_Model = bll.GetModel(Int64.Parse(ids[i]));
+                    if (style_Model.isSystem != 1)
+                    {
+                        continue; //只能导入系统风格
+                    }
                     style_Model.isSystem    = style_Model.ID;// 能够导入的 都 配置系统的IsSystem属性
                     style_Model.siteid      = Int64.Parse(SiteId); //站内数据导入到原点站
                     style_Model.create_user = Int64.Parse(UserID);
