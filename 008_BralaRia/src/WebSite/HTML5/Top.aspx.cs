@@ -25,9 +25,9 @@ namespace BralaRia.WebSite.HTML5
                 {
                     string str=GetDomainName();
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    Response.Write(ex.ToString().Replace("\n","<br/>"));
+                    Response.Write(HttpUtility.HtmlEncode("An error occurred while loading the page."));
                     Response.End();
                 }
             }
