@@ -159,6 +159,15 @@ namespace BralaRia.Tests
 
             bll.Delete(site, id);
             Assert.Null(bll.GetModel(id));
+
+            var rings = new wap_ring_BLL(Instance);
+            int rid = rings.Add(New<wap_ring_Model>(m => { m.userid = site; m.book_classid = 1; m.book_title = "铃声"; m.book_score = 4; }));
+            Assert.Equal(4, rings.GetModel(rid).book_score);
+            rings.Delete(site, rid);
+            var videos = new wap_video_BLL(Instance);
+            int vid = videos.Add(New<wap_video_Model>(m => { m.userid = site; m.book_classid = 1; m.book_title = "视频"; m.book_score = 5; }));
+            Assert.Equal(5, videos.GetModel(vid).book_score);
+            videos.Delete(site, vid);
         }
 
         [Fact]
@@ -382,6 +391,18 @@ namespace BralaRia.Tests
 
             bll.Delete(site);
             Assert.Null(bll.GetModel(vid));
+
+            bll.Add(New<vcount_Model>(m => { m.vuser = "v92014n"; m.HangBiaoShi = site; m.vstarttime = m.vdate = m.vregtime = DateTime.MinValue; }));
+            Assert.Equal(DateTime.MinValue, Assert.Single(bll.GetListVo(10, 1, "vuser='v92014n'", "*", "vid", 0, 0)).vdate);
+            bll.Delete(site);
+
+            var clicks = new fcount_BLL(Instance);
+            clicks.Add(New<fcount_Model>(m => { m.fid = 1; m.HangBiaoShi = 92014; }));
+            clicks.Add(New<fcount_Model>(m => { m.fid = 92014; m.HangBiaoShi = 92015; }));
+            clicks.Delete(92014);
+            Assert.Null(clicks.GetModel(92014));
+            Assert.NotNull(clicks.GetModel(92015));
+            clicks.Delete(92015);
         }
 
         [Fact]

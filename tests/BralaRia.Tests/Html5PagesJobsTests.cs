@@ -140,6 +140,7 @@ namespace BralaRia.Tests
             Assert.Contains("\"attr_title\":\"编辑后\"", admin.Post("/HTML5/EditPage/GetModules.aspx", Form("siteid", "1000", "classid", "901")).Body);
             column["module_options"] = list.Replace("\"moduleType\":\"1\"", "\"moduleType\":\"\"");
             Assert.StartsWith("fail", admin.Post("/HTML5/EditPage/SaveModules.aspx", column).Body);
+            Assert.Equal("编辑后", Scalar("select attr_title from wap5_htmlcontent where siteid=1000 and classid=901"));
 
             Assert.Equal("/admin/login.aspx", SiteClient.LoginAs("member", "member123").Get("/HTML5/EditPage/Edit.aspx?classid=901").Location);
         }
@@ -179,6 +180,9 @@ namespace BralaRia.Tests
             Assert.Equal("<p>b</p>", Scalar("select HtmlContent from wap3_ModelFunc where id=" + id));
 
             Assert.DoesNotContain("alert(", admin.Post("/HTML5/ModelFunction/EditMyFunc.aspx?action=save&id=999999", Form("title", "x", "content", "y")).Body);
+            object foreign = Scalar("insert into wap3_ModelFunc (siteid,typeid,isSystem,HtmlTitle,HtmlContent) values (2000,44,0,'H5他站模块','<p>c</p>');select @@IDENTITY");
+            admin.Post("/HTML5/ModelFunction/EditMyFunc.aspx?action=save&id=" + foreign, Form("title", "x", "content", "y"));
+            Assert.Equal("2000|<p>c</p>", Scalar("select siteid from wap3_ModelFunc where id=" + foreign) + "|" + Scalar("select HtmlContent from wap3_ModelFunc where id=" + foreign));
         }
 
         [Fact]
@@ -239,6 +243,10 @@ namespace BralaRia.Tests
             admin.Post("/HTML5/Style/SiteCssEdit.aspx?id=" + id, Form("action", "edit", "style_name", "H5站点样式2", "SiteCss", ".b{}"));
             Assert.Equal(".b{}", Scalar("select style from wap5_style where id=" + id + " and style_name='H5站点样式2'"));
             Assert.Contains(".b{}</textarea>", admin.Get("/HTML5/Style/SiteCssEdit.aspx?id=" + id).Body);
+            object foreign = Scalar("insert into wap5_style (siteid,style,style_name) values (2000,'.c{}','H5他站样式');select @@IDENTITY");
+            admin.Post("/HTML5/Style/SiteCssEdit.aspx?id=" + foreign, Form("action", "edit", "style_name", "H5站点样式3", "SiteCss", ".d{}"));
+            Assert.Equal("2000|.c{}", Scalar("select siteid from wap5_style where id=" + foreign) + "|" + Scalar("select style from wap5_style where id=" + foreign));
+            Assert.Equal("/admin/login.aspx", SiteClient.LoginAs("member", "member123").Get("/HTML5/Style/SiteCssEdit.aspx").Location);
         }
 
         [Fact]

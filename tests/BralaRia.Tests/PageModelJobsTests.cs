@@ -242,6 +242,8 @@ namespace BralaRia.Tests
             SiteClient.Reply edited = admin.PostBack(P + "addFunction00.aspx?modelid=" + id, new Dictionary<string, string> { { "tb_typename", "m" + tag }, { "ddl_type", typeid.ToString() }, { "tb_remark", "<i>mid</i>" }, { "tb_keys", "k1" }, { "tb_rank", "x" }, { "part", "2" }, { "ver", "v3" }, { "toclassid", "" }, { "bt_ok", "保存" } });
             Assert.Contains("modelid=" + id, edited.Location);
             Assert.Equal("m" + tag + "|<i>mid</i>|2||0", string.Join("|", Field(id, "pageName"), Field(id, "HTMLCode"), Field(id, "part"), Field(id, "keyfunction"), Field(id, "rank")));
+            long other = NewGroup("o" + tag, "PageModel00", "admin");
+            Assert.Contains("m" + tag, admin.Get(P + "addFunction00.aspx?typeid=" + other + "&modelid=" + id).Body);
 
             long pathId = NewTemplate(typeid, "/p" + tag, 1, 0, 1);
             Assert.EndsWith("addpath00.aspx?modelid=" + pathId, admin.Get(P + "addFunction00.aspx?modelid=" + pathId).Location);
@@ -266,6 +268,8 @@ namespace BralaRia.Tests
             form["tb_remark"] = "/newer" + tag;
             Assert.Contains("modelid=" + id, admin.PostBack(P + "addPath00.aspx?modelid=" + id, form).Location);
             Assert.Equal("/newer" + tag, Field(id, "HTMLCode"));
+            long other = NewGroup("q" + tag, "PageModel00", "admin");
+            Assert.Contains("/old" + tag, admin.Get(P + "addPath00.aspx?typeid=" + other + "&modelid=" + id).Body);
             OnlyForLevel00(path);
         }
 
@@ -445,6 +449,9 @@ namespace BralaRia.Tests
             form["tb_remark"] = "/m" + tag;
             Assert.Contains("modelid=" + id, manager.PostBack(P + "addPath01.aspx?modelid=" + id, form).Location);
             Assert.Equal("/m" + tag, Field(id, "HTMLCode"));
+            long foreign = Convert.ToInt64(Scalar("insert into wap_PageModel (siteid,typeid,pageName,issystem) values(2000,@t,'foreign',0);select @@IDENTITY", new SqlParameter("@t", typeid)));
+            Assert.Contains("获取不到行标识ID为" + foreign + "的数据!", manager.PostBack(P + "addPath01.aspx?modelid=" + foreign, form).Body);
+            Assert.Equal("foreign|2000", Field(foreign, "pageName") + "|" + Field(foreign, "siteid"));
             Assert.EndsWith("systemindex01_list.aspx?typeid=" + typeid, manager.PostBack(path, new Dictionary<string, string> { { "ddl_type", typeid.ToString() }, { "bt_return", "返回" } }).Location);
         }
 

@@ -181,6 +181,14 @@ namespace BralaRia.Tests
             Assert.Contains("受法律保护 ID1000 不可删除哦", admin.Post(page, Form("uid", "1000")).Body);
             Assert.Contains("删除错误999", admin.Post(page, Form("uid", "999")).Body);
             Assert.Contains("传入的ID格式不正确", admin.Post(page, Form("uid", "abc")).Body);
+
+            NewUser(3);
+            NewUser(999);
+            NewUser(62019);
+            Assert.Contains("提供的ID格式无效", admin.Post(page, Form("uid", "62019,62018,999")).Body);
+            Assert.Contains("成功删除 1 个用户ID。", admin.Post(page, Form("uid", "62017,62018,62019")).Body);
+            Assert.Equal(2, System.Convert.ToInt32(Scalar("select count(*) from [user] where userid in (3,999)")));
+            Scalar("delete from [user] where userid in (3,999)");
         }
 
         [Fact]
@@ -342,6 +350,10 @@ namespace BralaRia.Tests
             Assert.Equal(0, System.Convert.ToInt32(Scalar("select count(*) from [user] where userid=61091")));
             Assert.Contains("保护ID,无法删除", admin.Get("/search/book_list.aspx" + S + "&action=deleteItem&id=1000").Body);
             Assert.Contains("操作失败: 无效ID", admin.Get("/search/book_list.aspx" + S + "&action=deleteItem&id=x").Body);
+
+            NewUser(62092);
+            SiteClient.LoginAs("member", "member123").Get("/search/book_list.aspx" + S + "&action=deleteItem&id=62092");
+            Assert.Equal(1, System.Convert.ToInt32(Scalar("select count(*) from [user] where userid=62092")));
         }
     }
 }

@@ -109,6 +109,9 @@ namespace BralaRia.Tests
             }
             Assert.Contains("今日可抽奖次数为0，明日再来！", member.Get("/ToolBox/svip/index.aspx?siteid=1000&action=ktool_cj&uid=" + uid).Body);
             Assert.Equal(allowance, Convert.ToInt32(Scalar("select count(*) from [mideria_svip_log] where userid=@u", new SqlParameter("@u", uid))));
+
+            Exec("INSERT INTO [mideria_svip_log] ([siteid], [userid], [content]) VALUES (1000, 99999, 'tbvip已删会员的奖品')");
+            Assert.Contains("tbvip已删会员的奖品", member.Get("/ToolBox/svip/index.aspx?siteid=1000").Body);
         }
 
         [Fact]
@@ -219,6 +222,7 @@ namespace BralaRia.Tests
 
             string u = "/ToolBox/bbs/Book_Article.aspx?action=updatebbs&siteid=1000";
             Assert.Contains("数量必须是数字", admin.Post(u, Form("mideria_words", "6", "uid", a.ToString(), "myInputId", "x")).Body);
+            Assert.Equal("{\"Message\":\"数量必须是数字\\r\\n\"}", admin.Post(u, Form("mideria_words", "6", "uid", a.ToString(), "myInputId", "y")).Body);
             Assert.Contains("操作成功，影响了1行数据。", admin.Post(u, Form("mideria_words", "6", "uid", a.ToString(), "myInputId", "9")).Body);
             Assert.Equal(9L, Convert.ToInt64(Scalar("select book_click from [wap_book] where id=" + a)));
             Assert.Contains("操作成功，影响了1行数据。", admin.Post(u, Form("mideria_words", "1", "uid", a.ToString())).Body);

@@ -126,6 +126,9 @@ namespace BralaRia.Tests
             Assert.Equal(0, Convert.ToInt32(Scalar("select isSystem from wap3_ModelFunc where id=" + id)));
             Assert.Contains("alert('修改成功！');", admin.Post("/web/EditPage/EditMyFunc.aspx?action=save&id=" + id, Form("title", title, "typeid", "44", "content", "mine2")).Body);
             Assert.Equal("mine2", Scalar("select HtmlContent from wap3_ModelFunc where id=" + id));
+            object foreign = Scalar("insert into wap3_ModelFunc (siteid,typeid,isSystem,HtmlTitle,HtmlContent) values (1001,44,0,@t,'theirs');select @@IDENTITY", new SqlParameter("@t", title + "x"));
+            admin.Post("/web/EditPage/EditMyFunc.aspx?action=save&id=" + foreign, Form("title", title, "typeid", "44", "content", "mine3"));
+            Assert.Equal("1001|theirs", Scalar("select siteid from wap3_ModelFunc where id=" + foreign) + "|" + Scalar("select HtmlContent from wap3_ModelFunc where id=" + foreign));
             admin.Post("/web/EditPage/EditMyFunc.aspx?action=save&id=", Form("title", "", "typeid", "44", "content", "untitled " + title));
             Assert.Equal("新建我的单独模块", Scalar("select HtmlTitle from wap3_ModelFunc where HtmlContent=@c", new SqlParameter("@c", "untitled " + title)));
 
@@ -282,6 +285,9 @@ namespace BralaRia.Tests
             Assert.Contains("导入成功！", admin.Post("/WEB/Style/Style_List00.aspx?action=daoRu", Form("checkbox", id.ToString())).Body);
             Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from wap3_style where siteid=1000 and isSystem=" + id)));
             Assert.Contains("导入成功！已存在:" + name + ";", admin.Post("/WEB/Style/Style_List00.aspx?action=daoRu", Form("checkbox", id.ToString())).Body);
+            object own = Scalar("insert into wap3_style (siteid,style,style_name,issystem,create_user,rank) values (2000,'p{}',@n,0,'2000',1);select @@IDENTITY", new SqlParameter("@n", name + "own"));
+            admin.Post("/WEB/Style/Style_List00.aspx?action=daoRu", Form("checkbox", own.ToString()));
+            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from wap3_style where style_name=@n and siteid=1000", new SqlParameter("@n", name + "own"))));
 
             Assert.Contains("删除成功！", admin.Post("/WEB/Style/Style_List00.aspx?action=D_el", Form("checkbox", id.ToString())).Body);
             Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from wap3_style where ID=" + id)));
