@@ -9,7 +9,7 @@ using Xunit;
 namespace BralaRia.Tests
 {
     /// <summary>
-    /// The data layer's jobs (jobs-data.md D-01 … D-15): each test keeps the records of one group
+    /// The data layer's jobs: each test keeps the records of one group
     /// through its BLLs, as the pages construct them, on a site id of its own: add, read back, page
     /// through the paging procedure, update, delete, for the group's main table and one reply or order.
     /// </summary>
@@ -32,7 +32,7 @@ namespace BralaRia.Tests
         }
 
         [Fact]
-        public void D01_ForumPosts_AndReplies()
+        public void ForumPosts_AndReplies()
         {
             const long site = 92001;
             var bll = new wap_bbs_BLL(Instance);
@@ -61,7 +61,7 @@ namespace BralaRia.Tests
         }
 
         [Fact]
-        public void D02_Diaries_AndComments()
+        public void Diaries_AndComments()
         {
             const long site = 92002;
             var bll = new wap_rizhi_BLL(Instance);
@@ -86,7 +86,7 @@ namespace BralaRia.Tests
         }
 
         [Fact]
-        public void D03_Articles_AndComments()
+        public void Articles_AndComments()
         {
             const long site = 92003;
             var bll = new wap_book_BLL(Instance);
@@ -113,7 +113,7 @@ namespace BralaRia.Tests
         }
 
         [Fact]
-        public void D04_Albums_AndComments()
+        public void Albums_AndComments()
         {
             const long site = 92004;
             var bll = new wap_album_BLL(Instance);
@@ -137,7 +137,7 @@ namespace BralaRia.Tests
         }
 
         [Fact]
-        public void D05_Downloads_AndComments()
+        public void Downloads_AndComments()
         {
             const long site = 92005;
             var bll = new wap_download_BLL(Instance);
@@ -171,7 +171,7 @@ namespace BralaRia.Tests
         }
 
         [Fact]
-        public void D06_ShopGoods_AndOrders()
+        public void ShopGoods_AndOrders()
         {
             const long site = 92006;
             var bll = new wap_shop_BLL(Instance);
@@ -196,7 +196,7 @@ namespace BralaRia.Tests
         }
 
         [Fact]
-        public void D07_Auctions_AndBids()
+        public void Auctions_AndBids()
         {
             const long site = 92007;
             var bll = new wap_paimai_BLL(Instance);
@@ -222,7 +222,7 @@ namespace BralaRia.Tests
         }
 
         [Fact]
-        public void D08_Hotels_AndBookings()
+        public void Hotels_AndBookings()
         {
             const long site = 92008;
             var bll = new wap_hotel_BLL(Instance);
@@ -246,7 +246,7 @@ namespace BralaRia.Tests
         }
 
         [Fact]
-        public void D09_Dates_AndReplies()
+        public void Dates_AndReplies()
         {
             const long site = 92009;
             var bll = new wap_yuehui_BLL(Instance);
@@ -270,7 +270,7 @@ namespace BralaRia.Tests
         }
 
         [Fact]
-        public void D10_Guestbook_AndReplies()
+        public void Guestbook_AndReplies()
         {
             const long site = 92010;
             var bll = new wap_guessbook_BLL(Instance);
@@ -294,7 +294,7 @@ namespace BralaRia.Tests
         }
 
         [Fact]
-        public void D11_Members_AndLocks()
+        public void Members_AndLocks()
         {
             const long site = 92011;
             var bll = new user_BLL(Instance);
@@ -319,7 +319,7 @@ namespace BralaRia.Tests
         }
 
         [Fact]
-        public void D12_SiteColumns_AndSubclasses()
+        public void SiteColumns_AndSubclasses()
         {
             const long site = 92012;
             var bll = new class_BLL(Instance);
@@ -345,7 +345,7 @@ namespace BralaRia.Tests
         }
 
         [Fact]
-        public void D13_Payments_AndBankLog()
+        public void Payments_AndBankLog()
         {
             const long site = 92013;
             var bll = new chinabank_wap_order_BLL(Instance);
@@ -370,7 +370,7 @@ namespace BralaRia.Tests
         }
 
         [Fact]
-        public void D14_Statistics_AndLogs()
+        public void Statistics_AndLogs()
         {
             const long site = 92014;
             var bll = new vcount_BLL(Instance);
@@ -406,7 +406,7 @@ namespace BralaRia.Tests
         }
 
         [Fact]
-        public void D15_PageModels_AndFunctions()
+        public void PageModels_AndFunctions()
         {
             const long site = 92015;
             var bll = new wap_PageModel_BLL(Instance);

@@ -15,7 +15,7 @@ using Xunit;
 namespace BralaRia.Tests
 {
     /// <summary>
-    /// Issue 10's jobs: the image handler through the started program (Web.config runs it with
+    /// The image handler through the started program (Web.config runs it with
     /// KL_FileCheck=1 and KL_FileCheck_UrlReferrer=1), the UBB filter and the page layout through
     /// their public calls (filter prefixes from App.config, forms from db/data.sql).
     /// </summary>

@@ -11,7 +11,7 @@ using static BralaRia.Tests.SiteClient;
 namespace BralaRia.Tests
 {
     /// <summary>
-    /// Issue 9's jobs (jobs.md §6, H-02…H-45) through the started program: the HTML5 module editor and
+    /// The HTML5 pages' jobs through the started program: the HTML5 module editor and
     /// its JSON handlers, the style pages and their CSS files, the module and template editors.
     /// </summary>
     public class Html5PagesJobsTests

@@ -13,7 +13,7 @@ using Xunit;
 namespace BralaRia.Tests
 {
     /// <summary>
-    /// Issue 7's jobs (jobs.md §4, PM-01..45) through the started program: the page-model pages under
+    /// The page models' jobs through the started program: the page-model pages under
     /// /PageModel/, as the administrator (level 00, admin) and as the site manager (level 01, manager).
     /// </summary>
     public class PageModelJobsTests

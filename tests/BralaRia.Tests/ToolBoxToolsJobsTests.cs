@@ -12,7 +12,7 @@ using static BralaRia.Tests.SiteClient;
 namespace BralaRia.Tests
 {
     /// <summary>
-    /// Issue 6's member and system tools of the ToolBox (jobs.md §1, TB-03 … TB-41) through the
+    /// The member and system tools of the ToolBox through the
     /// started program; each test works on its own members (ids 61xxx).
     /// </summary>
     public class ToolBoxToolsJobsTests

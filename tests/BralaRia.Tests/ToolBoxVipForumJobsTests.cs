@@ -11,7 +11,7 @@ using static BralaRia.Tests.SiteClient;
 namespace BralaRia.Tests
 {
     /// <summary>
-    /// Issue 6's VIP, SVIP and forum tools (jobs.md §2 TV-01…15, §3 TBB-01…16) through the started
+    /// The ToolBox's VIP, SVIP and forum tools through the started
     /// program, each checked in the database. Each test makes its own members, posts and settings.
     /// </summary>
     public class ToolBoxVipForumJobsTests

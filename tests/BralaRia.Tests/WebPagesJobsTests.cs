@@ -13,7 +13,7 @@ using static BralaRia.Tests.SiteClient;
 namespace BralaRia.Tests
 {
     /// <summary>
-    /// Issue 8's jobs (jobs.md §5, W-02…W-59): the WEB column editor, uploads, modules, page templates
+    /// The WEB pages' jobs: the WEB column editor, uploads, modules, page templates
     /// and styles over the wap3_* tables, through the started program.
     /// </summary>
     public class WebPagesJobsTests

@@ -8,7 +8,7 @@ using Xunit;
 namespace BralaRia.Tests
 {
     /// <summary>
-    /// Issue 5's jobs through the started program: the login, the ToolBox home and its switches,
+    /// The program's entry jobs through the started program: the login, the ToolBox home and its switches,
     /// the admin frames and the permission redirects.
     /// </summary>
     public class WebProgramTests
