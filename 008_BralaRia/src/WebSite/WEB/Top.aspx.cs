@@ -27,7 +27,7 @@ namespace BralaRia.WebSite.WEB
                 }
                 catch (Exception)
                 {
-                    Response.Write(HttpUtility.HtmlEncode("An error occurred while loading the page."));
+                    Response.Write("An error occurred while loading the page.");
                     Response.End();
                 }
             }

@@ -164,7 +164,7 @@ namespace BralaRia.WebSite.WEB.ModelFunction
             if (m != null)
             {
                 m.typename = ToHtm(tb1.Text.Trim());
-                m.rank = Convert.ToInt64(tb2.Text.Trim());
+                m.rank = rank;
                 m.typeid = typeid;
                 bll.Update(m);
             }
