@@ -177,8 +177,8 @@ namespace BralaRia.ClassManager.DAL
                 model.FenLeiMingChen = ds.Tables[0].Rows[0]["FenLeiMingChen"].ToString();
                 if (ds.Tables[0].Rows[0]["ShiFouWeiBo"].ToString() != "")
                 {
-                    int ShangXiaWenFenGe = int.Parse((ds.Tables[0].Rows[0]["ShiFouWeiBo"].ToString() == "1" ? "0" : ds.Tables[0].Rows[0]["ShiFouWeiBo"].ToString().ToLower() == "true" ? "0" : "1"));
-                    model.ShiFouWeiBo = ShangXiaWenFenGe == 0;
+                    int zeroIfTrue = int.Parse((ds.Tables[0].Rows[0]["ShiFouWeiBo"].ToString() == "1" ? "0" : ds.Tables[0].Rows[0]["ShiFouWeiBo"].ToString().ToLower() == "true" ? "0" : "1"));
+                    model.ShiFouWeiBo = zeroIfTrue == 0;
                 }
                 if (ds.Tables[0].Rows[0]["ChuangJianShiJian"].ToString() != "")
                 {
@@ -195,18 +195,18 @@ namespace BralaRia.ClassManager.DAL
                 model.nickname = ds.Tables[0].Rows[0]["nickname"].ToString();
                 if (ds.Tables[0].Rows[0]["ShiFouTuPian"].ToString() != "")
                 {
-                    int ShangXiaWenFenGe = int.Parse((ds.Tables[0].Rows[0]["ShiFouTuPian"].ToString() == "1" ? "0" : ds.Tables[0].Rows[0]["ShiFouTuPian"].ToString().ToLower() == "true" ? "0" : "1"));
-                    model.ShiFouTuPian = ShangXiaWenFenGe == 0;
+                    int zeroIfTrue = int.Parse((ds.Tables[0].Rows[0]["ShiFouTuPian"].ToString() == "1" ? "0" : ds.Tables[0].Rows[0]["ShiFouTuPian"].ToString().ToLower() == "true" ? "0" : "1"));
+                    model.ShiFouTuPian = zeroIfTrue == 0;
                 }
                 if (ds.Tables[0].Rows[0]["ShiFouYinPin"].ToString() != "")
                 {
-                    int ShangXiaWenFenGe = int.Parse((ds.Tables[0].Rows[0]["ShiFouYinPin"].ToString() == "1" ? "0" : ds.Tables[0].Rows[0]["ShiFouYinPin"].ToString().ToLower() == "true" ? "0" : "1"));
-                    model.ShiFouYinPin = ShangXiaWenFenGe == 0;
+                    int zeroIfTrue = int.Parse((ds.Tables[0].Rows[0]["ShiFouYinPin"].ToString() == "1" ? "0" : ds.Tables[0].Rows[0]["ShiFouYinPin"].ToString().ToLower() == "true" ? "0" : "1"));
+                    model.ShiFouYinPin = zeroIfTrue == 0;
                 }
                 if (ds.Tables[0].Rows[0]["ShiFouShiPin"].ToString() != "")
                 {
-                    int ShangXiaWenFenGe = int.Parse((ds.Tables[0].Rows[0]["ShiFouShiPin"].ToString() == "1" ? "0" : ds.Tables[0].Rows[0]["ShiFouShiPin"].ToString().ToLower() == "true" ? "0" : "1"));
-                    model.ShiFouShiPin = ShangXiaWenFenGe == 0;
+                    int zeroIfTrue = int.Parse((ds.Tables[0].Rows[0]["ShiFouShiPin"].ToString() == "1" ? "0" : ds.Tables[0].Rows[0]["ShiFouShiPin"].ToString().ToLower() == "true" ? "0" : "1"));
+                    model.ShiFouShiPin = zeroIfTrue == 0;
                 }
                 model.FuJianZiYuan = ds.Tables[0].Rows[0]["FuJianZiYuan"].ToString();
                 if (ds.Tables[0].Rows[0]["DianJiShu"].ToString() != "")
