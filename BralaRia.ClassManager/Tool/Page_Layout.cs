@@ -956,8 +956,8 @@ namespace BralaRia.ClassManager.Tool
                             //多个循环匹配
                             while (match100.Success)
                             {
-                                StringBuilder aa = GetForList(layListVo, match100.Groups[2].Value);
-                                LayoutType100Div = regex100.Replace(LayoutType100Div, aa.ToString(), 1); //查找替换，替换第一个
+                                StringBuilder forListHtml = GetForList(layListVo, match100.Groups[2].Value);
+                                LayoutType100Div = regex100.Replace(LayoutType100Div, forListHtml.ToString(), 1); //查找替换，替换第一个
                                 match100 = match100.NextMatch(); //开始下一个匹配
                             }
                         }
@@ -1110,9 +1110,9 @@ namespace BralaRia.ClassManager.Tool
             {
                 for (Match m = r.Match(WapHtmlStr); m.Success; m = m.NextMatch())////多个循环匹配
                 {
-                    string url = m.Groups[1].Value;
-                    int ii = i % int.Parse(url);
-                    WapHtmlStr = r.Replace(WapHtmlStr, ii.ToString(), 1);
+                    string divisor = m.Groups[1].Value;
+                    int remainder = i % int.Parse(divisor);
+                    WapHtmlStr = r.Replace(WapHtmlStr, remainder.ToString(), 1);
                 }
             }
             catch (Exception ee)
@@ -1136,14 +1136,14 @@ namespace BralaRia.ClassManager.Tool
             {
                 for (Match m = r.Match(WapHtmlStr); m.Success; m = m.NextMatch())////多个循环匹配
                 {
-                    string url = m.Groups[1].Value;
-                    if (!WapTool.IsNumeric(url))
+                    string maxLength = m.Groups[1].Value;
+                    if (!WapTool.IsNumeric(maxLength))
                     {
-                        url = "0";
+                        maxLength = "0";
                     }
-                    if (int.Parse(url) > 0)
+                    if (int.Parse(maxLength) > 0)
                     {
-                        content = WapTool.left(content, int.Parse(url)) + "...";
+                        content = WapTool.left(content, int.Parse(maxLength)) + "...";
                     }
                     WapHtmlStr = r.Replace(WapHtmlStr, content, 1);
                 }
@@ -1170,14 +1170,14 @@ namespace BralaRia.ClassManager.Tool
             {
                 for (Match m = r.Match(WapHtmlStr); m.Success; m = m.NextMatch())////多个循环匹配
                 {
-                    string url = m.Groups[1].Value;
-                    if (!WapTool.IsNumeric(url))
+                    string maxLength = m.Groups[1].Value;
+                    if (!WapTool.IsNumeric(maxLength))
                     {
-                        url = "0";
+                        maxLength = "0";
                     }
-                    if (int.Parse(url) > 0)
+                    if (int.Parse(maxLength) > 0)
                     {
-                        content = WapTool.left(content, int.Parse(url)) + "...";
+                        content = WapTool.left(content, int.Parse(maxLength)) + "...";
                     }
                     WapHtmlStr = r.Replace(WapHtmlStr, content, 1);
                 }
@@ -1203,9 +1203,9 @@ namespace BralaRia.ClassManager.Tool
             {
                 for (Match m = r.Match(WapHtmlStr); m.Success; m = m.NextMatch())////多个循环匹配
                 {
-                    string url = m.Groups[1].Value;
+                    string spanName = m.Groups[1].Value;
                     string content2 = "";
-                    Match match = new Regex(@"\[span=" + url + @"\]([\s\S]*?)\[\/span\]").Match(content);
+                    Match match = new Regex(@"\[span=" + spanName + @"\]([\s\S]*?)\[\/span\]").Match(content);
                     if (match.Success)
                     {
                         content2 = match.Groups[1].Value;
