@@ -528,11 +528,11 @@ namespace BralaRia.ClassManager.DAL
           parameters[7].Value = 0;
           parameters[8].Value = OrderType;
           parameters[9].Value = strWhere;
-          DataSet dataAritle = DbHelperSQL.ExecuteDataset(_ConnStr, CommandType.Text, strSql.ToString(), parameters);
-          if ((dataAritle != null) && (dataAritle.Tables.Count > 0) && (dataAritle.Tables[0].Rows.Count > 0))
+          DataSet ds = DbHelperSQL.ExecuteDataset(_ConnStr, CommandType.Text, strSql.ToString(), parameters);
+          if ((ds != null) && (ds.Tables.Count > 0) && (ds.Tables[0].Rows.Count > 0))
           {
 
-              foreach (DataRow dr in dataAritle.Tables[0].Rows)
+              foreach (DataRow dr in ds.Tables[0].Rows)
               {
                  BralaRia.ClassManager.Model.vcount_Model model = new vcount_Model();
                  if (dr["startcount"].ToString() != "") model.startcount=long.Parse(dr["startcount"].ToString());
@@ -587,11 +587,11 @@ namespace BralaRia.ClassManager.DAL
           strSql.Append("select  username,sitename,totalpv from [user] a ,( select top " + top.ToString() + " c.* from (select a.siteid,sum(a.pv) as totalpv from wap_vcount_everyDate a where datediff(" + types + ",[everyDate],getdate())=0  group by siteid) c order by c.totalpv desc)  b where a.userid=b.siteid");
           SqlParameter[] parameters = {
           };
-          DataSet dataAritle = DbHelperSQL.ExecuteDataset(_ConnStr, CommandType.Text, strSql.ToString(), parameters);
-          if ((dataAritle != null) && (dataAritle.Tables.Count > 0) && (dataAritle.Tables[0].Rows.Count > 0))
+          DataSet ds = DbHelperSQL.ExecuteDataset(_ConnStr, CommandType.Text, strSql.ToString(), parameters);
+          if ((ds != null) && (ds.Tables.Count > 0) && (ds.Tables[0].Rows.Count > 0))
           {
 
-              foreach (DataRow dr in dataAritle.Tables[0].Rows)
+              foreach (DataRow dr in ds.Tables[0].Rows)
               {
                   BralaRia.ClassManager.Model.vcount_Model model = new vcount_Model();
                   model.vtotal1 = long.Parse(dr["totalpv"].ToString());

@@ -498,7 +498,7 @@ namespace BralaRia.ClassManager.DAL
         public List<BralaRia.ClassManager.Model.wap_airplane_Model> GetListVo(long PageSize, long PageIndex, string strWhere, string ShowFldName, string OrderfldName, long TotalCount, int OrderType)
         {
             StringBuilder strSql = new StringBuilder();
-            List<BralaRia.ClassManager.Model.wap_airplane_Model> Lsit = new List<BralaRia.ClassManager.Model.wap_airplane_Model>();
+            List<BralaRia.ClassManager.Model.wap_airplane_Model> list = new List<BralaRia.ClassManager.Model.wap_airplane_Model>();
             strSql.Append("exec UP_GetRecordByPageOrder @tblName,@fldName,@OrderfldName,@StatfldName,@TotalCount,@PageSize,@PageIndex,@IsReCount,@OrderType,@strWhere");
             SqlParameter[] parameters = {
 					new SqlParameter("@tblName", SqlDbType.VarChar),
@@ -527,7 +527,7 @@ namespace BralaRia.ClassManager.DAL
             {
                 foreach (DataRow Row in ds.Tables[0].Rows)
                 {
-                    Lsit.Add(new BralaRia.ClassManager.Model.wap_airplane_Model()
+                    list.Add(new BralaRia.ClassManager.Model.wap_airplane_Model()
                     {
                         classid = long.Parse(Row["classid"].ToString()),
                         classname = Row["classname"].ToString(),
@@ -540,7 +540,7 @@ namespace BralaRia.ClassManager.DAL
                         ischeck = long.Parse(Row["ischeck"].ToString())
                     });
                 }
-                return Lsit;
+                return list;
             }
             else
                 return null;
@@ -551,7 +551,7 @@ namespace BralaRia.ClassManager.DAL
         public List<BralaRia.ClassManager.Model.wap_airplane_Model> GetListVo(long PageSize, long PageIndex, int OrderType, string strWhere)
         {
             StringBuilder strSql=new StringBuilder();
-            List<BralaRia.ClassManager.Model.wap_airplane_Model> Lsit= new List<BralaRia.ClassManager.Model.wap_airplane_Model>();
+            List<BralaRia.ClassManager.Model.wap_airplane_Model> list= new List<BralaRia.ClassManager.Model.wap_airplane_Model>();
 			strSql.Append("exec UP_GetRecordByPage @tblName,@fldName,@PageSize,@PageIndex,@IsReCount,@OrderType,@strWhere");
             SqlParameter[] parameters = {
 					new SqlParameter("@tblName", SqlDbType.VarChar),
@@ -574,13 +574,13 @@ namespace BralaRia.ClassManager.DAL
             {
                 foreach (DataRow Row in ds.Tables[0].Rows)
                 {
-                    Lsit.Add(new BralaRia.ClassManager.Model.wap_airplane_Model()
+                    list.Add(new BralaRia.ClassManager.Model.wap_airplane_Model()
                     {
                         id = long.Parse(Row["id"].ToString()),
                         planeltd = Row["planeltd"].ToString()
                     });
                 }
-                return Lsit;
+                return list;
             }
             else
                 return null;

@@ -320,44 +320,44 @@ namespace BralaRia.ClassManager.DAL
         /// </summary>
         public StringBuilder GetPreNextTitle(string http_start, string siteid, string classid, string id, string myorder)
         {
-            StringBuilder strRuturn = new StringBuilder();
+            StringBuilder strReturn = new StringBuilder();
             SqlParameter[] parameters ={ };
             DataSet ds;
             ds = BralaRia.ClassManager.ExUtility.DbHelperSQL.ExecuteDataset(_ConnStr, CommandType.Text, "select  top 1 id,userid,classid,yh_title from wap_yuehui where userid=" + long.Parse(siteid) + " and classid=" + long.Parse(classid) + " and id<" + long.Parse(id) + " order by id desc", parameters);
             if (ds.Tables[0].Rows.Count > 0)
             {
-                strRuturn.Append("<a href=\"" + http_start + "&amp;id=" + ds.Tables[0].Rows[0]["id"].ToString() + "\">");
+                strReturn.Append("<a href=\"" + http_start + "&amp;id=" + ds.Tables[0].Rows[0]["id"].ToString() + "\">");
                 if (myorder == "desc")
                 {
-                    strRuturn.Append("<span id=\"nextgo\">&nbsp;</span> ");
+                    strReturn.Append("<span id=\"nextgo\">&nbsp;</span> ");
                 }
                 else
                 {
-                    strRuturn.Append("<span id=\"nextpre\">&nbsp;</span> ");
+                    strReturn.Append("<span id=\"nextpre\">&nbsp;</span> ");
                 }
-                strRuturn.Append(ds.Tables[0].Rows[0]["yh_title"].ToString().Replace("[", "［").Replace("]", "］") + "</a><br/>");
+                strReturn.Append(ds.Tables[0].Rows[0]["yh_title"].ToString().Replace("[", "［").Replace("]", "］") + "</a><br/>");
             }
             DataSet ds2;
             ds2 = BralaRia.ClassManager.ExUtility.DbHelperSQL.ExecuteDataset(_ConnStr, CommandType.Text, "select  top 1 id,userid,classid,yh_title from wap_yuehui where userid=" + long.Parse(siteid) + " and classid=" + long.Parse(classid) + " and id>" + long.Parse(id) + " order by id asc", parameters);
             if (ds2.Tables[0].Rows.Count > 0)
             {
-                strRuturn.Append("<a href=\"" + http_start + "&amp;id=" + ds2.Tables[0].Rows[0]["id"].ToString() + "\">");
+                strReturn.Append("<a href=\"" + http_start + "&amp;id=" + ds2.Tables[0].Rows[0]["id"].ToString() + "\">");
                 if (myorder == "desc")
                 {
-                    strRuturn.Append("<span id=\"nextpre\">&nbsp;</span> ");
+                    strReturn.Append("<span id=\"nextpre\">&nbsp;</span> ");
                 }
                 else
                 {
-                    strRuturn.Append("<span id=\"nextgo\">&nbsp;</span> ");
+                    strReturn.Append("<span id=\"nextgo\">&nbsp;</span> ");
                 }
-                strRuturn.Append(ds2.Tables[0].Rows[0]["yh_title"].ToString().Replace("[", "［").Replace("]", "］") + "</a><br/>");
+                strReturn.Append(ds2.Tables[0].Rows[0]["yh_title"].ToString().Replace("[", "［").Replace("]", "］") + "</a><br/>");
             }
-            if (strRuturn.ToString() != "")
+            if (strReturn.ToString() != "")
             {
-                strRuturn.Append("[/div]");
-                strRuturn.Insert(0, "[div=nexttitle]");
+                strReturn.Append("[/div]");
+                strReturn.Insert(0, "[div=nexttitle]");
             }
-            return strRuturn;
+            return strReturn;
         }
         /// <summary>
         /// 获得记录总数
@@ -571,7 +571,7 @@ namespace BralaRia.ClassManager.DAL
         /// </summary>
         public StringBuilder GetPreNextTitle(string ver, string lang, string http_start, string siteid, string classid, string id, string myorder)
         {
-            StringBuilder strRuturn = new StringBuilder();
+            StringBuilder strReturn = new StringBuilder();
             SqlParameter[] parameters ={ };
             DataSet ds;
             ds = BralaRia.ClassManager.ExUtility.DbHelperSQL.ExecuteDataset(_ConnStr, CommandType.Text, "select  top 1 id,siteid,classid,yh_title from wap_yuehui where ischeck=0 and siteid=" + long.Parse(siteid) + " and classid=" + long.Parse(classid) + " and id<" + long.Parse(id) + " order by id desc", parameters);
@@ -579,21 +579,21 @@ namespace BralaRia.ClassManager.DAL
             {
                 if (BralaRia.ClassManager.Tool.WapTool.ISAPI_Rewrite3_Open == "1")
                 {
-                    strRuturn.Append("<a href=\"" + http_start.Replace("[id]", ds.Tables[0].Rows[0]["id"].ToString()) + "\">");
+                    strReturn.Append("<a href=\"" + http_start.Replace("[id]", ds.Tables[0].Rows[0]["id"].ToString()) + "\">");
                 }
                 else
                 {
-                    strRuturn.Append("<a href=\"" + http_start + "&amp;id=" + ds.Tables[0].Rows[0]["id"].ToString() + "\">");
+                    strReturn.Append("<a href=\"" + http_start + "&amp;id=" + ds.Tables[0].Rows[0]["id"].ToString() + "\">");
                 }
                 if (myorder == "desc")
                 {
-                    strRuturn.Append("<span id=\"nextgo\">&nbsp;</span> ");
+                    strReturn.Append("<span id=\"nextgo\">&nbsp;</span> ");
                 }
                 else
                 {
-                    strRuturn.Append("<span id=\"nextpre\">&nbsp;</span> ");
+                    strReturn.Append("<span id=\"nextpre\">&nbsp;</span> ");
                 }
-                strRuturn.Append(ds.Tables[0].Rows[0]["yh_title"].ToString() + "</a><br/>");
+                strReturn.Append(ds.Tables[0].Rows[0]["yh_title"].ToString() + "</a><br/>");
             }
             DataSet ds2;
             ds2 = BralaRia.ClassManager.ExUtility.DbHelperSQL.ExecuteDataset(_ConnStr, CommandType.Text, "select  top 1 id,siteid,classid,yh_title from wap_yuehui where ischeck=0 and siteid=" + long.Parse(siteid) + " and classid=" + long.Parse(classid) + " and id>" + long.Parse(id) + " order by id asc", parameters);
@@ -601,35 +601,35 @@ namespace BralaRia.ClassManager.DAL
             {
                 if (BralaRia.ClassManager.Tool.WapTool.ISAPI_Rewrite3_Open == "1")
                 {
-                    strRuturn.Append("<a href=\"" + http_start.Replace("[id]", ds2.Tables[0].Rows[0]["id"].ToString()) + "\">");
+                    strReturn.Append("<a href=\"" + http_start.Replace("[id]", ds2.Tables[0].Rows[0]["id"].ToString()) + "\">");
                 }
                 else
                 {
-                    strRuturn.Append("<a href=\"" + http_start + "&amp;id=" + ds2.Tables[0].Rows[0]["id"].ToString() + "\">");
+                    strReturn.Append("<a href=\"" + http_start + "&amp;id=" + ds2.Tables[0].Rows[0]["id"].ToString() + "\">");
                 }
                 if (myorder == "desc")
                 {
-                    strRuturn.Append("<span id=\"nextpre\">&nbsp;</span> ");
+                    strReturn.Append("<span id=\"nextpre\">&nbsp;</span> ");
                 }
                 else
                 {
-                    strRuturn.Append("<span id=\"nextgo\">&nbsp;</span> ");
+                    strReturn.Append("<span id=\"nextgo\">&nbsp;</span> ");
                 }
-                strRuturn.Append(ds2.Tables[0].Rows[0]["yh_title"].ToString() + "</a>");
+                strReturn.Append(ds2.Tables[0].Rows[0]["yh_title"].ToString() + "</a>");
             }
-            if (strRuturn.ToString() != "")
+            if (strReturn.ToString() != "")
             {
                 if (ver == "1")
                 {
-                    strRuturn.Append("<br/>");
+                    strReturn.Append("<br/>");
                 }
                 else
                 {
-                    strRuturn.Append("</div>");
-                    strRuturn.Insert(0, "<div class=\"nexttitle\">");
+                    strReturn.Append("</div>");
+                    strReturn.Insert(0, "<div class=\"nexttitle\">");
                 }
             }
-            return strRuturn;
+            return strReturn;
         }
         #endregion  BasicMethod
     }
