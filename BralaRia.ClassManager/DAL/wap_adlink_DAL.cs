@@ -384,19 +384,19 @@ namespace BralaRia.ClassManager.DAL
             {
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
-                    BralaRia.ClassManager.Model.wap_adlink_Model kv = new BralaRia.ClassManager.Model.wap_adlink_Model();
-                    kv.userid=long.Parse( dr["userid"].ToString());
-                    kv.book_classid = long.Parse(dr["book_classid"].ToString());
-                    kv.classname = dr["classname"].ToString();
-                    kv.id = long.Parse(dr["id"].ToString());
-                    kv.book_title = dr["book_title"].ToString();
-                    kv.book_click = long.Parse( dr["book_click"].ToString());
+                    BralaRia.ClassManager.Model.wap_adlink_Model model = new BralaRia.ClassManager.Model.wap_adlink_Model();
+                    model.userid=long.Parse( dr["userid"].ToString());
+                    model.book_classid = long.Parse(dr["book_classid"].ToString());
+                    model.classname = dr["classname"].ToString();
+                    model.id = long.Parse(dr["id"].ToString());
+                    model.book_title = dr["book_title"].ToString();
+                    model.book_click = long.Parse( dr["book_click"].ToString());
                     if (dr["book_date"].ToString() != "")
                     {
-                        kv.book_date = DateTime.Parse(dr["book_date"].ToString());
+                        model.book_date = DateTime.Parse(dr["book_date"].ToString());
                     }
-                    kv.ischeck = long.Parse(dr["ischeck"].ToString());
-                    ls.Add(kv);
+                    model.ischeck = long.Parse(dr["ischeck"].ToString());
+                    ls.Add(model);
                 }
                 return ls;
             }
