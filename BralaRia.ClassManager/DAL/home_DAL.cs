@@ -291,8 +291,7 @@ namespace BralaRia.ClassManager.DAL
             {
                 strSql.Append(" where " + strWhere);
             }
-            int iCount = int.Parse(DbHelperSQL.ExecuteScalar(_ConnStr, CommandType.Text, strSql.ToString()).ToString());
-            return iCount;
+            return int.Parse(DbHelperSQL.ExecuteScalar(_ConnStr, CommandType.Text, strSql.ToString()).ToString());
         }
 
         /// <summary>

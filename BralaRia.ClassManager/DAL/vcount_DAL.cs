@@ -19,8 +19,7 @@ namespace BralaRia.ClassManager.DAL
        }
        public long GetHangBiaoShi()
        {
-           long i = 0;
-           return i;
+           return 0;
        }
        
        

@@ -221,8 +221,7 @@ namespace BralaRia.ClassManager.DAL
 			{
 				strSql.Append(" where "+strWhere);
 			}
-			int tongji = int.Parse(DbHelperSQL.ExecuteScalar(this._ConnStr, CommandType.Text, strSql.ToString()).ToString());
-			return tongji;
+			return int.Parse(DbHelperSQL.ExecuteScalar(this._ConnStr, CommandType.Text, strSql.ToString()).ToString());
 
 		}
         /// <summary>

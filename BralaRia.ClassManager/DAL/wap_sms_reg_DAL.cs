@@ -325,8 +325,7 @@ namespace BralaRia.ClassManager.DAL
 			prams[4].Value = 0;
 			prams[5].Value = OrderType;
 			prams[6].Value = strWhere;	
-            DataSet ds = BralaRia.ClassManager.ExUtility.DbHelperSQL.ExecuteDataset(_ConnStr, CommandType.Text, strSQL.ToString(), prams);
-            return ds;
+            return BralaRia.ClassManager.ExUtility.DbHelperSQL.ExecuteDataset(_ConnStr, CommandType.Text, strSQL.ToString(), prams);
 		}
 
 		/// <summary>
@@ -360,8 +359,7 @@ namespace BralaRia.ClassManager.DAL
 			prams[7].Value = 0;
             prams[8].Value = OrderType;
 			prams[9].Value = strWhere;
-            DataSet ds = BralaRia.ClassManager.ExUtility.DbHelperSQL.ExecuteDataset(_ConnStr, CommandType.Text, strSQL.ToString(), prams);
-            return ds;
+            return BralaRia.ClassManager.ExUtility.DbHelperSQL.ExecuteDataset(_ConnStr, CommandType.Text, strSQL.ToString(), prams);
         }
 		#endregion 获得数据列表
 	  
