@@ -67,7 +67,7 @@ namespace BralaRia.ClassManager.DAL
 			parameters[7].Value = model.ischeck;
 			parameters[8].Value = model.HangBiaoShi;
             object obj = BralaRia.ClassManager.ExUtility.DbHelperSQL.ExecuteScalar(_ConnStr, CommandType.Text, strSQL.ToString(), parameters);
-            return obj == null ? int.Parse("1") : Convert.ToInt32(obj);
+            return obj == null ? 1 : Convert.ToInt32(obj);
 		}
 		#endregion 增加一条数据
 
