@@ -526,28 +526,28 @@ namespace BralaRia.ClassManager.DAL
             System.Text.StringBuilder strResult = new StringBuilder();
 
             SqlParameter[] parameters = { };
-            DataSet GO = DbHelperSQL.ExecuteDataset(_ConnStr, CommandType.Text, "select  top 1 id,userid,book_classid,book_title from wap_shop where isCheck=0 and userid=" + long.Parse(siteid) + " and book_classid=" + long.Parse(classid) + " and id<" + long.Parse(id) + " order by id desc", parameters);
+            DataSet ds_Pre = DbHelperSQL.ExecuteDataset(_ConnStr, CommandType.Text, "select  top 1 id,userid,book_classid,book_title from wap_shop where isCheck=0 and userid=" + long.Parse(siteid) + " and book_classid=" + long.Parse(classid) + " and id<" + long.Parse(id) + " order by id desc", parameters);
 
-            if (GO.Tables[0].Rows.Count > 0)
+            if (ds_Pre.Tables[0].Rows.Count > 0)
             {
-                strResult.Append("<a href=\"" + http_start + "&amp;id=" + GO.Tables[0].Rows[0]["id"] + "\">");
+                strResult.Append("<a href=\"" + http_start + "&amp;id=" + ds_Pre.Tables[0].Rows[0]["id"] + "\">");
                 if (myorder == "desc")
                     strResult.Append("<span id=\"nextgo\">&nbsp;</span> ");
                 else
                     strResult.Append("<span id=\"nextpre\">&nbsp;</span> ");
 
-                strResult.Append(GO.Tables[0].Rows[0]["book_title"].ToString().Replace("[", "［").Replace("]", "］") + "</a><br/>");
+                strResult.Append(ds_Pre.Tables[0].Rows[0]["book_title"].ToString().Replace("[", "［").Replace("]", "］") + "</a><br/>");
 
             }
-            DataSet PRE = DbHelperSQL.ExecuteDataset(_ConnStr, CommandType.Text, "select  top 1 id,userid,book_classid,book_title from wap_shop where isCheck=0 and userid=" + long.Parse(siteid) + " and book_classid=" + long.Parse(classid) + " and id>" + long.Parse(id) + " order by id asc", parameters);
-            if (PRE.Tables[0].Rows.Count > 0)
+            DataSet ds_Next = DbHelperSQL.ExecuteDataset(_ConnStr, CommandType.Text, "select  top 1 id,userid,book_classid,book_title from wap_shop where isCheck=0 and userid=" + long.Parse(siteid) + " and book_classid=" + long.Parse(classid) + " and id>" + long.Parse(id) + " order by id asc", parameters);
+            if (ds_Next.Tables[0].Rows.Count > 0)
             {
-                strResult.Append("<a href=\"" + http_start + "&amp;id=" + PRE.Tables[0].Rows[0]["id"] + "\">");
+                strResult.Append("<a href=\"" + http_start + "&amp;id=" + ds_Next.Tables[0].Rows[0]["id"] + "\">");
                 if (myorder == "desc")
                     strResult.Append("<span id=\"nextpre\">&nbsp;</span> ");
                 else
                     strResult.Append("<span id=\"nextgo\">&nbsp;</span> ");
-                strResult.Append(PRE.Tables[0].Rows[0]["book_title"].ToString().Replace("[", "［").Replace("]", "］") + "</a><br/>");
+                strResult.Append(ds_Next.Tables[0].Rows[0]["book_title"].ToString().Replace("[", "［").Replace("]", "］") + "</a><br/>");
             }
 
             if (strResult.ToString() != "")
