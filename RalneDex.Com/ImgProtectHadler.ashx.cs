@@ -54,11 +54,11 @@ namespace RalneDex.Com
                 // is skipped below.
                 siteIdPath = "";
             }
-            string leiIDStr = "";
+            string managerLvl = "";
             string siteIdStr = "";
             if (context.Session["Cache:ManagerLvl"] != null)
             {
-                leiIDStr = context.Session["Cache:ManagerLvl"].ToString();
+                managerLvl = context.Session["Cache:ManagerLvl"].ToString();
             }
 
             if (context.Session["Cache:SiteId"] != null)
@@ -77,11 +77,11 @@ namespace RalneDex.Com
                 if (historyPath.IndexOf("upload") >= 0 || historyPath.IndexOf("uploadfiles") >= 0)
                 {
                     //如果是内容管理员,或路径中没有网站ID,则不进行审核
-                    if ("|00|".IndexOf(leiIDStr) > 0 || !WapTool.IsNumeric(siteIdPath))
+                    if ("|00|".IndexOf(managerLvl) > 0 || !WapTool.IsNumeric(siteIdPath))
                     {
                         strState = "0";
                     }
-                    else if ("|01|".IndexOf(leiIDStr) > 0)//编辑员需要判断文件是否属于他的网站
+                    else if ("|01|".IndexOf(managerLvl) > 0)//编辑员需要判断文件是否属于他的网站
                     {
                         if (siteIdPath == siteIdStr)//编辑员自己的网站图片跳过
                         {

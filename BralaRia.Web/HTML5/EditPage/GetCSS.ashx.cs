@@ -83,8 +83,8 @@ namespace BralaRia.Web.HTML5.EditPage
         /// <returns></returns>
         public string GetCSSFromID(string siteid, string id)
         {
-            long sie = long.Parse(id);
-            string strSql = "select style from wap5_style where id=" + sie + " and issystem<>1";
+            long styleId = long.Parse(id);
+            string strSql = "select style from wap5_style where id=" + styleId + " and issystem<>1";
             DataSet ds = BralaRia.ClassManager.ExUtility.DbHelperSQL.ExecuteDataset(BralaRia.ClassManager.Tool.WapTool._ConnStr, CommandType.Text, strSql);
             System.Text.StringBuilder sbTmp = new System.Text.StringBuilder();
             foreach (DataRow dr in ds.Tables[0].Rows)
