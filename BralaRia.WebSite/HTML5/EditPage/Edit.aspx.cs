@@ -80,7 +80,7 @@ namespace BralaRia.WebSite.HTML5.EditPage
             string strWhere2 = " siteid=" + SiteId + " and issystem <>1 order by rank asc";
             wap5_style_BLL wapsyle = new wap5_style_BLL(InstanceName);
             DataSet dswapstyle = wapsyle.GetList(strWhere2);
-            int isnofind = 0;
+            int styleCount = 0;
             foreach (DataRow dr in dswapstyle.Tables[0].Rows)
             {
 
@@ -97,9 +97,9 @@ namespace BralaRia.WebSite.HTML5.EditPage
                     selCSS.Append("√");
                 }
                 selCSS.Append("</option>");
-                isnofind++;
+                styleCount++;
             }
-            if (isnofind == 0)
+            if (styleCount == 0)
             {
                 Response.Write("<html><title>提示</title><body><script>alert('欢迎您首次进入，请先【导入系统CSS样式】，才能看到效果。');window.location.href='/HTML5/Style/Style_List.aspx';</script></body></html>");
                 Response.End();

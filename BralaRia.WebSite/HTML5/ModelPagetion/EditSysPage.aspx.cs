@@ -69,10 +69,10 @@ namespace BralaRia.WebSite.HTML5.ModelPagetion
         //绑制类型
         protected void LoadType()
         {
-            string tj = " systype='ModelPage' order by rank asc";
+            string strWhere = " systype='ModelPage' order by rank asc";
             //绑定树形菜单--类别
             sys_wap_all_type_BLL BLL1 = new sys_wap_all_type_BLL(InstanceName);
-            DataSet ds1 = BLL1.GetList(tj);
+            DataSet ds1 = BLL1.GetList(strWhere);
             foreach (DataRow dr in ds1.Tables[0].Rows)
             {
                 selecthtml.Append("<option value=" + dr["typeid"]);
@@ -82,9 +82,9 @@ namespace BralaRia.WebSite.HTML5.ModelPagetion
 
 
 
-            tj = " issystem =1 order by rank asc";
-            wap3_style_BLL dcp = new wap3_style_BLL(InstanceName);
-            DataSet ds = dcp.GetList(tj);
+            strWhere = " issystem =1 order by rank asc";
+            wap3_style_BLL styleBll = new wap3_style_BLL(InstanceName);
+            DataSet ds = styleBll.GetList(strWhere);
             //绑定CSS
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
