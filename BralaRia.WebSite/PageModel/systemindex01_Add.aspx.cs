@@ -107,8 +107,8 @@ namespace BralaRia.WebSite.PageModel
                     }
 
                     sbTxtFile = new StringBuilder();
-                    Encoding gb2312 = Encoding.GetEncoding(encodetxt);//文本编码
-                    using (StreamReader sr = new StreamReader(uploadFile.InputStream, gb2312))
+                    Encoding encoding = Encoding.GetEncoding(encodetxt);//文本编码
+                    using (StreamReader sr = new StreamReader(uploadFile.InputStream, encoding))
                     {
                         string readLine = "";
                         while ((readLine = sr.ReadLine()) != null)

@@ -74,11 +74,11 @@ namespace BralaRia.WebSite.PageModel
             }
             if (WapTool.IsNumeric(typeid))
             {
-                sys_wap_all_type_BLL aaa = new sys_wap_all_type_BLL(InstanceName);
-                sys_wap_all_type_Model bbb = aaa.GetModel(long.Parse(typeid));
-                if (bbb != null)
+                sys_wap_all_type_BLL typeBll = new sys_wap_all_type_BLL(InstanceName);
+                sys_wap_all_type_Model typeModel = typeBll.GetModel(long.Parse(typeid));
+                if (typeModel != null)
                 {
-                    pagename = bbb.typename;
+                    pagename = typeModel.typename;
                 }
             }
 
@@ -179,10 +179,10 @@ namespace BralaRia.WebSite.PageModel
             string return_info = "";
 
             //删除操作
-            string hiddleftshis = this.GetRequestValue("hidHangBiaoShis");
-            if (hiddleftshis != "")
+            string hidHangBiaoShis = this.GetRequestValue("hidHangBiaoShis");
+            if (hidHangBiaoShis != "")
             {
-                string[] strArray = hiddleftshis.Split(',');
+                string[] strArray = hidHangBiaoShis.Split(',');
                 if ((strArray != null) && (strArray.Length > 0))
                 {
                     // The index only advances on success; the first failing id stops the loop with
@@ -214,10 +214,10 @@ namespace BralaRia.WebSite.PageModel
             string return_info = "";
             wap_PageModel_BLL outdal = new wap_PageModel_BLL(InstanceName);
             //操作
-            string hiddleftshis = this.GetRequestValue("hidHangBiaoShis");
-            if (hiddleftshis != "")
+            string hidHangBiaoShis = this.GetRequestValue("hidHangBiaoShis");
+            if (hidHangBiaoShis != "")
             {
-                string[] strArray = hiddleftshis.Split(',');
+                string[] strArray = hidHangBiaoShis.Split(',');
                 if ((strArray != null) && (strArray.Length > 0))
                 {
                     for (int i = 0; i < strArray.Length; )
@@ -253,10 +253,10 @@ namespace BralaRia.WebSite.PageModel
             string return_info = "";
             wap_PageModel_BLL outdal = new wap_PageModel_BLL(InstanceName);
             //操作
-            string hiddleftshis = this.GetRequestValue("hidHangBiaoShis");
-            if (hiddleftshis != "")
+            string hidHangBiaoShis = this.GetRequestValue("hidHangBiaoShis");
+            if (hidHangBiaoShis != "")
             {
-                string[] strArray = hiddleftshis.Split(',');
+                string[] strArray = hidHangBiaoShis.Split(',');
                 if ((strArray != null) && (strArray.Length > 0))
                 {
                     for (int i = 0; i < strArray.Length; )
@@ -322,12 +322,12 @@ namespace BralaRia.WebSite.PageModel
             try
             {
                 //编辑操作
-                string hiddleftshis = this.GetRequestValue("hidHangBiaoShis");
-                if (hiddleftshis != "")
+                string hidHangBiaoShis = this.GetRequestValue("hidHangBiaoShis");
+                if (hidHangBiaoShis != "")
                 {
                     // The raw selection string, possibly several comma-separated ids, is passed on
                     // to the edit page.
-                    Response.Redirect("AddFunction01.aspx?modelid=" + hiddleftshis);
+                    Response.Redirect("AddFunction01.aspx?modelid=" + hidHangBiaoShis);
                 }
             }
             catch (Exception err)

@@ -62,10 +62,10 @@ namespace BralaRia.WebSite.PageModel
                     wap2_attachment_Model mywap2_attachment = new wap2_attachment_Model();
                     HttpPostedFile theFile = files[i];
                     
-                    System.IO.FileInfo fyl = new System.IO.FileInfo(theFile.FileName.ToLower());
-                    string theExtension = WapTool.filePathFilter(fyl.Extension);
+                    System.IO.FileInfo fileInfo = new System.IO.FileInfo(theFile.FileName.ToLower());
+                    string theExtension = WapTool.filePathFilter(fileInfo.Extension);
                     
-                    filename = fyl.Name.Replace(".pgm", "").Replace(".PGM", "");
+                    filename = fileInfo.Name.Replace(".pgm", "").Replace(".PGM", "");
                     // This is a substring test against ".pgm", so an empty or partial extension
                     // also passes.
                     if (".pgm".IndexOf(theExtension) < 0)
@@ -100,34 +100,34 @@ namespace BralaRia.WebSite.PageModel
                     wap_PageModel_BLL outdal = new wap_PageModel_BLL(InstanceName);
                     // Markers become single characters so Split(char) can be used; these
                     // characters must not appear in the template text.
-                    string aa = sbTxtFile.ToString().Replace("{PGM:col}", "┴").Replace("{PGM:end}", "┒");
-                    string[] bb = aa.Split('┒');
-                    for (int i = 0; i < bb.Length; i++)
+                    string text = sbTxtFile.ToString().Replace("{PGM:col}", "┴").Replace("{PGM:end}", "┒");
+                    string[] records = text.Split('┒');
+                    for (int i = 0; i < records.Length; i++)
                     {
-                        if (bb[i].IndexOf("┴") >= 0)
+                        if (records[i].IndexOf("┴") >= 0)
                         {
                             // Columns follow the export order; fewer than eight throws after the
                             // group and earlier records are already inserted.
-                            string[] cc = bb[i].Split('┴');
-                            wap_PageModel_Model ff = new wap_PageModel_Model();
-                            ff.siteid = Convert.ToInt32(base.SiteId);
-                            ff.typeid = val;
-                            ff.pageName = cc[0];
-                            ff.HTMLCode = cc[1];
-                            ff.part = cc[2];
-                            ff.ver = cc[3];
-                            ff.keyclassid = cc[4];
-                            ff.keyfunction = cc[5];
-                            ff.rank = Convert.ToInt32(cc[6]);
-                            ff.ishidden = 0;
-                            ff.images = cc[7];
-                            ff.makeid = Convert.ToInt32(base.UserID);
-                            ff.addtime = System.DateTime.Now;
+                            string[] columns = records[i].Split('┴');
+                            wap_PageModel_Model model = new wap_PageModel_Model();
+                            model.siteid = Convert.ToInt32(base.SiteId);
+                            model.typeid = val;
+                            model.pageName = columns[0];
+                            model.HTMLCode = columns[1];
+                            model.part = columns[2];
+                            model.ver = columns[3];
+                            model.keyclassid = columns[4];
+                            model.keyfunction = columns[5];
+                            model.rank = Convert.ToInt32(columns[6]);
+                            model.ishidden = 0;
+                            model.images = columns[7];
+                            model.makeid = Convert.ToInt32(base.UserID);
+                            model.addtime = System.DateTime.Now;
                             // Imported records are system templates, so the site list (issystem 0)
                             // does not show them.
-                            ff.issystem = 1;
+                            model.issystem = 1;
 
-                            outdal.Add(ff);
+                            outdal.Add(model);
                         }
                     }
                     INFO = "导入模板成功！";

@@ -63,12 +63,12 @@ namespace BralaRia.WebSite.PageModel
                     wap2_attachment_Model mywap2_attachment = new wap2_attachment_Model();
                     HttpPostedFile theFile = files[i];
                     
-                    System.IO.FileInfo fyl = new System.IO.FileInfo(theFile.FileName.ToLower());
-                    string theExtension = WapTool.filePathFilter(fyl.Extension);
+                    System.IO.FileInfo fileInfo = new System.IO.FileInfo(theFile.FileName.ToLower());
+                    string theExtension = WapTool.filePathFilter(fileInfo.Extension);
                     
                     // The file name was lower-cased above, so only the ".pgm" replacement can
                     // match; the group is named after the file without its extension.
-                    filename = fyl.Name.Replace(".pgm", "").Replace(".PGM", "");
+                    filename = fileInfo.Name.Replace(".pgm", "").Replace(".PGM", "");
                     // This tests whether the extension is a substring of ".pgm", so an empty
                     // extension or ".p" also passes; an exact match is not required.
                     if (".pgm".IndexOf(theExtension) < 0)
@@ -110,41 +110,41 @@ namespace BralaRia.WebSite.PageModel
                     // Markers are swapped for single characters so that string.Split(char) can cut
                     // on them; a template whose text already contains one of these characters will
                     // split wrongly.
-                    string aa = sbTxtFile.ToString().Replace("{PGM:col}", "┴").Replace("{PGM:end}", "┒");
+                    string text = sbTxtFile.ToString().Replace("{PGM:col}", "┴").Replace("{PGM:end}", "┒");
                     // The text after the last {PGM:end} (at least the trailing "\r\n") forms one
                     // more piece; the IndexOf check below skips it because it has no column
                     // marker.
-                    string[] bb = aa.Split('┒');
-                    for (int i = 0; i < bb.Length; i++)
+                    string[] records = text.Split('┒');
+                    for (int i = 0; i < records.Length; i++)
                     {
-                        if (bb[i].IndexOf("┴") >= 0)
+                        if (records[i].IndexOf("┴") >= 0)
                         {
                             // Field order must match the export in
                             // systemindex01_list.bt_excel_Click: pagename, htmlcode, part, ver,
                             // keyclassid, keyfunction, rank, images. A record with fewer than
                             // eight columns throws here, after the group and any earlier records
                             // were already stored.
-                            string[] cc = bb[i].Split('┴');
-                            wap_PageModel_Model ff = new wap_PageModel_Model();
-                            ff.siteid = Convert.ToInt32(base.SiteId);
-                            ff.typeid = val;
-                            ff.pageName = cc[0];
-                            ff.HTMLCode = cc[1];
-                            ff.part = cc[2];
-                            ff.ver = cc[3];
-                            ff.keyclassid = cc[4];
-                            ff.keyfunction = cc[5];
+                            string[] columns = records[i].Split('┴');
+                            wap_PageModel_Model model = new wap_PageModel_Model();
+                            model.siteid = Convert.ToInt32(base.SiteId);
+                            model.typeid = val;
+                            model.pageName = columns[0];
+                            model.HTMLCode = columns[1];
+                            model.part = columns[2];
+                            model.ver = columns[3];
+                            model.keyclassid = columns[4];
+                            model.keyfunction = columns[5];
                             // A non-numeric rank throws and stops the import part way through.
-                            ff.rank = Convert.ToInt32(cc[6]);
+                            model.rank = Convert.ToInt32(columns[6]);
                             // Imported templates always start visible-flag 0 and non-system
                             // (issystem 0), unlike uploadTXT00.
-                            ff.ishidden = 0;
-                            ff.images = cc[7];
-                            ff.makeid = Convert.ToInt32(base.UserID);
-                            ff.addtime = System.DateTime.Now;
-                            ff.issystem = 0;
+                            model.ishidden = 0;
+                            model.images = columns[7];
+                            model.makeid = Convert.ToInt32(base.UserID);
+                            model.addtime = System.DateTime.Now;
+                            model.issystem = 0;
 
-                            outdal.Add(ff);
+                            outdal.Add(model);
                         }
                     }
                     INFO = "导入模板成功！";
