@@ -112,7 +112,7 @@ namespace BralaRia.WebSite.PageModel
                 }
                 catch (Exception ex)
                 {
-                    Result = ex.Message.ToString();
+                    Result = ex.Message;
                 }
             }
         }
@@ -179,7 +179,7 @@ namespace BralaRia.WebSite.PageModel
             }
             catch (Exception ex)
             {
-                deleteResult = ex.Message.ToString();
+                deleteResult = ex.Message;
             }
             return deleteResult;
         }
@@ -245,7 +245,7 @@ namespace BralaRia.WebSite.PageModel
             }
             catch (Exception ex)
             {
-                deleteResult = ex.Message.ToString();
+                deleteResult = ex.Message;
                 Response.Write(ex.ToString());
             }
             return deleteResult;

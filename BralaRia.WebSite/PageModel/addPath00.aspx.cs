@@ -146,7 +146,7 @@ namespace BralaRia.WebSite.PageModel
             catch (Exception ex)
             {
                 //异常信息
-                tip = ex.Message.ToString();
+                tip = ex.Message;
             }
         }
         //填充数据
@@ -211,7 +211,7 @@ namespace BralaRia.WebSite.PageModel
             }
             catch (Exception ex)
             {
-                strinfo = ex.Message.ToString();
+                strinfo = ex.Message;
             }
             return strinfo;
         }
@@ -285,7 +285,7 @@ namespace BralaRia.WebSite.PageModel
             }
             catch (Exception ex)
             {
-                str = ex.Message.ToString();
+                str = ex.Message;
                 Response.Write(ex.ToString());
             }
 

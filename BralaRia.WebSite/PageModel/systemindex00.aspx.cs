@@ -149,7 +149,7 @@ namespace BralaRia.WebSite.PageModel
                     {
                         try
                         {
-                            bll.Delete(Convert.ToInt64(strShu[i].ToString()));
+                            bll.Delete(Convert.ToInt64(strShu[i]));
                         }
                         catch (Exception e)//捕获删除出现的错误
                         {

@@ -124,7 +124,7 @@ namespace BralaRia.WebSite.PageModel
                     {
                         try
                         {
-                            bll.Delete(Convert.ToInt64(recordss[i].ToString()),Convert.ToInt64(SiteId));
+                            bll.Delete(Convert.ToInt64(recordss[i]),Convert.ToInt64(SiteId));
                         }
                         catch (Exception ex)
                         {

@@ -131,7 +131,7 @@ namespace BralaRia.WebSite.PageModel
             }
             catch (Exception e2)
             {
-              INFO =e2.Message.ToString();
+              INFO =e2.Message;
             }
         }
 
@@ -197,7 +197,7 @@ namespace BralaRia.WebSite.PageModel
             }
             catch (Exception err)//捕获出现的错误
             {
-                Info = err.Message.ToString();
+                Info = err.Message;
             }
 
             return Info;
@@ -286,7 +286,7 @@ namespace BralaRia.WebSite.PageModel
             }
             catch (Exception err)//捕获出现的错误
             {
-                Info = err.Message.ToString();
+                Info = err.Message;
                 Response.Write(err.ToString());
             }
 

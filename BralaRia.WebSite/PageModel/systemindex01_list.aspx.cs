@@ -191,7 +191,7 @@ namespace BralaRia.WebSite.PageModel
                     {
                         try
                         {
-                            outdal.Delete(Convert.ToInt64(strArray[i].ToString()), Convert.ToInt64(base.SiteId));
+                            outdal.Delete(Convert.ToInt64(strArray[i]), Convert.ToInt64(base.SiteId));
                             i++;
                             continue;
                         }

@@ -127,7 +127,7 @@ namespace BralaRia.WebSite.HTML5.ModelFunction
             }
             catch (Exception e)
             {
-                ErrMsg = e.Message.ToString();
+                ErrMsg = e.Message;
             }
             return ErrMsg;
         }
@@ -175,7 +175,7 @@ namespace BralaRia.WebSite.HTML5.ModelFunction
             }
             catch (Exception e)
             {
-                ErrMsg = e.Message.ToString();
+                ErrMsg = e.Message;
             }
             return ErrMsg;
         }

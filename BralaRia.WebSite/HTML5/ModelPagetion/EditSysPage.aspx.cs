@@ -136,7 +136,7 @@ namespace BralaRia.WebSite.HTML5.ModelPagetion
             }
             catch (Exception Err)
             {
-                returnStr = Err.Message.ToString();
+                returnStr = Err.Message;
             }
             return returnStr;
         }
@@ -186,7 +186,7 @@ namespace BralaRia.WebSite.HTML5.ModelPagetion
             }
             catch (Exception Err)
             {
-                returnStr = Err.Message.ToString();
+                returnStr = Err.Message;
                 INFO = "alert('" + returnStr.Replace("\\", "\\\\").Replace("'", "\\'").Replace("\r", " ").Replace("\n", " ") + "');";
             }
             return returnStr;

@@ -572,7 +572,7 @@ namespace BralaRia.WebSite.HTML5.ModelFunction
             }
             catch (Exception ex)
             {
-                info = ex.Message.ToString();
+                info = ex.Message;
             }
             return info;
         }
@@ -623,7 +623,7 @@ namespace BralaRia.WebSite.HTML5.ModelFunction
             }
             catch (Exception ex)
             {
-                info = ex.Message.ToString();
+                info = ex.Message;
             }
             return info;
         }

@@ -151,7 +151,7 @@ namespace BralaRia.WebSite.WEB.ModelFunction
             }
             catch (Exception ex)
             {
-                strOpenResult = ex.Message.ToString();
+                strOpenResult = ex.Message;
             }
             return strOpenResult;
         }
@@ -215,7 +215,7 @@ namespace BralaRia.WebSite.WEB.ModelFunction
             }
             catch (Exception ex)
             {
-                strSaveResult = ex.Message.ToString();
+                strSaveResult = ex.Message;
             }
             return strSaveResult;
         }

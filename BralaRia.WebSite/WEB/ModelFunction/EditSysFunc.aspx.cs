@@ -136,7 +136,7 @@ namespace BralaRia.WebSite.WEB.ModelFunction
             }
             catch (Exception exp)
             {
-                info = exp.Message.ToString();
+                info = exp.Message;
             }
             return info;
         }
@@ -188,7 +188,7 @@ namespace BralaRia.WebSite.WEB.ModelFunction
             }
             catch (Exception exp)
             {
-                info = exp.Message.ToString();
+                info = exp.Message;
             }
             return info;
         }

@@ -151,7 +151,7 @@ namespace BralaRia.WebSite.WEB.ModelFunction
                     {
                         try
                         {
-                            bll.Delete(Convert.ToInt64(aHangBiaoShisItems[i].ToString()));
+                            bll.Delete(Convert.ToInt64(aHangBiaoShisItems[i]));
                         }
                         catch (Exception ex)
                         {
@@ -214,8 +214,8 @@ namespace BralaRia.WebSite.WEB.ModelFunction
                             tblStrBldr.Append("update wap3_ModelFunc set typeid=@typeid where id=@id");
 
                             SqlCommand db_command = new SqlCommand(tblStrBldr.ToString(), sqlConn);
-                            db_command.Parameters.AddWithValue("@typeid", Convert.ToInt64(DropDownList2.SelectedItem.Value.ToString()));
-                            db_command.Parameters.AddWithValue("@id", Convert.ToInt64(aHangBiaoShisItems[i].ToString()));
+                            db_command.Parameters.AddWithValue("@typeid", Convert.ToInt64(DropDownList2.SelectedItem.Value));
+                            db_command.Parameters.AddWithValue("@id", Convert.ToInt64(aHangBiaoShisItems[i]));
                             sqlConn.Open();
                             db_command.ExecuteNonQuery();
 

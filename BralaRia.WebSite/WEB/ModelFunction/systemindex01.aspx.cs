@@ -162,7 +162,7 @@ namespace BralaRia.WebSite.WEB.ModelFunction
                     {
                         try
                         {
-                            wap3_ModelFunc_BLL.Delete(Convert.ToInt64(base.SiteId), Convert.ToInt64(SplitStr[i].ToString()));
+                            wap3_ModelFunc_BLL.Delete(Convert.ToInt64(base.SiteId), Convert.ToInt64(SplitStr[i]));
                         }
                         catch (Exception ex)
                         {
@@ -225,7 +225,7 @@ namespace BralaRia.WebSite.WEB.ModelFunction
                         {
 
                             System.Text.StringBuilder strsql = new System.Text.StringBuilder();
-                            strsql.Append("update wap3_ModelFunc set typeid=" + Convert.ToInt64(base.ToHtm(this.DropDownList2.SelectedItem.Value.ToString())) + " where id=" + Convert.ToInt64(base.ToHtm(SplitStr[i].ToString())) + " and siteid=" + this.SiteId);
+                            strsql.Append("update wap3_ModelFunc set typeid=" + Convert.ToInt64(base.ToHtm(this.DropDownList2.SelectedItem.Value)) + " where id=" + Convert.ToInt64(base.ToHtm(SplitStr[i])) + " and siteid=" + this.SiteId);
                             System.Data.SqlClient.SqlCommand sqlCmd = new System.Data.SqlClient.SqlCommand(strsql.ToString(), sqlConnection);
 
                             sqlConnection.Open();

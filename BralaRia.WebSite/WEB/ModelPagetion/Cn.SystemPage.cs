@@ -248,7 +248,7 @@ namespace BralaRia.WebSite.WEB.ModelPagetion
                     {
                         try
                         {
-                            bll.Delete(Convert.ToInt64(hiChkValueArray[i].ToString()));
+                            bll.Delete(Convert.ToInt64(hiChkValueArray[i]));
                         }
                         catch (Exception mye)
                         {
@@ -311,8 +311,8 @@ namespace BralaRia.WebSite.WEB.ModelPagetion
 
 
                             SqlCommand cmd = new SqlCommand(strSql.ToString(), Conn);
-                            cmd.Parameters.AddWithValue("@typeid", ToHtm(DropDownList2.SelectedItem.Value.ToString()));
-                            cmd.Parameters.AddWithValue("@id", ToHtm(hiChkValueArray[i].ToString()));
+                            cmd.Parameters.AddWithValue("@typeid", ToHtm(DropDownList2.SelectedItem.Value));
+                            cmd.Parameters.AddWithValue("@id", ToHtm(hiChkValueArray[i]));
                             Conn.Open();
                             cmd.ExecuteNonQuery();
                             Result++;

@@ -132,7 +132,7 @@ namespace BralaRia.WebSite.WEB.ModelPagetion
             }
             catch (Exception ex)
             {
-                info = ex.Message.ToString();
+                info = ex.Message;
             }
             return info;
         }
@@ -184,7 +184,7 @@ namespace BralaRia.WebSite.WEB.ModelPagetion
             }
             catch (Exception ex)
             {
-                info = ex.Message.ToString();
+                info = ex.Message;
                 INFO = "alert('" + info.Replace("\\", "\\\\").Replace("'", "\\'").Replace("\r", " ").Replace("\n", " ") + "');";
             }
             return info;
