@@ -52,8 +52,8 @@ namespace BralaRia.WebSite.PageModel
                         string inserttype = "insert into sys_wap_all_type (typename,addtime,creater,rank,systype) values(@typename,getdate(),@creater,@rank,'PageModel01');select @@IDENTITY";
                         SqlParameter[] typeParameters = {
                             new SqlParameter("@typename", model.typename ?? ""),
-                            new SqlParameter("@creater", Convert.ToString(SiteId) ?? ""),
-                            new SqlParameter("@rank", Convert.ToString(model.rank) ?? "")
+                            new SqlParameter("@creater", SiteId),
+                            new SqlParameter("@rank", model.rank.ToString())
                         };
                         object objTypeId = DbHelperSQL.ExecuteScalar(_ConnStr, CommandType.Text, inserttype, typeParameters);
                         //插入分类

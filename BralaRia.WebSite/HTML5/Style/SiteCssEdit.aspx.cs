@@ -50,7 +50,7 @@ namespace BralaRia.WebSite.HTML5.Style
                 strStyle_Type = "1";
                 strStyle_Name = base.GetRequestValue("style_name");
                 strSiteCss = base.GetRequestValue("SiteCss");
-                string strSql = "insert into wap5_style (siteid,style,style_type,style_name,create_user) values(" + siteid + ",'" + Convert.ToString(strSiteCss).Replace("'", "''") + "'," + strStyle_Type + ",'" + Convert.ToString(strStyle_Name).Replace("'", "''") + "','" + Convert.ToString(base.UserID).Replace("'", "''") + "')";
+                string strSql = "insert into wap5_style (siteid,style,style_type,style_name,create_user) values(" + siteid + ",'" + strSiteCss.Replace("'", "''") + "'," + strStyle_Type + ",'" + strStyle_Name.Replace("'", "''") + "','" + base.UserID.Replace("'", "''") + "')";
                 //插入记录  
 
                 BralaRia.ClassManager.ExUtility.DbHelperSQL.ExecuteNonQuery(_ConnStr, System.Data.CommandType.Text, strSql);
@@ -62,7 +62,7 @@ namespace BralaRia.WebSite.HTML5.Style
 
                 strStyle_Name = base.GetRequestValue("style_name");
                 strSiteCss = base.GetRequestValue("SiteCss");
-                string strSql = "update wap5_style set siteid = " + siteid + ",style = '" + Convert.ToString(strSiteCss).Replace("'", "''") + "',style_name ='" + Convert.ToString(strStyle_Name).Replace("'", "''") + "' where id = '" + Convert.ToString(id).Replace("'", "''") + "' and siteid = " + siteid;
+                string strSql = "update wap5_style set siteid = " + siteid + ",style = '" + strSiteCss.Replace("'", "''") + "',style_name ='" + strStyle_Name.Replace("'", "''") + "' where id = '" + id.Replace("'", "''") + "' and siteid = " + siteid;
 
                 BralaRia.ClassManager.ExUtility.DbHelperSQL.ExecuteNonQuery(_ConnStr, System.Data.CommandType.Text, strSql);
 
