@@ -100,7 +100,6 @@ namespace BralaRia.WebSite.PageModel
                 HttpFileCollection files = HttpContext.Current.Request.Files;
                 for (int i = 0; i < files.Count; i++)
                 {
-                    wap2_attachment_Model model = new wap2_attachment_Model();
                     HttpPostedFile postedFile = files[i];
                     //得到原始文件名
                     System.IO.FileInfo fi = new System.IO.FileInfo(postedFile.FileName.ToLower());

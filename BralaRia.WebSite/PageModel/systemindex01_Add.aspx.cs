@@ -94,8 +94,6 @@ namespace BralaRia.WebSite.PageModel
 
                 for (int i = 0; i < files.Count; i++)
                 {
-                    wap2_attachment_Model wap2_attachment_model = new wap2_attachment_Model();
-
                     HttpPostedFile uploadFile = files[i];
                     FileInfo f = new FileInfo(uploadFile.FileName.ToLower());
 
@@ -242,8 +240,6 @@ namespace BralaRia.WebSite.PageModel
                 string part = Request.Form.Get("part");
                 string ver = Request.Form.Get("ver");
                 string toclassid = Request.Form.Get("toclassid");
-
-                StringBuilder sbLanMuID = new StringBuilder();
 
                 if (part == "2")
                 {

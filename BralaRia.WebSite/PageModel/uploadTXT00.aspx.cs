@@ -58,8 +58,6 @@ namespace BralaRia.WebSite.PageModel
                 // overwritten for each file.
                 for (int i = 0; i < files.Count; i++)
                 {
-                    //清空model
-                    wap2_attachment_Model mywap2_attachment = new wap2_attachment_Model();
                     HttpPostedFile theFile = files[i];
                     
                     System.IO.FileInfo fileInfo = new System.IO.FileInfo(theFile.FileName.ToLower());

@@ -86,7 +86,6 @@ namespace BralaRia.Web.HTML5.EditPage
             long styleId = long.Parse(id);
             string strSql = "select style from wap5_style where id=" + styleId + " and issystem<>1";
             DataSet ds = BralaRia.ClassManager.ExUtility.DbHelperSQL.ExecuteDataset(BralaRia.ClassManager.Tool.WapTool._ConnStr, CommandType.Text, strSql);
-            System.Text.StringBuilder sbTmp = new System.Text.StringBuilder();
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
                 return dr["style"].ToString().Replace("<style type=\"text/css\">", "").Replace("</style>", "");

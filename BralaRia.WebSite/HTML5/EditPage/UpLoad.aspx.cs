@@ -54,7 +54,6 @@ namespace BralaRia.WebSite.HTML5.EditPage
                 HttpFileCollection uploadFiles = HttpContext.Current.Request.Files;
                 if (uploadFiles.Count > 0)
                 {
-                    int j = uploadFiles.Count;
                     HttpPostedFile upfile = uploadFiles[0];
 
                         string time = UserID + "_" + DateTime.Now.ToString("HHmmss") + "_" + Guid.NewGuid().ToString("N");

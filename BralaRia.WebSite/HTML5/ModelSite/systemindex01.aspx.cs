@@ -68,8 +68,7 @@ namespace BralaRia.WebSite.HTML5.ModelSite
                     string strPath = null;
                     string strText = null;
                     string[] SplitStr;
-                    var server = Server;
-                    strPath = server.MapPath("html.txt");
+                    strPath = Server.MapPath("html.txt");
                     strText = "";
                     System.IO.StreamReader streamReader = new System.IO.StreamReader(strPath, true);
                     strText = streamReader.ReadToEnd();

@@ -84,8 +84,7 @@ namespace BralaRia.WebSite.HTML5.ModelSite
             else
             {
                 int num = 0;
-                bool ISnum = int.TryParse(tb_rank.Text.Trim(), out num);
-                if (!ISnum)
+                if (!int.TryParse(tb_rank.Text.Trim(), out num))
                 {
                     ExUtility.MessageBox.Show(this, "请确保自定义序号为数值！");
                 }

@@ -46,7 +46,6 @@ namespace BralaRia.WebSite.WEB.EditPage
 
                 if (uploadFiles.Count > 0)
                 {
-                    int files = uploadFiles.Count;
                     System.Web.HttpPostedFile file = uploadFiles[0];
 
                     string fileName = UserID + "_" + DateTime.Now.ToString("HHmmss") + "_" + Guid.NewGuid().ToString("N"); ;
