@@ -45,8 +45,6 @@ namespace ToolBox.Tools
                     {
                         while (reader.Read())
                         {
-                            var UidItem = new Dictionary<string, int> { { "uidValue", 0 } };
-
                             #region "按钮"
                             string ident = (int)reader["uidValue"] == 0 ? "deactivated" : "enable";
                             string text = (int)reader["uidValue"] == 0 ? "停用" : "启用";

@@ -12,7 +12,6 @@ namespace ToolBox.Tools.bbs
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-            StringBuilder stringBuilder = new StringBuilder();
             string action = Request.Form["action"];
             if (string.IsNullOrEmpty(action))
             {

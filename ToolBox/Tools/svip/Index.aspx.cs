@@ -26,7 +26,6 @@ namespace ToolBox.Tools.svip
 
             render.Append(AuthName.Header(userVo.userid.ToString(), "VIP抽奖"));
             string type = Request.QueryString["action"];
-            string methond = Request.HttpMethod;
             string uid = Request.QueryString["uid"];
 
 

@@ -92,7 +92,6 @@ namespace ToolBox.Tools.user
         }
 		public void ToDel()
         {
-			StringBuilder sc = new StringBuilder();
 			string str = Request.Form["uid"];
 			string DelsMSG = "";
 				if (WapTool.IsNumeric(str.Trim()))//判断是否数字
@@ -186,7 +185,6 @@ namespace ToolBox.Tools.user
 							
 						if(validIds.Count > 0)
 						{
-						string idsString = string.Join(",", validIds.Select(id => id.ToString()));
 						string query = "DELETE FROM [user] WHERE userid IN (" + string.Join(",", validIds.Select((_, index) => "@" + index.ToString())) + ") AND siteid = @siteid";
 						 using (SqlConnection connection = new SqlConnection(connectionString))
                         {

@@ -25,7 +25,6 @@ namespace ToolBox.Tools.user
                 this.Controls.Add(literal);
             }
             string action =  Request.Form["siteRight"];
-             string posts =  Request.HttpMethod;
             if (string.IsNullOrEmpty(action))
             {
                 sb.Append(Main());

@@ -24,7 +24,6 @@ namespace ToolBox.Tools.user
                 header.Text = toolname;
                 this.Controls.Add(header);
             }
-            string requestMethod = Request.HttpMethod;
             string action = Request.Form["action"];
             if (string.IsNullOrEmpty(action))
             {
@@ -338,7 +337,7 @@ $('.well-sm input#get_keep').on('click', function() { var page = $('#page').val(
                             cmd.Parameters.AddWithValue("@id", id);
                             cmd.Parameters.AddWithValue("@siteid", userVo.siteid.ToString());
                             cn.Open();
-                            int result = cmd.ExecuteNonQuery();
+                            cmd.ExecuteNonQuery();
                         }
                         sb.Append("删除执行成功！\r\n");
                     }
