@@ -423,7 +423,6 @@ sealed class Rewriter
                 int tblEnd = OperandEnd(t, fromAt + 1);
                 int aliasAt = tblEnd + 1; if (aliasAt < t.Count && t[aliasAt].Is("as")) aliasAt++;
                 var alias = aliasAt < t.Count && (t[aliasAt].K is TK.Word or TK.Quoted) && !t[aliasAt].Is("where") ? t[aliasAt] : null;
-                var tgt = Lexer.Join(target);
                 if (alias != null && alias.Name.Equals(target[^1].Name, StringComparison.OrdinalIgnoreCase))
                 {
                     // DELETE FROM t AS a
