@@ -39,9 +39,8 @@ namespace ToolBox.Tools
         }
         public string GetHtmlText()
         {
-            string Text = "<div class=\"tip\">提'醒！<strong>网站管理员至关重要</strong><br/>网站管理员是网站顺畅运行的守护者。他们负责维护网站的安全，抵御黑客攻击，保障用户信息安全。同时要确保内容更新及时、准确，优化页面布局" +
+            return "<div class=\"tip\">提'醒！<strong>网站管理员至关重要</strong><br/>网站管理员是网站顺畅运行的守护者。他们负责维护网站的安全，抵御黑客攻击，保障用户信息安全。同时要确保内容更新及时、准确，优化页面布局" +
                 "<br/></div>";
-            return Text;
         }
         public string Main(string htmlText)
         {

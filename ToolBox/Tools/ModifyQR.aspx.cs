@@ -23,9 +23,8 @@ namespace ToolBox.Tools
 
         public string GetHtmlText()
         {
-            string Text = "<div class=\"content\"><h3>以下为本网站二维码图，通过手机二维码识别软件拍图后能自动打开您的网站，免去录入网站域名。主要用于印刷宣传用。" +
+            return "<div class=\"content\"><h3>以下为本网站二维码图，通过手机二维码识别软件拍图后能自动打开您的网站，免去录入网站域名。主要用于印刷宣传用。" +
                 "<br/></h3>";
-            return Text;
         }
         public string Main(string Text)
         {

@@ -121,7 +121,7 @@ location.href = href;clearInterval(interval);
                 URL = "/myfile.aspx?siteid=" + moren;
                 logo = "logos"; //这个不能改，其他用户不是管理员logos就是logos.png;
             }
-            string qiandao = "<!DOCTYPE html>" + @"
+            return "<!DOCTYPE html>" + @"
 <html>
 <head>
 <meta charset=""UTF-8""> <meta name=""viewport"" content=""width=device-width, initial-scale=1.0, maximum-scale=1.0, minimum-scale=1.0, user-scalable=no""><title>"
@@ -184,14 +184,12 @@ location.href = href;clearInterval(interval);
 </div>
 </div>
 ";
-
-            return qiandao;
         }
 
         public static string Footer()
         {
 
-            string str = @"<div class=""well well-sm"">
+            return @"<div class=""well well-sm"">
 <span id=""time-display"" class=""glyphicon glyphicon-time""><div id=""time-display""></div></span>
 </div>
 <script>
@@ -217,7 +215,6 @@ location.href = href;clearInterval(interval);
  </body> 
  </html>
 ";
-            return str;
         }
 
 

@@ -27,9 +27,8 @@ namespace ToolBox.Tools.bbs
             }
 
             stringBuilder.Append(Tools._Common.AuthName.Footer());
-            string message = stringBuilder.ToString();
 
-            Response.Write(message);
+            Response.Write(stringBuilder.ToString());
         }
         #region 交易资源
         /// <summary>

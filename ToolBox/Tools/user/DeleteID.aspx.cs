@@ -219,11 +219,10 @@ namespace ToolBox.Tools.user
                         DelsMSG = "Error: " + ex.Message;
 						}
 			}
-              string msg= DelsMSG;
             JavaScriptSerializer serializer = new JavaScriptSerializer();
             var response = new Dictionary<string, string>
             {
-                { "msg", msg }
+                { "msg", DelsMSG }
             };
             Response.ContentType = "application/json";
             Response.Write(serializer.Serialize(response));

@@ -313,8 +313,7 @@ $('.well-sm input#get_keep').on('click', function() { var page = $('#page').val(
             {
                 Response.Redirect("/WapLogin.aspx?siteid=" + siteid);
             }
-            string final = sb.ToString();
-            return final;
+            return sb.ToString();
         }
         public void Delete()
         {

@@ -100,8 +100,7 @@ namespace ToolBox.Tools.user
             {
                 Response.Redirect("/WapLogin.aspx?siteid=" + siteid);
             }
-            string r_string = stringBuilder.ToString();
-            return r_string;
+            return stringBuilder.ToString();
         }
         public static bool IsNullOrWhiteSpace(string value)
         {
