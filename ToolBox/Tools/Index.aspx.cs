@@ -107,24 +107,8 @@ namespace ToolBox.Tools
                     Response.Write("参数错误\r\n");
                     return; // 如果参数不合法,直接退出方法
                 }
-                int tidInt;
-                if (int.TryParse(tid.Trim(), out int tidValue))
-                {
-                    tidInt = tidValue;
-                }
-                else
-                {
-                    tidInt = 0;
-                }
-                int uidValueInt;
-                if (int.TryParse(uidValue.Trim(), out int uidValueValue))
-                {
-                    uidValueInt = uidValueValue;
-                }
-                else
-                {
-                    uidValueInt = 0;
-                }
+                int.TryParse(tid.Trim(), out int tidInt);
+                int.TryParse(uidValue.Trim(), out int uidValueInt);
 
                 try
                 {
