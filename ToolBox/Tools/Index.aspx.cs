@@ -92,7 +92,7 @@ namespace ToolBox.Tools
         {
             string tid = Request.Form["tid"];
             string uidValue = Request.Form["uidValue"];
-            string message = uidValue == (1.ToString()) ? "停用成功" : "启动成功"; // 构建 JSON 响应
+            string message = uidValue == "1" ? "停用成功" : "启动成功"; // 构建 JSON 响应
             StringBuilder sb = new StringBuilder();
             if (userVo.userid <= 0)
             {

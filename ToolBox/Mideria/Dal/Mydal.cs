@@ -205,7 +205,7 @@ namespace ToolBox.Mideria.Dal
                     cont = Command.ExecuteNonQuery();
                 }
             }
-            return cont > 0 ? true : false;
+            return cont > 0;
         }
 
         public static int Delid(string uids, string id)//管理员删除权限

@@ -350,7 +350,7 @@ namespace ToolBox.Tools.svip
 
                             foreach (var item in arry)
                             {
-                                int.TryParse(item.Value.ToString(), out int checkValue);
+                                int.TryParse(item.Value, out int checkValue);
                                 if (sql_prizeId == checkValue)
                                 {
                                     str.Append(item.Text);

@@ -263,7 +263,7 @@ sb.Append("</div>\r\n");
 
 
             int enteredStartId;
-            Int32? zeroableInt = int.TryParse(userid, out enteredStartId) ? enteredStartId - 1 : (Int32?)null; // default is null
+            Int32? zeroableInt = int.TryParse(userid, out enteredStartId) ? enteredStartId - 1 : null; // default is null
             int startID = zeroableInt ?? maxUserId++;
             int counter = startID;
             int regnum2 = int.TryParse(num, out regnum2) ? regnum2 : 0;

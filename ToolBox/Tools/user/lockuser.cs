@@ -232,7 +232,7 @@ namespace ToolBox.Tools.user
 "</div>\r\n" +
 "<div class=\"item\">\r\n");
                     var resultclassid = row["classid"].ToString();
-                    if (int.TryParse(resultclassid, out int resultint) == true)
+                    if (int.TryParse(resultclassid, out int resultint))
                     {
                         if (resultint == 0)
                         {
