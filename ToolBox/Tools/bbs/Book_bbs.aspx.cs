@@ -22,10 +22,10 @@ namespace ToolBox.Tools.bbs
             stringBuilder.Append(AuthName.Header(userVo.userid.ToString(), "帖子管理"));
 
             string PermissionID = "4";
-            string output1 = AuthName.Auth(PermissionID);
+            string auth = AuthName.Auth(PermissionID);
             if (!IsPostBack)
             {
-                LiteralControl col = new LiteralControl(output1);
+                LiteralControl col = new LiteralControl(auth);
                 this.Controls.Add(col);
             }
 

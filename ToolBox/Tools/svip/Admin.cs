@@ -21,11 +21,11 @@ namespace ToolBox.Tools.svip
             // The response is assembled here for a normal page view. The ajax actions write their
             // own plain-text reply instead.
             StringBuilder sb = new StringBuilder();
-            string author = AuthName.Auth("2");
+            string auth = AuthName.Auth("2");
             if (!IsPostBack)
             {
                 // The auth markup is added only on the first GET. Postbacks skip it.
-                LiteralControl controls = new LiteralControl(author);
+                LiteralControl controls = new LiteralControl(auth);
                 Controls.Add(controls);
             }
             sb.Append(AuthName.Header(userVo.userid.ToString(), "vip每日抽奖设置"));

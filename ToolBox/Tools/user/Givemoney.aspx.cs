@@ -27,10 +27,10 @@ namespace ToolBox.Tools.user
           
             StringBuilder str = new StringBuilder();
             str.Append(ToolBox.Tools._Common.AuthName.Header(userVo.userid.ToString(), "金币赠送"));
-            string jynum = ToolBox.Tools._Common.AuthName.Auth("19");
+            string auth = ToolBox.Tools._Common.AuthName.Auth("19");
             if (!Page.IsPostBack)
             {
-                LiteralControl lc = new LiteralControl(jynum);
+                LiteralControl lc = new LiteralControl(auth);
                 Controls.Add(lc);
             }
             string action = Request.QueryString["action"];

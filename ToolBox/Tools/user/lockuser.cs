@@ -16,12 +16,11 @@ namespace ToolBox.Tools.user
 
             StringBuilder sb = new StringBuilder();
             sb.Append(_Common.AuthName.Header((userVo.userid).ToString(), "会员锁定"));
-            var toolname = "";
-            toolname = ToolBox.Tools._Common.AuthName.Auth("10");
+            var auth = ToolBox.Tools._Common.AuthName.Auth("10");
             if (!IsPostBack)
             {
                 Literal header = new Literal();
-                header.Text = toolname;
+                header.Text = auth;
                 this.Controls.Add(header);
             }
             string action = Request.Form["action"];

@@ -15,12 +15,11 @@ namespace ToolBox.Tools.user
         {
             StringBuilder responseBuilder = new StringBuilder();
             responseBuilder.Append(_Common.AuthName.Header(userVo.userid.ToString(), "修改起始id"));
-            var toolname = "";
-            toolname = ToolBox.Tools._Common.AuthName.Auth("6");
+            var auth = ToolBox.Tools._Common.AuthName.Auth("6");
             if (!IsPostBack)
             {
                 Literal header = new Literal();
-                header.Text = toolname;
+                header.Text = auth;
                 this.Controls.Add(header);
             }
             string action = Request.Form["action"];
