@@ -105,7 +105,7 @@ namespace ToolBox.Mideria.Dal
 
         public static int Admin_is_cunzai(string uid)//判断是否为管理员
         {
-            int vip = 0;
+            int count = 0;
             string strSql = "SELECT COUNT(*) FROM [dbo].[mideria_admin] WHERE [userid] = @UserId";
 
             using (SqlConnection connection = new SqlConnection(connectionString))
@@ -119,9 +119,9 @@ namespace ToolBox.Mideria.Dal
                     connection.Open();
 
                     // ExecuteScalar 返回查询执行后第一行第一列的值
-                    vip = (int)command.ExecuteScalar();
+                    count = (int)command.ExecuteScalar();
 
-                    // 如果 vip 大于 0，表示有匹配的记录
+                    // 如果 count 大于 0，表示有匹配的记录
                 }
                 catch (Exception ex)
                 {
@@ -130,13 +130,13 @@ namespace ToolBox.Mideria.Dal
                 }
                 // 连接将在 using 块的末尾自动关闭
             }
-            return vip;
+            return count;
         }
 
 
         public static int Admin_is_message(string uid)
         {
-            int vip = 0;
+            int count = 0;
 
             string strSql = "select COUNT(*) from [dbo].[wap_message] where [isnew] = 1 and [touserid] = @UserId";
 
@@ -148,16 +148,16 @@ namespace ToolBox.Mideria.Dal
 
                 connection.Open();
 
-                vip = (int)command.ExecuteScalar();
+                count = (int)command.ExecuteScalar();
 
 
             }
-            return vip;
+            return count;
         }
 
         public static int Admin_is_user(string uisd)
         {
-            int vip = 0;
+            int count = 0;
             string strSql = "select COUNT(*) from [dbo].[user] where [userid] = @UserId";
 
 
@@ -166,14 +166,14 @@ namespace ToolBox.Mideria.Dal
                 SqlCommand command = new SqlCommand(strSql, connection);
                 command.Parameters.AddWithValue("@UserId", uisd);
                 connection.Open();
-                vip = (int)command.ExecuteScalar();
+                count = (int)command.ExecuteScalar();
             }
-            return vip;
+            return count;
         }
 
         public static int User_is_lock(string uisd)
         {
-            int vip = 0;
+            int count = 0;
 
             string strSql = "select COUNT(*) from [dbo].[user_lock] where [lockuserid] = @UserId";
 
@@ -183,9 +183,9 @@ namespace ToolBox.Mideria.Dal
                 SqlCommand command = new SqlCommand(strSql, connection);
                 command.Parameters.AddWithValue("@UserId", uisd);
                 connection.Open();
-                vip = (int)command.ExecuteScalar();
+                count = (int)command.ExecuteScalar();
             }
-            return vip;
+            return count;
         }
 
 
