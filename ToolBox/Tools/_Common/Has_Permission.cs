@@ -16,17 +16,17 @@ namespace ToolBox.Tools._Common
         {
             CheckFunction("tool", 3); //用户权限验证及跳转
 
-            bool showAdd = false;
+            bool denied = false;
             //允许管理员权限s
             if (!(userVo.userid > 0)) //验证是否登录
             {
-                showAdd = true;
+                denied = true;
             }
             if (!(Mydal.Admin_is_cunzai(userVo.userid.ToString()) > 0))  //验证管理员权限
             {
-                showAdd = true;
+                denied = true;
             }
-            if (showAdd)
+            if (denied)
             {
 
                 if ((userVo.userid <= 0) || (userVo.userid.ToString() == null)) // 未登录跳转登录界面
