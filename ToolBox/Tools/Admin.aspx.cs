@@ -142,7 +142,7 @@ namespace ToolBox.Tools
                 using (SqlConnection conn = new SqlConnection(WapTool._ConnStr))
                 {
                     conn.Open();
-                    string updateSql = @"
+                    string selectSql = @"
                 SELECT 
                     u.userid,
                     ka.userid AS admin_userid
@@ -156,7 +156,7 @@ namespace ToolBox.Tools
                     u.userid = @Userid;
             ";
 
-                    using (SqlCommand cmd = new SqlCommand(updateSql, conn))
+                    using (SqlCommand cmd = new SqlCommand(selectSql, conn))
                     {
                         cmd.Parameters.AddWithValue("@Userid", userid);
 
@@ -168,10 +168,10 @@ namespace ToolBox.Tools
                                 {
                                     string add_date = DateTime.Now.ToString();
                                     object id = reader["admin_userid"];
-                                    string test = id != DBNull.Value ? id.ToString() : "";
-                                    if (!string.IsNullOrEmpty(test))
+                                    string adminUserid = id != DBNull.Value ? id.ToString() : "";
+                                    if (!string.IsNullOrEmpty(adminUserid))
                                     {
-                                        sb.Append("管理员ID" + test + "已存在，无需重复添加");
+                                        sb.Append("管理员ID" + adminUserid + "已存在，无需重复添加");
                                     }
                                     else
                                     {
