@@ -97,7 +97,7 @@ namespace ToolBox.Tools.ExecuteSQL
             else
             {
                 string sql = "SELECT MAX(userid) FROM [user]";
-                string mianTitle = "";
+                string maxUserId = "";
                 string connectionString = WapTool._ConnStr;
                 using (SqlConnection connection = new SqlConnection(connectionString))
                 {
@@ -106,7 +106,7 @@ namespace ToolBox.Tools.ExecuteSQL
                     var result = command.ExecuteScalar();
                     if (result != DBNull.Value)
                     {
-                        mianTitle = result.ToString();
+                        maxUserId = result.ToString();
                     }
                     else
                     {
@@ -130,7 +130,7 @@ namespace ToolBox.Tools.ExecuteSQL
                 }
                 else
                 {
-                    Esql = "DBCC CHECKIDENT ([user], RESEED, " + mianTitle + ")";
+                    Esql = "DBCC CHECKIDENT ([user], RESEED, " + maxUserId + ")";
                     MainBll.UpdateSQL(Esql);
                 }
                 sb.Append("{\"status\":\"success\",\"message\":\"执行" + Esql + "成功\"}");
@@ -214,11 +214,11 @@ namespace ToolBox.Tools.DomainForwarding
                             while (reader.Read())
                             {
                                 string blockButton = "<span uid =\"" + reader["id"].ToString() + "\" id=\"blockbutton\"><strong>解除</strong></span>";
-                                int bookClassId = Convert.ToInt32(reader["id"].ToString());
-                                string deleteButton = bookClassId == 1 ? "" : blockButton;
+                                int domainId = Convert.ToInt32(reader["id"].ToString());
+                                string deleteButton = domainId == 1 ? "" : blockButton;
                                 sb.Append("\r\n<div class=\"item-container\">\r\n");
                                 sb.Append("<div class=\"item\">\r\n");
-                                sb.Append("<strong>" + bookClassId.ToString() + "</strong> <span>网站ID(" + reader["siteid"].ToString() + ")</span>"+ deleteButton);
+                                sb.Append("<strong>" + domainId.ToString() + "</strong> <span>网站ID(" + reader["siteid"].ToString() + ")</span>"+ deleteButton);
                                 sb.Append("</div>\r\n");
                                 sb.Append("<div class=\"item\">\r\n");
                                 sb.Append("<strong>主域名:</strong> <span>" + HttpUtility.HtmlEncode(reader["domain"].ToString()) + "</span>\r\n");
@@ -284,15 +284,15 @@ namespace ToolBox.Tools.DomainForwarding
                 Response.Redirect ("/WapLogin.aspx?siteid=" + siteid);
             }
             else {
-                string closureValue;
+                string realpathValue;
                 int Realpath_int;
                 if (int.TryParse(Realpath, out Realpath_int)) {
-                    closureValue = "http://"+Domain+"/wapindex.aspx?siteid="+Realpath_int.ToString(); 
+                    realpathValue = "http://"+Domain+"/wapindex.aspx?siteid="+Realpath_int.ToString(); 
                 }
                 else {
-                    closureValue = Realpath; 
+                    realpathValue = Realpath; 
                 }
-                if (String.IsNullOrEmpty(Domain) || String.IsNullOrEmpty(closureValue))
+                if (String.IsNullOrEmpty(Domain) || String.IsNullOrEmpty(realpathValue))
                 {
                     sb.Append("{\"status\":\"success\",\"message\":\"所有选项不能为空\"}");
                 }
@@ -320,7 +320,7 @@ namespace ToolBox.Tools.DomainForwarding
                                             {
                                                 string currentTime = DateTime.Now.ToString();
                                                 updateReferrerCommand.Parameters.AddWithValue("@Domain", Domain);
-                                                updateReferrerCommand.Parameters.AddWithValue("@Realpath", closureValue);
+                                                updateReferrerCommand.Parameters.AddWithValue("@Realpath", realpathValue);
                                                 updateReferrerCommand.Parameters.AddWithValue("@Siteimg", currentTime);
                                                 updateReferrerCommand.Parameters.AddWithValue("@Title", userVo.userid);
                                                 updateReferrerCommand.Parameters.AddWithValue("@Siteid", userVo.siteid);
@@ -340,7 +340,7 @@ namespace ToolBox.Tools.DomainForwarding
                                     using (SqlCommand insertCommand = new SqlCommand(insertQuery, insertConnection))
                                     {
                                         insertCommand.Parameters.AddWithValue("@Domain", Domain);
-                                        insertCommand.Parameters.AddWithValue("@Realpath", closureValue);
+                                        insertCommand.Parameters.AddWithValue("@Realpath", realpathValue);
                                         string currentTime = DateTime.Now.ToString();
                                         insertCommand.Parameters.AddWithValue("@Siteimg", currentTime);
                                         insertCommand.Parameters.AddWithValue("@Title", userVo.userid);
