@@ -204,7 +204,7 @@ sb.Append("</div>\r\n");
 	{
     	return random.Next(0, 2);
 	}
-    private static int GetRandomZeroOrOneTwo()
+    private static int GetRandomHeadImgNumber()
 	{
     	return random.Next(1, 64);
 	}
@@ -286,16 +286,16 @@ sb.Append("</div>\r\n");
                 string sex = "";
                 for (int k = 0; k < 1; k++)
                 {
-                    int randomZeroOrOneTwo = GetRandomZeroOrOne();
-                    sex += randomZeroOrOneTwo.ToString();
+                    int randomZeroOrOne = GetRandomZeroOrOne();
+                    sex += randomZeroOrOne.ToString();
                 }
-                string sex2 = "";
+                string headImgNumber = "";
                 for (int j = 1; j <= 1; j++)
                 {
-                    int randomNumber = GetRandomZeroOrOneTwo();
-                    sex2 += randomNumber.ToString(); 
+                    int randomNumber = GetRandomHeadImgNumber();
+                    headImgNumber += randomNumber.ToString(); 
                 }
-                string img = $"{sex2}.gif";
+                string img = $"{headImgNumber}.gif";
                 values.Append($"({currentUserId},@siteid,@username{i},@nickname{i},@managerlvl,@password,{sex},'{img}')");
                 insertCommand.Parameters.AddWithValue("@username" + i, newUsername);
                 insertCommand.Parameters.AddWithValue("@nickname" + i, newNickname);
@@ -321,13 +321,13 @@ sb.Append("</div>\r\n");
             }
                         int regNum;
 int.TryParse(num, out regNum);
-int unanseredId;
-int.TryParse(userid, out unanseredId);
-int regId2 = unanseredId + regNum - 1;
+int firstId;
+int.TryParse(userid, out firstId);
+int lastId = firstId + regNum - 1;
 
                 if (!failed)
                 {
-                sb.Append("{\"status\":\"success\",\"message\":\"注册ID" + userid + "-" + regId2 + "成功，密码是" + passwordValue + "\"}");
+                sb.Append("{\"status\":\"success\",\"message\":\"注册ID" + userid + "-" + lastId + "成功，密码是" + passwordValue + "\"}");
                 }
                         }
                         else
