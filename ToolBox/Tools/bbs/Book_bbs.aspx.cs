@@ -111,10 +111,10 @@ namespace ToolBox.Tools.bbs
                 currpage = int.TryParse(str, out currpage) ? currpage : 1;
                 int pageSize = int.TryParse(siteVo.MaxPerPage_Default.ToString(), out int result) ? result : 10;
                 int Iid = (currpage - 1) * pageSize + 1;
-                var hubei = ToolBox.Mideria.Dal.Mydal.Getlistpage2("[wap_bbs] A left join [class] B on A.book_classid = B.classid", "A.*,B.classname", where0, currpage, pageSize, "A.[userid]",0);
+                var pageResult = ToolBox.Mideria.Dal.Mydal.Getlistpage2("[wap_bbs] A left join [class] B on A.book_classid = B.classid", "A.*,B.classname", where0, currpage, pageSize, "A.[userid]",0);
 
-                var boolist = hubei.DataList;
-                var m_TotalRecords = hubei.TotalRecords;
+                var boolist = pageResult.DataList;
+                var m_TotalRecords = pageResult.TotalRecords;
                 var shangyiye = ToolBox.Mideria.Dal.Mydal.Pagination(0, currpage, pageSize, m_TotalRecords, $"?{querystring}&page");
                 var xiayiye = ToolBox.Mideria.Dal.Mydal.Pagination(1, currpage, pageSize, m_TotalRecords, $"?{querystring}&page");
                 if (!string.IsNullOrEmpty(shangyiye))
@@ -127,7 +127,7 @@ namespace ToolBox.Tools.bbs
                 {
 
                     var lineThrough = row["isCheck"].ToString() == "2" ? "text-decoration: line-through;font-weight: bold;" : ""; // 需要区分删除的数据
-                    var isCheck = row["islock"].ToString() == "1" ? "<span class=\"glyphicon glyphicon glyphicon-lock sticky-suoding \"></span>" : ""; // 是否锁定
+                    var lockIcon = row["islock"].ToString() == "1" ? "<span class=\"glyphicon glyphicon glyphicon-lock sticky-suoding \"></span>" : ""; // 是否锁定
 
                     output1.Append($"<div class=\"post-container\" style=\"{lineThrough}\">" + Environment.NewLine);
                     output1.Append($"<div class=\"post\">" + Environment.NewLine);
@@ -135,7 +135,7 @@ namespace ToolBox.Tools.bbs
                     output1.Append($"{num++}、" + Environment.NewLine);
                     output1.Append($"<input type = \"checkbox\" class=\"uid\" id=\"uid\" value=\"{row["id"].ToString()}\"> (ID：{row["id"].ToString()})" + Environment.NewLine);
 
-                    output1.Append($"<div class=\"post-title\">{isCheck}<span class=\"sticky-hot\">热门</span><a href=\"/bbs/book_view.aspx?id={row["id"].ToString()}\">{HttpUtility.HtmlEncode(HttpUtility.HtmlDecode(row["book_title"].ToString()))}</a></div>" + Environment.NewLine);
+                    output1.Append($"<div class=\"post-title\">{lockIcon}<span class=\"sticky-hot\">热门</span><a href=\"/bbs/book_view.aspx?id={row["id"].ToString()}\">{HttpUtility.HtmlEncode(HttpUtility.HtmlDecode(row["book_title"].ToString()))}</a></div>" + Environment.NewLine);
                     output1.Append($"<div class=\"post-info\">{row["classname"].ToString()}({row["book_classid"].ToString()})-{row["book_date"].ToString()}</div>" + Environment.NewLine);
                     output1.Append($"<div class=\"post-content\">这是关于宝塔云WAF的相关介绍和推广内容。</div>" + Environment.NewLine);
                     output1.Append($"<div class=\"post-stats\">" + Environment.NewLine);
