@@ -93,26 +93,26 @@ namespace ToolBox.Tools.bbs
                     bbstop ="A.[userid] = '" + userVo.siteid.ToString() + "'";
                 }
 
-                string ClassId = "book_title=" + System.Web.HttpUtility.UrlEncode(book_title) + "&book_classid=" + System.Web.HttpUtility.UrlEncode(book_classid);
+                string querystring = "book_title=" + System.Web.HttpUtility.UrlEncode(book_title) + "&book_classid=" + System.Web.HttpUtility.UrlEncode(book_classid);
                 string PageIndex = base.Request.QueryString["page"];
                 int PageSize = int.TryParse(siteVo.MaxPerPage_Default.ToString(), out PageSize) ? PageSize : 10;
                 int PageIndex1 = int.TryParse(PageIndex, out PageIndex1) ? PageIndex1 : 1;
-                int Sia = ((PageIndex1 - 1) * PageSize + 1);
+                int rowNumber = ((PageIndex1 - 1) * PageSize + 1);
                 Mideria.Dal.Mydal.QueryResult queryResult = Mideria.Dal.Mydal.Getlistpage2("[wap_book] A left join [class] B on A.book_classid = B.classid", "A.*,B.classname", bbstop, PageIndex1, PageSize, "A.[userid]", 0);
                 List<System.Data.DataRow> list = queryResult.DataList;
                 int TotalRecords = queryResult.TotalRecords;
-                string NextPageUrl = Mideria.Dal.Mydal.Pagination(0, PageIndex1, PageSize, TotalRecords, ("?" + ClassId + "&page"));
-                string PreviousPageUrl = Mideria.Dal.Mydal.Pagination(1, PageIndex1, PageSize, TotalRecords, ("?" + ClassId + "&page"));
-                if (!string.IsNullOrEmpty(NextPageUrl))
+                string topPager = Mideria.Dal.Mydal.Pagination(0, PageIndex1, PageSize, TotalRecords, ("?" + querystring + "&page"));
+                string bottomPager = Mideria.Dal.Mydal.Pagination(1, PageIndex1, PageSize, TotalRecords, ("?" + querystring + "&page"));
+                if (!string.IsNullOrEmpty(topPager))
                 {
-                    stringBuilder.Append(NextPageUrl);
+                    stringBuilder.Append(topPager);
                 }
                 bool rows = false;
                 foreach (var data in list)
                 {
                     stringBuilder.Append("<div class=\"post-container\">\r\n");
                     stringBuilder.Append("<div class=\"post\">\r\n");
-                    stringBuilder.Append((Sia++) + "、\r\n");
+                    stringBuilder.Append((rowNumber++) + "、\r\n");
                     stringBuilder.Append("<input type = \"checkbox\" class=\"uid\" id=\"uid\" value=\"" + data["id"].ToString() + "\"> (ID：" + data["id"].ToString() + ")\r\n");
                     stringBuilder.Append("<div class=\"post-title\"><span class=\"sticky-hot\">热门</span><a href=\"/article/view.aspx?id=" + data["id"].ToString() + "\">" + System.Web.HttpUtility.HtmlEncode(System.Web.HttpUtility.HtmlDecode(data["book_title"].ToString())) + "</a></div>\r\n");
                     stringBuilder.Append("<div class=\"post-info\">" + data["classname"].ToString() + "(" + data["book_classid"].ToString() + ")-" + data["book_date"].ToString() + "</div>\r\n");
@@ -130,9 +130,9 @@ namespace ToolBox.Tools.bbs
                 {
                     stringBuilder.Append("<div class=\"alert alert-danger\">Section 1 Content<BR/>暂时没有数据</div>\r\n");
                 }
-                if (!string.IsNullOrEmpty(PreviousPageUrl))
+                if (!string.IsNullOrEmpty(bottomPager))
                 {
-                    stringBuilder.Append(PreviousPageUrl);
+                    stringBuilder.Append(bottomPager);
                 }   
                 #region 底部样式[全选、选择操作、确定]
                 stringBuilder.Append("<div class=\"inputgroup\">\r\n");
