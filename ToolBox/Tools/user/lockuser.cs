@@ -123,15 +123,15 @@ namespace ToolBox.Tools.user
                 string pageParam = Request.QueryString["page"];
                 int pageNumber;
                 int pageNum = int.TryParse(pageParam, out pageNumber) ? pageNumber : 1;
-                int rows = 10;
-                var result2 = Mydal.Getlistpage2("[user_lock] A left join [user] B on A.lockuserid = B.userid left join [class] C on A.classid=C.classid left join [user] D on D.userid= A.operuserid", "A.*,B.nickName,C.classname,D.nickname as nick", condition ?? "", pageNum, rows, "A.[siteid]", 0);
+                int pageSize = 10;
+                var result2 = Mydal.Getlistpage2("[user_lock] A left join [user] B on A.lockuserid = B.userid left join [class] C on A.classid=C.classid left join [user] D on D.userid= A.operuserid", "A.*,B.nickName,C.classname,D.nickname as nick", condition ?? "", pageNum, pageSize, "A.[siteid]", 0);
                 var result1 = result2.DataList;
                 var totalRecords = result2.TotalRecords;
-                var pageQuery = Mydal.Pagination(0, pageNum, rows, totalRecords, "?page");
-                var pageCount = Mydal.Pagination(1, pageNum, rows, totalRecords, "?page");
-                if (!string.IsNullOrEmpty(pageQuery))
+                var topPager = Mydal.Pagination(0, pageNum, pageSize, totalRecords, "?page");
+                var bottomPager = Mydal.Pagination(1, pageNum, pageSize, totalRecords, "?page");
+                if (!string.IsNullOrEmpty(topPager))
                 {
-                    sb.Append(pageQuery);
+                    sb.Append(topPager);
                 }
                 bool hasData = false;
                 foreach (var row in result1)
@@ -257,9 +257,9 @@ namespace ToolBox.Tools.user
                 {
                     sb.Append("<div class=\"alert alert-danger\">Section 3 Content暂时没有数据</div>\r\n");
                 }
-                if (!string.IsNullOrEmpty(pageCount))
+                if (!string.IsNullOrEmpty(bottomPager))
                 {
-                    sb.Append(pageCount);
+                    sb.Append(bottomPager);
                 }
                 sb.Append(
 @"<script>
