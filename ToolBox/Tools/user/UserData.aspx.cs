@@ -187,7 +187,7 @@ sendAjaxRequest('addUserData', formDataObj);
             string managerlvl = Request.Form["managerlvl"];
             string sex = Request.Form["sex"];
             string LockUser = Request.Form["LockUser"];
-            if (!IsUserLoggedIn(userid))
+            if (!HasUserId(userid))
             {
                 Response.Append("{\"status\":\"error\",\"message\":\"尚未登陆\"}");
             }
@@ -257,7 +257,7 @@ sendAjaxRequest('addUserData', formDataObj);
             HttpContext.Current.Response.ContentType = "application/json";
             HttpContext.Current.Response.Write(Response.ToString());
         }
-        private bool IsUserLoggedIn(string userid)
+        private bool HasUserId(string userid)
         {
             return !string.IsNullOrEmpty(userid) && userid != "0";
         }
