@@ -515,13 +515,7 @@ var id = $(this).attr('id'); sendAjaxRequest('deleteItem', {id: id}); });" +
 
         private bool IsManager()
         {
-            var result = Mydal.Getlistpage2("[user]", "*", "[userid] = '" + userVo.userid.ToString() + "'", 1, 1, "[userid]");
-            foreach (DataRow row in result.DataList)
-            {
-                string lvl = row["managerlvl"].ToString();
-                return lvl == "00" || lvl == "01";
-            }
-            return false;
+            return userVo.managerlvl == "00" || userVo.managerlvl == "01";
         }
         // 类结束
     }
