@@ -81,10 +81,11 @@ namespace BralaRia.Tests
         public void SaveModules_StoresAColumnsModulesAndForm_AndGetModulesReturnsThem()
         {
             SiteClient anyone = new SiteClient();
+            SiteClient admin = SiteClient.LoginAs("admin", "admin123");
             string json = "[" + Module.Replace("{0}", "1").Replace("{1}", "新闻列表").Replace("{2}", "")
                 + "," + Module.Replace("{0}", "4").Replace("{1}", "留言").Replace("{2}", ",\"attr_form_options\":[{\"name\":\"姓名\",\"type\":\"text\",\"form_length\":\"20\",\"form_default\":\"无\",\"isMust\":\"1\"}]") + "]";
-            Assert.Equal("success", anyone.Post("/HTML5/EditPage/SaveModules.aspx", Form("siteid", "1000", "classid", "9101", "module_options", json)).Body);
-            Assert.Equal("success", anyone.Post("/HTML5/EditPage/SaveModules.aspx", Form("siteid", "1000", "classid", "9101", "module_options", json)).Body);
+            Assert.Equal("success", admin.Post("/HTML5/EditPage/SaveModules.aspx", Form("siteid", "1000", "classid", "9101", "module_options", json)).Body);
+            Assert.Equal("success", admin.Post("/HTML5/EditPage/SaveModules.aspx", Form("siteid", "1000", "classid", "9101", "module_options", json)).Body);
 
             Assert.Equal(2, Count("select count(*) from wap5_htmlcontent where siteid=1000 and classid=9101"));
             object formModule = Scalar("select id from wap5_htmlcontent where siteid=1000 and classid=9101 and moduleType=4 and rank=2");
@@ -96,8 +97,14 @@ namespace BralaRia.Tests
             Assert.Contains("\"name\":\"姓名\",\"type\":\"text\",\"form_length\":\"20\",\"form_default\":\"无\",\"isMust\":\"1\"}]", modules);
             Assert.Equal("[]", anyone.Post("/HTML5/EditPage/GetModules.aspx", Form("siteid", "1000", "classid", "x")).Body);
 
-            Assert.StartsWith("fail", anyone.Post("/HTML5/EditPage/SaveModules.aspx", Form("siteid", "1000", "classid", "9101", "module_options", "[{\"moduleType\":\"x\"}]")).Body);
-            Assert.Equal("fail", anyone.Post("/HTML5/EditPage/SaveModules.aspx", Form("siteid", "a", "classid", "9101", "module_options", json)).Body);
+            Assert.StartsWith("fail", admin.Post("/HTML5/EditPage/SaveModules.aspx", Form("siteid", "1000", "classid", "9101", "module_options", "[{\"moduleType\":\"x\"}]")).Body);
+            Assert.Equal("fail", admin.Post("/HTML5/EditPage/SaveModules.aspx", Form("siteid", "a", "classid", "9101", "module_options", json)).Body);
+
+            // only a logged-in manager saves, and only the modules of the site he manages
+            Assert.Equal("/admin/login.aspx", anyone.Post("/HTML5/EditPage/SaveModules.aspx", Form("siteid", "1000", "classid", "9101", "module_options", "[]")).Location);
+            Assert.Equal("fail", admin.Post("/HTML5/EditPage/SaveModules.aspx", Form("siteid", "1001", "classid", "9101", "module_options", json)).Body);
+            Assert.Equal(0, Count("select count(*) from wap5_htmlcontent where siteid=1001 and classid=9101"));
+            Assert.Equal(2, Count("select count(*) from wap5_htmlcontent where siteid=1000 and classid=9101"));
         }
 
         [Fact]

@@ -84,7 +84,7 @@ namespace BralaRia.Web.HTML5.EditPage
     /// <summary>
     ///     保存模块
     /// </summary>
-    public class SaveModules : System.Web.UI.Page
+    public class SaveModules : BralaRia.WebSite.BasePage
     {
         public string               siteid  = "0";
         public string               classid = "0";
@@ -96,10 +96,11 @@ namespace BralaRia.Web.HTML5.EditPage
         {
             
 
+            CheckManagerLvl("01");
             siteid  = Request.Form.Get("siteid");
             classid = Request.Form.Get("classid");
            
-            if (!(WapTool.IsNumeric(siteid)&& WapTool.IsNumeric(classid)))
+            if (!(WapTool.IsNumeric(siteid)&& WapTool.IsNumeric(classid)) || siteid != SiteId)
             {
                 Response.Write("fail");
                 Response.End();
