@@ -260,7 +260,11 @@ namespace BralaRia.Tests
         {
             NewUser(61051, money: 777);
             NewUser(61052);
+            NewUser(61053);
+            // 61053 shares 61051's nickname; 61051 has no end time
+            Scalar("UPDATE [user] SET [nickname] = 'tb61051' WHERE [userid] = 61053 UPDATE [user] SET [endTime] = NULL WHERE [userid] = 61051");
             DbHelperSQL.ExecuteScalar(ConnStr, CommandType.Text, "INSERT INTO [wap_bbs] ([userid], [book_classid], [book_title], [book_author], [book_pub]) VALUES (1000, 1, 'tr61051', 'tb61051', '61051')");
+            Scalar("INSERT INTO [wap_bbs] ([userid], [book_classid], [book_title], [book_author], [book_pub]) VALUES (1000, 1, 'tr61053', 'tb61051', '61053') INSERT INTO [wap_bbsre] ([userid], [nickname], [content]) VALUES (61053, 'tb61051', 're61053')");
             SiteClient admin = SiteClient.LoginAs("admin", "admin123");
             const string page = "/ToolBox/user/TransferId.aspx" + S;
             Assert.Contains("useridOne", admin.Get(page).Body);
@@ -269,6 +273,9 @@ namespace BralaRia.Tests
             Assert.Equal("tb61051", Text("select username from [user] where userid=@id", 61052));
             Assert.Equal("tb6105102", Text("select username from [user] where userid=@id", 61051));
             Assert.Equal("61052", System.Convert.ToString(Scalar("select book_pub from [wap_bbs] where book_title='tr61051'")));
+            Assert.Equal("61053", System.Convert.ToString(Scalar("select book_pub from [wap_bbs] where book_title='tr61053'")));
+            Assert.Equal("61053", System.Convert.ToString(Scalar("select userid from [wap_bbsre] where content like 're61053'")));
+            Assert.Equal(System.DBNull.Value, Scalar("select endTime from [user] where userid=61052"));
 
             Assert.Contains("61999会员不存在", admin.Post(page, Form("action", "add", "useridOne", "61051", "useridTwo", "61999")).Body);
             Assert.Contains("61999ID: 不存在", admin.Post(page, Form("action", "add", "useridOne", "61999", "useridTwo", "61052")).Body);
