@@ -217,6 +217,13 @@ namespace BralaRia.Tests
             string log = me.Get(page + "&page=1").Body;
             Assert.Single(System.Text.RegularExpressions.Regex.Matches(log, "ID\\(61021\\)，购买金币200个"));
             Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(log, "ID\\(61021\\)，赠送ID\\(61022\\)，网站币50个成功").Count);
+
+            // the whole balance given at once from several logins: one gift goes through, the balance stays 0
+            SiteClient[] logins = { me, SiteClient.LoginAs("tb61021", "member123"), SiteClient.LoginAs("tb61021", "member123"), SiteClient.LoginAs("tb61021", "member123") };
+            string[] replies = new string[logins.Length];
+            System.Threading.Tasks.Parallel.For(0, logins.Length, i => replies[i] = logins[i].Post(page + "&action=update", Form("touserid", "61022", "sendmoney", "200", "mideria_remark", "")).Body);
+            Assert.Single(replies, r => r.Contains("赠送金币成功"));
+            Assert.Equal("0", Text("select money from [user] where userid=@id", 61021));
         }
 
         [Fact]

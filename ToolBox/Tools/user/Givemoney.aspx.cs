@@ -341,6 +341,7 @@ namespace ToolBox.Tools.user
                     int finmoney = Convert.ToInt32(userVo.money);
                     var sendmoney = money;
                     int idmoney = Convert.ToInt32(sendmoney);
+                    long touseridValue = long.Parse(touserid);
                     decimal age = finmoney + idmoney;//加上
                     decimal agetoo = finmoney - idmoney;//减法
                     if (idmoney <= 0)
@@ -351,10 +352,13 @@ namespace ToolBox.Tools.user
                     {
                         str.Append("你当前金币只有" + finmoney.ToString() + "，不足" + idmoney.ToString() + "已取消此次赠送！ \r\n");
                     }
+                    else if (MainBll.UpdateSQL("UPDATE [user] SET [money] =money -  " + idmoney.ToString() + " WHERE [userid] = " + userVo.userid.ToString() + " AND [money] >= " + idmoney.ToString()) < 1)
+                    {
+                        str.Append("你当前金币不足" + idmoney.ToString() + "，已取消此次赠送！ \r\n");
+                    }
                     else
                     {
                         //给对方送币
-                        long touseridValue = long.Parse(touserid);
                         string safeRemark = (remark ?? "").Replace("'", "''");
                         DateTime currentDateTime = DateTime.Now;
                         System.Text.StringBuilder strInfo = new System.Text.StringBuilder();
@@ -362,7 +366,6 @@ namespace ToolBox.Tools.user
                                + userVo.userid.ToString() + ",'" +
                                safeRemark + "','" + currentDateTime + "')"); //赠送ID,给谁增加币
                         Mydal.Execsql("INSERT INTO [mideria_money_logs] ([siteid], [userid], [jinBi], [uid], [remark], [createTime]) VALUES " + strInfo.ToString());//写日志
-                        MainBll.UpdateSQL("UPDATE [user] SET [money] =money -  " + idmoney.ToString() + " WHERE [userid] = " + userVo.userid.ToString());
                         MainBll.UpdateSQL("UPDATE [user] SET [money] =money +   " + idmoney.ToString() + " WHERE [userid] = " + touseridValue.ToString());
                         //给当前ID扣币
                         SaveBankLog(touserid, "转币操作", idmoney.ToString(), userid, nickname, "操作人转币给我");
