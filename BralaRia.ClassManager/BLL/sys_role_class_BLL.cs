@@ -41,23 +41,20 @@ namespace BralaRia.ClassManager.BLL
 		/// <summary>
 		/// 删除一条数据
 		/// </summary>
-		public void Delete()
+		public void Delete(long HangBiaoShi)
 		{
 			
-			// No key is taken, so which rows are removed is decided entirely by the data layer.
-			// Calling it from this layer gives no way to narrow the target.
-			dal.Delete();
+			dal.Delete(HangBiaoShi);
 		}
 		
                  
 		/// <summary>
 		/// 得到一个对象实体
 		/// </summary>
-		public  BralaRia.ClassManager.Model.sys_role_class_Model GetModel()
+		public  BralaRia.ClassManager.Model.sys_role_class_Model GetModel(long HangBiaoShi)
 		{
 			
-			// No key is taken, so which row becomes the model is decided by the data layer.
-			return dal.GetModel();
+			return dal.GetModel(HangBiaoShi);
 		}
 
 		/// <summary>

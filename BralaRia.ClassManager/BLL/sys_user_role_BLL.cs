@@ -39,19 +39,17 @@ namespace BralaRia.ClassManager.BLL
         /// <summary>
         /// 删除一条数据
         /// </summary>
-        public void Delete()
+        public void Delete(long HangBiaoShi)
         {
-            // Takes no key, so which rows are removed is decided entirely by the data layer.
-            dal.Delete();
+            dal.Delete(HangBiaoShi);
         }
         /// <summary>
         /// 得到一个对象实体
         /// </summary>
-        public sys_user_role_Model GetModel()
+        public sys_user_role_Model GetModel(long HangBiaoShi)
 		{
 			
-			// Also takes no key; which record is returned is up to the data layer.
-			return dal.GetModel();
+			return dal.GetModel(HangBiaoShi);
 		}
         /// <summary>
         /// 返回记录数

@@ -75,14 +75,15 @@ namespace BralaRia.ClassManager.DAL
 		/// <summary>
 		/// 删除一条数据
 		/// </summary>
-		public void Delete()
+		public void Delete(long HangBiaoShi)
 		{
 			
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from sys_user_role ");
-			strSql.Append(" where ");
+			strSql.Append(" where HangBiaoShi=@HangBiaoShi ");
 			SqlParameter[] parameters = {
-			};
+					new SqlParameter("@HangBiaoShi", SqlDbType.Int)};
+			parameters[0].Value = HangBiaoShi;
 
 			DbHelperSQL.ExecuteNonQuery(_ConnStr, CommandType.Text, strSql.ToString(), parameters);
 		}
@@ -91,14 +92,15 @@ namespace BralaRia.ClassManager.DAL
 		/// <summary>
 		/// 得到一个对象实体
 		/// </summary>
-		public BralaRia.ClassManager.Model.sys_user_role_Model GetModel()
+		public BralaRia.ClassManager.Model.sys_user_role_Model GetModel(long HangBiaoShi)
 		{
 			
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select  top 1 user_id,role_id,siteid,HangBiaoShi from sys_user_role ");
-			strSql.Append(" where ");
+			strSql.Append(" where HangBiaoShi=@HangBiaoShi ");
 			SqlParameter[] parameters = {
-			};
+					new SqlParameter("@HangBiaoShi", SqlDbType.Int)};
+			parameters[0].Value = HangBiaoShi;
 
 			BralaRia.ClassManager.Model.sys_user_role_Model model=new BralaRia.ClassManager.Model.sys_user_role_Model();
             DataSet ds = DbHelperSQL.ExecuteDataset(_ConnStr, CommandType.Text, strSql.ToString(), parameters);

@@ -314,6 +314,20 @@ namespace BralaRia.Tests
             locks.Delete(lid);
             Assert.Null(locks.GetModel(lid));
 
+            // a member's roles and a role's columns, each row found and deleted by its HangBiaoShi
+            var roles = new sys_user_role_BLL(Instance);
+            roles.Add(new sys_user_role_Model { user_id = uid, role_id = 1, siteid = site, HangBiaoShi = 92011 });
+            roles.Add(new sys_user_role_Model { user_id = uid, role_id = 2, siteid = site, HangBiaoShi = 92012 });
+            Assert.Equal(2, roles.GetModel(92012).role_id);
+            roles.Delete(92011);
+            Assert.Null(roles.GetModel(92011));
+            Assert.Equal(1, roles.GetListCount("siteid=" + site));
+            var columns = new sys_role_class_BLL(Instance);
+            columns.Add(new sys_role_class_Model { role_id = 2, classid = 5, siteid = site, HangBiaoShi = 92013 });
+            Assert.Equal(5, columns.GetModel(92013).classid);
+            columns.Delete(92013);
+            Assert.Null(columns.GetModel(92013));
+
             bll.Delete(uid);
             Assert.Null(bll.GetModel(uid));
         }
