@@ -14,6 +14,7 @@ namespace BralaRia.Tests
     /// The HTML5 pages' jobs through the started program: the HTML5 module editor and
     /// its JSON handlers, the style pages and their CSS files, the module and template editors.
     /// </summary>
+    [Collection("system templates")]
     public class Html5PagesJobsTests
     {
         private static readonly string ConnStr = PubConstant.GetConnectionString("ralnedexWAP_Check");

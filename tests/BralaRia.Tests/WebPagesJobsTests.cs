@@ -16,6 +16,7 @@ namespace BralaRia.Tests
     /// The WEB pages' jobs: the WEB column editor, uploads, modules, page templates
     /// and styles over the wap3_* tables, through the started program.
     /// </summary>
+    [Collection("system templates")]
     public class WebPagesJobsTests
     {
         private static readonly string ConnStr = PubConstant.GetConnectionString("ralnedexWAP_Check");
